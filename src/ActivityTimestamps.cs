@@ -1,0 +1,62 @@
+using System;
+
+[Serializable]
+public sealed partial class ActivityTimestamps
+{
+    private DateTime? start;
+    private DateTime? end;
+
+    [IgnoreOnSend]
+    public DateTime? Start
+    {
+        get
+        {
+            return this.start;
+        }
+        set
+        {
+            this.start = value;
+            ulong start;
+            if (value != null)
+            {
+                DateTime valueOrDefault = value.GetValueOrDefault();
+                start = this.ToUnixMilliseconds(valueOrDefault);
+            }
+            else
+            {
+                start = 0UL;
+            }
+            this.StartUnix = new ulong?(start);
+        }
+    }
+
+    [IgnoreOnSend]
+    public DateTime? End
+    {
+        get
+        {
+            return this.end;
+        }
+        set
+        {
+            this.end = value;
+            ulong end;
+            if (value != null)
+            {
+                DateTime valueOrDefault = value.GetValueOrDefault();
+                end = this.ToUnixMilliseconds(valueOrDefault);
+            }
+            else
+            {
+                end = 0UL;
+            }
+            this.EndUnix = new ulong?(end);
+        }
+    }
+
+    [SerializedName("start", MemberSerialization = AccessLevel.Ignore)]
+    public ulong? StartUnix { get; set; }
+
+    [SerializedName("end", MemberSerialization = AccessLevel.Ignore)]
+    public ulong? EndUnix { get; set; }
+}

@@ -1,0 +1,29 @@
+/// <summary>
+/// Describes one logical processor offered for affinity choice, with its index, core and thread
+/// numbers, core type and topology flags, display labels and two separately settable selection
+/// states.
+/// </summary>
+public sealed class AffinityCore : ObservableModel
+{
+    public int Index { get; }
+
+    public int Core { get; }
+
+    public int Thread { get; }
+
+    public bool IsECore { get; }
+
+    public bool ShowCoreType { get; }
+
+    public string TopologyLabel { get; }
+
+    public bool IsCcdTopology { get; }
+
+    public string DisplayName { get; }
+
+    public string DisplayLabelDetailed { get; }
+
+    public bool IsSelected { get; set; }
+
+    public bool IsChosen { get; set; }
+}

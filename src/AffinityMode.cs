@@ -1,0 +1,9 @@
+internal enum AffinityMode
+{
+    Unknown,
+    Auto,
+    Disabled,
+    AllCore,
+    PerCore,
+    PerCcd
+}

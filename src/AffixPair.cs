@@ -1,0 +1,5 @@
+internal sealed partial class AffixPair : IDeviceProvider
+{
+    private readonly string prefix;
+    private readonly string suffix;
+}

@@ -1,0 +1,5 @@
+namespace App.Views;
+
+public sealed partial class ChoicePanel : System.Windows.Controls.UserControl
+{
+}

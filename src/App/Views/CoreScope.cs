@@ -1,0 +1,8 @@
+namespace App.Views
+{
+    internal enum CoreScope
+    {
+        WholeCpu = 0,
+        PhysicalCore = 1
+    }
+}

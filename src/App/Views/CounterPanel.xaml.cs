@@ -1,0 +1,12 @@
+/*
+ * User control that keeps an IssuesViewModel and a running int count.
+ */
+namespace App.Views;
+
+using System.Windows.Controls;
+
+public sealed partial class CounterPanel : UserControl
+{
+    private readonly IssuesViewModel viewModel;
+    private int count;
+}

@@ -1,0 +1,8 @@
+namespace App.Views
+{
+    public enum DetailLevel
+    {
+        Basic = 0,
+        Full = 1
+    }
+}

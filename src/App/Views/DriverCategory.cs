@@ -1,0 +1,9 @@
+namespace App.Views;
+
+internal enum DriverCategory
+{
+    Bluetooth,
+    PrintQueue,
+    WanMiniports,
+    NoDriverDevices
+}

@@ -1,0 +1,25 @@
+using System.CodeDom.Compiler;
+using System.Windows;
+using System.Windows.Automation;
+using System.Windows.Automation.Peers;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Ink;
+using System.Windows.Markup;
+using System.Windows.Media;
+using System.Windows.Media.Animation;
+using System.Windows.Media.Effects;
+using System.Windows.Media.Media3D;
+using System.Windows.Media.TextFormatting;
+
+namespace App.Views
+{
+  public sealed partial class GlowBorder : System.Windows.Controls.Border, System.Windows.Markup.IComponentConnector
+  {
+    internal GlowBorder GlowHost;
+    internal System.Windows.Media.RadialGradientBrush GlowBrush;
+    internal System.Windows.Media.GradientStop InnerStop;
+    internal System.Windows.Media.GradientStop OuterStop;
+    private bool _contentLoaded;
+  }
+}

@@ -1,0 +1,13 @@
+using System;
+using System.Windows.Controls;
+
+namespace App.Views
+{
+    public sealed partial class HoverCardControl : UserControl
+    {
+        private readonly object _enterLock;
+        private DateTime _lastEnter;
+        private readonly object _leaveLock;
+        private DateTime _lastLeave;
+    }
+}

@@ -1,0 +1,12 @@
+using System.CodeDom.Compiler;
+using System.Diagnostics.CodeAnalysis;
+
+namespace App.Views
+{
+  internal enum InstallKind
+  {
+    Registry,
+    Uwp,
+    Portable
+  }
+}

@@ -1,0 +1,11 @@
+/*
+ * Three integer encodings; LegacySignedMargin comes first, so it is the default.
+ */
+namespace App.Views;
+
+internal enum IntegerEncoding
+{
+    LegacySignedMargin,
+    Sign,
+    Magnitude
+}

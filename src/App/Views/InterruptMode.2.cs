@@ -1,0 +1,14 @@
+using System.ComponentModel;
+
+namespace App.Views
+{
+    public enum InterruptMode
+    {
+        [Description("MSI-X")]
+        ExtendedMsi,
+        [Description("MSI")]
+        MessageSignaled,
+        [Description("Legacy")]
+        Legacy,
+    }
+}

@@ -1,0 +1,8 @@
+using System.Windows.Controls;
+
+namespace App.Views
+{
+    public sealed partial class ItemTemplateControl : UserControl
+    {
+    }
+}

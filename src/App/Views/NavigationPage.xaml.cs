@@ -1,0 +1,6 @@
+namespace App.Views;
+
+using System.Windows.Controls;
+
+public sealed partial class NavigationPage : Page {
+}

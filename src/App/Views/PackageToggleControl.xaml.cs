@@ -1,0 +1,11 @@
+using System.Windows.Controls;
+
+namespace App.Views
+{
+    public sealed partial class PackageToggleControl : UserControl, IPackageView
+    {
+        private PackageUpdateViewModel _viewModel;
+        private bool _isUpdating;
+        private bool _isInitialized;
+    }
+}

@@ -1,0 +1,10 @@
+namespace App.Views
+{
+  internal enum ProvenanceKind
+  {
+    Declared,
+    AodDescriptor,
+    FirmwareDerived,
+    Unasserted
+  }
+}

@@ -1,0 +1,9 @@
+namespace App.Views;
+
+internal enum SendOutcome
+{
+    Blocked,
+    Accepted,
+    CommandRejected,
+    TransportAmbiguous
+}

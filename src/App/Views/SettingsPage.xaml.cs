@@ -1,0 +1,15 @@
+namespace App.Views
+{
+    public sealed partial class SettingsPage : PageBase
+    {
+        private StoreSettingsViewModel _viewModel;
+        private bool _isLoaded;
+        public bool IsAdvanced;
+        public int SelectedIndex;
+        private int _pageIndex;
+        private int _pageCount;
+        private string _filter;
+        private string _category;
+        private string _lastQuery;
+    }
+}

@@ -1,0 +1,26 @@
+using System.CodeDom.Compiler;
+using System.Runtime.CompilerServices;
+using System.Windows;
+using System.Windows.Automation;
+using System.Windows.Automation.Peers;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Ink;
+using System.Windows.Markup;
+using System.Windows.Media.Animation;
+using System.Windows.Media.Effects;
+using System.Windows.Media.Media3D;
+using System.Windows.Media.TextFormatting;
+using System.Windows.Shapes;
+
+namespace App.Views
+{
+  public sealed partial class StatusIndicatorControl : System.Windows.Controls.UserControl, System.Windows.Markup.IComponentConnector
+  {
+    internal System.Windows.Controls.TextBlock TitleText;
+    internal System.Windows.Controls.TextBlock ValueText;
+    internal System.Windows.Shapes.Ellipse IndicatorEllipse;
+    internal GaugeControl Gauge;
+    private bool _contentLoaded;
+  }
+}

@@ -1,0 +1,29 @@
+using System.CodeDom.Compiler;
+using System.Windows;
+using System.Windows.Automation;
+using System.Windows.Automation.Peers;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Ink;
+using System.Windows.Markup;
+using System.Windows.Media.Animation;
+using System.Windows.Media.Effects;
+using System.Windows.Media.Media3D;
+using System.Windows.Media.TextFormatting;
+
+namespace App.Views
+{
+  public sealed partial class StatusPage : System.Windows.Controls.Page, System.Windows.Markup.IComponentConnector
+  {
+    internal System.Windows.Controls.Button RetryButton;
+    internal System.Windows.Controls.Image StatusIcon;
+    internal System.Windows.Controls.Image ThumbnailImage;
+    internal System.Windows.Controls.TextBlock TitleText;
+    internal System.Windows.Controls.TextBlock SubtitleText;
+    internal System.Windows.Controls.TextBlock DetailText;
+    internal System.Windows.Controls.Button CancelButton;
+    internal System.Windows.Controls.TextBlock FooterText;
+    internal System.Windows.Controls.TextBlock HintText;
+    private bool _contentLoaded;
+  }
+}

@@ -1,0 +1,30 @@
+using System.CodeDom.Compiler;
+using System.Windows;
+using System.Windows.Automation;
+using System.Windows.Automation.Peers;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Ink;
+using System.Windows.Markup;
+using System.Windows.Media.Animation;
+using System.Windows.Media.Effects;
+using System.Windows.Media.Media3D;
+using System.Windows.Media.TextFormatting;
+
+namespace App.Views
+{
+  public sealed partial class TileGridControl : System.Windows.Controls.UserControl, System.Windows.Markup.IComponentConnector
+  {
+    private int _tileCount;
+    internal System.Windows.Controls.Grid RootGrid;
+    internal System.Windows.Controls.ItemsControl ItemsHost;
+    internal System.Windows.Controls.Grid FirstRowGrid;
+    internal System.Windows.Controls.Grid SecondRowGrid;
+    internal System.Windows.Controls.Grid ThirdRowGrid;
+    internal System.Windows.Controls.Grid FourthRowGrid;
+    internal System.Windows.Controls.Grid FifthRowGrid;
+    internal System.Windows.Controls.Grid SixthRowGrid;
+    internal System.Windows.Controls.Grid SeventhRowGrid;
+    private bool _contentLoaded;
+  }
+}

@@ -1,0 +1,21 @@
+using System.CodeDom.Compiler;
+using System.Windows;
+using System.Windows.Automation;
+using System.Windows.Automation.Peers;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Ink;
+using System.Windows.Markup;
+using System.Windows.Media.Animation;
+using System.Windows.Media.Effects;
+using System.Windows.Media.Media3D;
+using System.Windows.Media.TextFormatting;
+
+namespace App.Views
+{
+  public sealed partial class ToggleControl : System.Windows.Controls.UserControl, System.Windows.Markup.IComponentConnector
+  {
+    internal System.Windows.Controls.CheckBox ToggleBox;
+    private bool _contentLoaded;
+  }
+}

@@ -1,0 +1,262 @@
+using System.Collections.Generic;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Media;
+using System.Windows.Shapes;
+
+namespace App.Views
+{
+	public sealed class DebloatPage : Page
+	{
+		internal Button applyButton;
+
+		internal Button restoreButton;
+
+		internal Button selectAllButton;
+
+		internal Button refreshButton;
+
+		internal CheckBox showAllCheckBox;
+	}
+	public sealed class CleanupPage : Page
+	{
+		internal Button applyButton;
+
+		internal Button restoreButton;
+
+		internal Button selectAllButton;
+
+		internal Button refreshButton;
+
+		internal CheckBox firstOptionCheckBox;
+
+		internal CheckBox secondOptionCheckBox;
+
+		internal CheckBox thirdOptionCheckBox;
+	}
+	public enum TweakEntry
+	{
+		File,
+		Registry,
+		Task,
+		Service
+	}
+	public sealed class CheckItemControl : UserControl
+	{
+		internal CheckBox itemCheckBox;
+
+		internal TextBlock itemText;
+	}
+	public sealed class ValueCounterControl : UserControl
+	{
+		internal TextBlock titleText;
+
+		internal TextBlock valueText;
+
+		internal TextBlock unitText;
+	}
+	public enum TweakSourceType : byte
+	{
+		Autoruns,
+		Features,
+		Json,
+		Power,
+		Affinity,
+		APPX,
+		Service,
+		DevicesMSI,
+		DevicesDisabled,
+		DevicesGroupDisabled,
+		APPXCustom,
+		NetworkAdapter
+	}
+	public sealed class ThemePreviewHost : UserControl
+	{
+	}
+	public sealed class ThemeEditorHost : UserControl
+	{
+	}
+	public sealed class AppInstallPage : Page
+	{
+		private AppInstallViewModel viewModel;
+
+		internal TextBox searchTextBox;
+
+		internal Button installButton;
+
+		internal Button clearButton;
+
+		internal ItemsControl categoryList;
+
+		internal ScrollViewer appScrollViewer;
+
+		internal ItemsControl appList;
+	}
+	public sealed class OptimizationPage : Page
+	{
+		private bool initialized;
+
+		internal RowDefinition actionRow;
+
+		internal Button applyButton;
+
+		internal Button restoreButton;
+
+		internal Button selectAllButton;
+
+		internal Button refreshButton;
+
+		internal CheckBox showAllCheckBox;
+
+		internal ScrollViewer contentScrollViewer;
+
+		internal Border noticeBorder;
+
+		internal Button noticeButton;
+
+		internal StackPanel firstSectionPanel;
+
+		internal ItemsControl firstSectionList;
+
+		internal StackPanel secondSectionPanel;
+
+		internal ItemsControl secondSectionList;
+
+		internal StackPanel thirdSectionPanel;
+
+		internal ItemsControl thirdSectionList;
+
+		internal StackPanel fourthSectionPanel;
+
+		internal ItemsControl fourthSectionList;
+	}
+	public sealed class TweaksPage : Page
+	{
+		internal RowDefinition actionRow;
+
+		internal Button applyButton;
+
+		internal Button restoreButton;
+
+		internal Button selectAllButton;
+
+		internal Button refreshButton;
+
+		internal CheckBox showAllCheckBox;
+	}
+	public sealed class CommandsPage : Page
+	{
+		private ProfileSelector profileSelector;
+
+		private string currentProfileName;
+
+		private List<CommandViewModel> commands;
+
+		private List<CommandGroup> commandGroups;
+
+		private List<CommandCategory> commandCategories;
+
+		private List<CommandPreset> commandPresets;
+
+		private static CommandService commandService;
+
+		internal RadioButton defaultRadioButton;
+
+		internal Grid commandsGrid;
+
+		internal ItemsControl commandList;
+
+		internal Grid editorGrid;
+
+		internal Button runButton;
+
+		internal TextBox commandTextBox;
+	}
+	public sealed class ThemeOverlayHost : UserControl
+	{
+	}
+	internal enum JsonTokenKind
+	{
+		None,
+		Object,
+		Array,
+		Constructor,
+		Property,
+		Comment,
+		Integer,
+		Float,
+		String,
+		Boolean,
+		Null,
+		Undefined,
+		Date,
+		Raw,
+		Bytes,
+		Guid,
+		Uri,
+		TimeSpan
+	}
+	public sealed class GlowBorder : Border
+	{
+		internal GlowBorder root;
+
+		internal RadialGradientBrush glowBrush;
+
+		internal GradientStop innerStop;
+
+		internal GradientStop outerStop;
+	}
+	public sealed class StyledListView : ListView
+	{
+	}
+	public sealed class InfoPanelControl : UserControl
+	{
+	}
+	public sealed class EntryEditorControl : UserControl
+	{
+		internal TextBox nameTextBox;
+
+		internal TextBox pathTextBox;
+
+		internal TextBox valueTextBox;
+
+		internal ComboBox typeComboBox;
+	}
+	public sealed class StatusCard : UserControl
+	{
+		internal TextBlock titleText;
+
+		internal TextBlock statusText;
+
+		internal Ellipse statusIndicator;
+
+		internal ShadowedPanel cardPanel;
+	}
+	public sealed class AnimatedGradientControl : UserControl
+	{
+		private bool isAnimating;
+
+		internal GradientStop animatedStop;
+	}
+	public sealed class WelcomePage : Page
+	{
+		internal Grid contentGrid;
+
+		internal Button continueButton;
+	}
+	internal enum ProcessRuleAction
+	{
+		None,
+		RestoreDefaults,
+		StartProcess,
+		CloseProcess,
+		ChangePriorityAndAffinity,
+		EfficiencyMode,
+		SuspendProcess,
+		ResumeProcess
+	}
+	internal static class MouseWheelScrollBehavior
+	{
+		public static readonly DependencyProperty IsEnabledProperty;
+	}
+}

@@ -1,0 +1,13 @@
+using System.CodeDom.Compiler;
+
+namespace App.Views
+{
+  [ReasonLabel(typeof(ReasonSource))]
+  internal enum VisibilityState
+  {
+    Visible,
+    UnderReview,
+    Hidden,
+    Banned
+  }
+}

@@ -1,0 +1,503 @@
+namespace App.Views
+{
+    public class ProfilePickerWindow : global::System.Windows.Window
+    {
+        private static readonly global::System.Windows.Media.Brush textBrush = hee.czi("#DDDDDD");
+        private static readonly global::System.Windows.Media.Brush mutedBrush = hee.czi("#8A8A8A");
+        private static readonly global::System.Windows.Media.Brush rowBrush = hee.czi("#2A2A2A");
+        private static readonly global::System.Windows.Media.Brush rowHoverBrush = hee.czi("#353535");
+        private static readonly global::System.Windows.Media.Brush selectedBrush = hee.czi("#1F3A2C");
+        private static readonly global::System.Windows.Media.Brush accentBrush = hee.czi("#66C08E");
+        private static readonly global::System.Windows.Media.Brush borderBrush = hee.czi("#3E3E3E");
+
+        private readonly global::System.Collections.Generic.List<ProfilePickerWindow.BlockRow> rows;
+
+        private ProfileEntry2 selectedProfile;
+        private bool isApplying;
+        private global::System.Action<ProfileEntry2>? onSelected;
+        internal global::System.Windows.Controls.Grid rootGrid;
+        internal global::System.Windows.Controls.TextBlock titleText;
+        internal global::System.Windows.Controls.Button closeButton;
+        internal global::System.Windows.Controls.TextBlock statusText;
+        internal global::System.Windows.Controls.StackPanel itemPanel;
+        internal global::System.Windows.Controls.Button retryButton;
+        internal global::System.Windows.Controls.Button cancelButton;
+
+        private sealed class BlockRow
+        {
+            private readonly ProfileEntry2 profile;
+            private readonly global::System.Windows.Controls.Border container;
+            private readonly global::System.Windows.Controls.Border indicator;
+            private readonly global::System.Windows.Controls.Border badge;
+            private readonly global::System.Windows.Controls.TextBlock nameText;
+
+            internal global::System.Windows.Controls.TextBlock Name
+            {
+                get
+                {
+                    return this.nameText;
+                }
+            }
+        }
+    }
+
+    public sealed class ChatPage : global::System.Windows.Controls.Page
+    {
+        public bool IsActive = false;
+        private global::System.Collections.ObjectModel.ObservableCollection<ChatMessageViewModel> messages;
+        private readonly global::System.Collections.ObjectModel.ObservableCollection<Conversation> chatHistoryItems;
+        private readonly FileLogWriter logWriter;
+        private global::System.Collections.Generic.IReadOnlyList<ModelInfo2> models = global::System.Array.Empty<ModelInfo2>();
+        private DeviceSession deviceSession;
+        private ConversationState conversationState;
+        private ChatSession currentSession;
+        private bool isSending;
+        private bool isLoadingModels;
+        private bool isInitialized;
+        private string currentModelId = string.Empty;
+        private EncryptedPayload? pendingPayload;
+        private global::System.Threading.CancellationTokenSource? generationCts;
+        private readonly global::System.Text.StringBuilder streamBuffer = new global::System.Text.StringBuilder();
+        private readonly global::System.Windows.Threading.DispatcherTimer streamTimer;
+        private ChatMessageViewModel? streamingMessage;
+        private bool autoScroll;
+        internal global::App.Views.ChatPage root;
+        internal global::System.Windows.Controls.Button sendButton;
+        internal global::System.Windows.Controls.Button newChatButton;
+        internal global::System.Windows.Controls.ScrollViewer messageScroll;
+        internal global::System.Windows.Controls.ItemsControl messageList;
+        internal global::System.Windows.Controls.ComboBox modelComboBox;
+        internal global::System.Windows.Controls.ComboBox presetComboBox;
+        internal global::System.Windows.Controls.ComboBox providerComboBox;
+        internal global::System.Windows.Controls.Button attachButton;
+        internal global::System.Windows.Controls.TextBox inputBox;
+        internal global::System.Windows.Controls.Button stopButton;
+        internal global::System.Windows.Controls.Grid emptyStatePanel;
+        internal global::System.Windows.Controls.Image logoImage;
+        internal global::System.Windows.Controls.Button clearButton;
+
+        public global::System.Collections.ObjectModel.ObservableCollection<Conversation> ChatHistoryItems
+        {
+            get
+            {
+                return this.chatHistoryItems;
+            }
+        }
+
+        private sealed class ModelChoice
+        {
+            public string Id
+            {
+                get;
+                set;
+            }
+
+            public string DisplayName
+            {
+                get;
+                set;
+            }
+        }
+    }
+
+    public class ArcGauge : global::System.Windows.Controls.UserControl
+    {
+        public static readonly global::System.Windows.DependencyProperty ArcThickProperty = global::System.Windows.DependencyProperty.Register("ArcThick", typeof(double), typeof(global::App.Views.ArcGauge), new global::System.Windows.FrameworkPropertyMetadata(3.0, global::System.Windows.FrameworkPropertyMetadataOptions.AffectsRender));
+
+        public double ArcThick
+        {
+            get
+            {
+                return (double)base.GetValue(global::App.Views.ArcGauge.ArcThickProperty);
+            }
+            set
+            {
+                base.SetValue(global::App.Views.ArcGauge.ArcThickProperty, value);
+            }
+        }
+    }
+
+    public sealed class ArticleButton : global::System.Windows.Controls.Button
+    {
+        public static readonly global::System.Windows.DependencyProperty ArticlePathProperty = global::System.Windows.DependencyProperty.Register("ArticlePath", typeof(string), typeof(global::App.Views.ArticleButton));
+
+        public string ArticlePath
+        {
+            get
+            {
+                return (string)base.GetValue(global::App.Views.ArticleButton.ArticlePathProperty);
+            }
+            set
+            {
+                base.SetValue(global::App.Views.ArticleButton.ArticlePathProperty, value);
+            }
+        }
+    }
+
+    public sealed partial class FullPageHost : global::System.Windows.Controls.UserControl
+    {
+        public static readonly global::System.Windows.DependencyProperty IsFullPageProperty = global::System.Windows.DependencyProperty.Register("IsFullPage", typeof(bool), typeof(global::App.Views.FullPageHost), new global::System.Windows.FrameworkPropertyMetadata(false, new global::System.Windows.PropertyChangedCallback(global::App.Views.FullPageHost.OnIsFullPageChanged)));
+
+        private ViewState viewState;
+
+        internal global::System.Windows.Controls.Grid hostGrid;
+
+        public bool IsFullPage
+        {
+            get
+            {
+                return (bool)base.GetValue(global::App.Views.FullPageHost.IsFullPageProperty);
+            }
+            set
+            {
+                base.SetValue(global::App.Views.FullPageHost.IsFullPageProperty, value);
+            }
+        }
+    }
+
+    public sealed partial class DeviceInterruptEditor : ObservableModel
+    {
+        private readonly global::System.Func<string, string> localize;
+
+        private readonly global::System.Collections.ObjectModel.ObservableCollection<TweakModeItem> modeOptions;
+
+        private readonly global::System.Collections.ObjectModel.ObservableCollection<CoreTopologyEntry2> cores;
+
+        private readonly global::System.Collections.ObjectModel.ObservableCollection<string> registryPaths;
+
+        private readonly global::System.Collections.Generic.Dictionary<string, string> registryValues;
+
+        private readonly global::System.Collections.ObjectModel.ObservableCollection<PriorityOption> priorityOptions;
+
+        private int selectionIndex = -1;
+
+        private dje_z8UJHU88354P9U9AG23UF667ZG88G9G2UXNVV7RGNSZ5VNKJ3ATVTS_ejd desiredMode;
+
+        private string desiredAffinityMask;
+
+        private int desiredPriority;
+
+        private bool isModified;
+
+        private bool isBusy;
+
+        private bool requiresReboot;
+
+        private bool modeChangeAllowed;
+
+        private bool affinityEditable;
+
+        private bool priorityEditable;
+
+        private string restrictionReason;
+
+        private global::System.Guid deviceId;
+
+        private string deviceInstancePath;
+
+        private string deviceName;
+
+        private string vendor;
+
+        private string deviceClass;
+
+        private string iconKey;
+
+        private dje_z8UJHU88354P9U9AG23UF667ZG88G9G2UXNVV7RGNSZ5VNKJ3ATVTS_ejd currentMode;
+
+        private string currentAffinityMask;
+
+        private int currentPriority = 7;
+
+        private bool supportsMsi;
+
+        private bool supportsMsiX;
+
+        private bool supportsLegacy;
+
+        private static readonly global::System.Collections.Generic.HashSet<string> vendorPrefixes = new global::System.Collections.Generic.HashSet<string>(global::System.StringComparer.OrdinalIgnoreCase)
+        {
+            "PCI\\VEN_10DE"
+        };
+
+        private static readonly global::System.Collections.Generic.HashSet<string> restrictedDeviceIds = new global::System.Collections.Generic.HashSet<string>(global::System.StringComparer.OrdinalIgnoreCase)
+        {
+            "pci\\ven_10de&dev_1c8d"
+        };
+
+        private static readonly global::System.Collections.Generic.HashSet<string> memoryClassNames = new global::System.Collections.Generic.HashSet<string>(global::System.StringComparer.OrdinalIgnoreCase)
+        {
+            "memory",
+            "system_memory",
+            "system_memory_and_cache",
+            "dram",
+            "ram",
+            "system_ram",
+            "memory_and_cache"
+        };
+
+        public global::System.Guid DeviceId
+        {
+            get;
+            private set;
+        }
+
+        public string DeviceInstancePath
+        {
+            get;
+            private set;
+        }
+
+        public string Name
+        {
+            get;
+            private set;
+        }
+
+        public string Vendor
+        {
+            get;
+            private set;
+        }
+
+        public string DeviceClass
+        {
+            get;
+            private set;
+        }
+
+        public string IconKey
+        {
+            get;
+            private set;
+        }
+
+        public global::System.Windows.Media.Imaging.BitmapSource? Icon
+        {
+            get;
+        }
+
+        public dje_z8UJHU88354P9U9AG23UF667ZG88G9G2UXNVV7RGNSZ5VNKJ3ATVTS_ejd CurrentMode
+        {
+            get;
+            private set;
+        }
+
+        public string CurrentAffinityMask
+        {
+            get;
+            private set;
+        }
+
+        public int CurrentPriority
+        {
+            get;
+            private set;
+        }
+
+        public bool SupportsMsi
+        {
+            get;
+            private set;
+        }
+
+        public bool SupportsMsiX
+        {
+            get;
+            private set;
+        }
+
+        public bool SupportsLegacy
+        {
+            get;
+            private set;
+        }
+
+        public global::System.Collections.Generic.IDictionary<string, string> RegistryValues
+        {
+            get
+            {
+                return this.registryValues;
+            }
+        }
+
+        public global::System.Collections.ObjectModel.ObservableCollection<string> RegistryPaths
+        {
+            get
+            {
+                return this.registryPaths;
+            }
+        }
+
+        public global::System.Collections.ObjectModel.ObservableCollection<TweakModeItem> ModeOptions
+        {
+            get
+            {
+                return this.modeOptions;
+            }
+        }
+
+        public global::System.Collections.ObjectModel.ObservableCollection<CoreTopologyEntry2> Cores
+        {
+            get
+            {
+                return this.cores;
+            }
+        }
+
+        public global::System.Collections.ObjectModel.ObservableCollection<PriorityOption> PriorityOptions
+        {
+            get
+            {
+                return this.priorityOptions;
+            }
+        }
+
+        public string PrimaryRegistryPath
+        {
+            get;
+        }
+
+        public bool RequiresReboot
+        {
+            get;
+            private set;
+        }
+
+        public bool IsBusy
+        {
+            get;
+            set;
+        }
+
+        public bool IsModeChangeAllowed
+        {
+            get;
+            private set;
+        }
+
+        public bool IsAffinityEditable
+        {
+            get;
+            private set;
+        }
+
+        public bool IsPriorityEditable
+        {
+            get;
+            private set;
+        }
+
+        public bool HasRestriction
+        {
+            get
+            {
+                return !this.IsModeChangeAllowed || !this.IsAffinityEditable || !this.IsPriorityEditable;
+            }
+        }
+
+        public string RestrictionReason
+        {
+            get;
+            private set;
+        }
+
+        public dje_z8UJHU88354P9U9AG23UF667ZG88G9G2UXNVV7RGNSZ5VNKJ3ATVTS_ejd DesiredMode
+        {
+            get
+            {
+                return this.desiredMode;
+            }
+            set
+            {
+                if (this.desiredMode != value)
+                {
+                    this.desiredMode = value;
+                    this.cvg("DesiredMode");
+                    this.RefreshModified();
+                }
+            }
+        }
+
+        public string DesiredAffinityMask
+        {
+            get
+            {
+                return this.desiredAffinityMask;
+            }
+            set
+            {
+                if (this.desiredAffinityMask != value)
+                {
+                    this.desiredAffinityMask = value;
+                    this.cvg("DesiredAffinityMask");
+                    this.RefreshModified();
+                    this.cvg("AffinitySummary");
+                }
+            }
+        }
+
+        public int DesiredPriority
+        {
+            get
+            {
+                return this.desiredPriority;
+            }
+            set
+            {
+                if (this.desiredPriority != value)
+                {
+                    this.desiredPriority = value;
+                    this.cvg("DesiredPriority");
+                    this.RefreshModified();
+                    this.cvg("PrioritySummary");
+                }
+            }
+        }
+
+        public bool IsModified
+        {
+            get;
+            private set;
+        }
+
+        public string StatusText
+        {
+            get;
+        }
+
+        public string CurrentAffinitySummary
+        {
+            get;
+        }
+
+        public string AffinitySummary
+        {
+            get;
+        }
+
+        public string PrioritySummary
+        {
+            get
+            {
+                return DeviceInterruptEditor.FormatPriority(this.DesiredPriority);
+            }
+        }
+
+        private readonly struct RestrictionInfo
+        {
+            private readonly bool modeAllowed;
+            private readonly bool affinityAllowed;
+            private readonly bool priorityAllowed;
+            private readonly string reason;
+
+            public string Reason
+            {
+                get
+                {
+                    return this.reason;
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace App.Views;
+
+using System.Windows.Controls;
+
+public sealed class PathSettingsPanel : UserControl
+{
+    private string selectedPath;
+
+    internal CheckBox EnabledCheckBox;
+}

@@ -1,0 +1,7 @@
+namespace App.Views;
+
+using System.Windows.Controls;
+
+public sealed class AboutPage : Page
+{
+}

@@ -1,0 +1,5 @@
+#nullable disable
+internal sealed class AppHost
+{
+  public static DeviceSession2 Runtime;
+}

@@ -1,0 +1,111 @@
+/*
+ * Models an installed app tile. Its name raises a change notice, its description is its first
+ * install path, and it flags premium editions by scanning its name and install paths. The icon
+ * loads lazily: LoadIconAsync tries each install path on a worker thread and stops at the first
+ * one that yields an icon. It then marks loading done, so later calls do nothing.
+ */
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text.Json.Serialization;
+using System.Threading.Tasks;
+using System.Windows.Media.Imaging;
+
+/// <summary>
+/// Represents an installed app tile.
+/// </summary>
+internal sealed class AppTile : ToolItemBase
+{
+    private string _name;
+
+    public double Size { get; set; }
+
+    /// <summary>
+    /// Gets or sets the package name.
+    /// </summary>
+    public override string Name
+    {
+        get { return _name; }
+        set { _name = value; OnPropertyChanged("Name"); }
+    }
+
+    /// <summary>
+    /// Gets or sets the package name.
+    /// </summary>
+    public string PackageName { get; set; }
+
+    /// <summary>
+    /// Gets or sets the list of package installation paths.
+    /// </summary>
+    public List<string> InstallLocations { get; set; } = new List<string>();
+
+    /// <summary>
+    /// Gets or sets the package icon.
+    /// </summary>
+    public BitmapSource Icon { get; set; }
+
+    /// <summary>
+    /// Whether the icon has been loaded or not.
+    /// </summary>
+    private bool isIconLoaded = false;
+
+    /// <summary>
+    /// Gets the package description.
+    /// </summary>
+    public override string Description
+    {
+        // Needs at least one install path; with an empty list, reading element 0 throws.
+        get { return InstallLocations[0]; }
+    }
+
+    /// <summary>
+    /// Gets a value indicating whether this is a premium (Pro) edition.
+    /// </summary>
+    public override bool IsPro
+    {
+        get
+        {
+            // Case is ignored, so " Pro " inside the name or " Pro" at its end matches in any
+            // casing. The path test matches Pro anywhere in any install path, with no spaces
+            // required.
+            if (Name.IndexOf(" Pro ", StringComparison.OrdinalIgnoreCase) >= 0 ||
+            Name.IndexOf(" PRO ", StringComparison.OrdinalIgnoreCase) >= 0 ||
+            Name.EndsWith(" Pro", StringComparison.OrdinalIgnoreCase) ||
+            Name.EndsWith(" PRO", StringComparison.OrdinalIgnoreCase) ||
+            InstallLocations.Any(path => path.IndexOf("Pro", StringComparison.OrdinalIgnoreCase) >= 0))
+            {
+                return true;
+            }
+
+            // These words need a space on each side, so "Office Plus" becomes "OFFICE PLUS", lacks
+            // " PLUS " and does not match. Paths are joined with ; before the upper-cased search.
+            var patterns = new[] { " Premium ", " Deluxe ", " Plus ", " Advanced ", " Enterprise " };
+            string upperName = Name.ToUpperInvariant();
+            string upperPath = String.Join(";", InstallLocations).ToUpperInvariant();
+            return patterns.Any(p => upperName.Contains(p.ToUpperInvariant()) || upperPath.Contains(p.ToUpperInvariant()));
+        }
+    }
+
+    /// <summary>
+    /// Asynchronously loads the icon if it hasn't been loaded already.
+    /// </summary>
+    /// <returns>A task that represents the asynchronous operation.</returns>
+    public async Task LoadIconAsync()
+    {
+        // The flag is set even when no path yields an icon, so a failed load is not retried.
+        if (!isIconLoaded)
+        {
+            foreach (var path in InstallLocations)
+            {
+                // Icon is overwritten after each attempt, so it ends null if every path fails.
+                Icon = await Task.Run(() => Utils.ExtractLargestIconFromDirectory(path));
+
+                if (Icon != null)
+                {
+                    break;
+                }
+            }
+            isIconLoaded = true;
+        }
+    }
+}

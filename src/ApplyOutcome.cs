@@ -1,0 +1,11 @@
+internal enum ApplyOutcome
+{
+    TransportRejected,
+    AcceptedButReadbackUnavailable,
+    AcceptedButLimitUnchanged,
+    AcceptedAndLimitReadbackObserved,
+    TelemetryInsufficient,
+    IdentityChanged,
+    Cancelled,
+    Error,
+}

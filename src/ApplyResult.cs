@@ -1,0 +1,6 @@
+internal enum ApplyResult
+{
+    Success,
+    RejectedPrerequisite,
+    Failed
+}

@@ -1,0 +1,7 @@
+internal static class ArrayCache
+{
+	private static class ArrayHolder<T0>
+	{
+		public static readonly T0[] Items;
+	}
+}

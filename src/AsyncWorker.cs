@@ -1,0 +1,4 @@
+internal sealed class AsyncWorker
+{
+    private readonly WorkerSession session;
+}

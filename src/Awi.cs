@@ -1,0 +1,1 @@
+internal delegate void MessageCallback(object sender, string message, object data);

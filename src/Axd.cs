@@ -1,0 +1,1 @@
+public delegate void CommandHandler(object sender, CommandEventArgs e);

@@ -1,0 +1,1 @@
+public delegate void ReportHandler(object sender, PipeStatus2 e);

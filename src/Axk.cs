@@ -1,0 +1,1 @@
+internal delegate object DynamicInvoker<T0>(params object[] args);

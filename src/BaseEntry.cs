@@ -1,0 +1,6 @@
+#nullable disable
+[Flag]
+internal abstract class BaseEntry
+{
+  private PropertyKey _key;
+}

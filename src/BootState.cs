@@ -1,0 +1,8 @@
+internal enum BootState
+{
+    Unknown,
+    SameBoot,
+    ProcessRestart,
+    NewBoot,
+    ResumeUncertain,
+}

@@ -1,0 +1,5 @@
+#nullable disable
+internal sealed class BuildFlags
+{
+  public static bool IsEnabled;
+}

@@ -1,0 +1,2 @@
+#nullable disable
+public delegate void ChangeHandler(object sender, TimedEvent e);

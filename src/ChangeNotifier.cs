@@ -1,0 +1,6 @@
+using System;
+
+internal static class ChangeNotifier
+{
+    private static EventHandler changed;
+}

@@ -1,0 +1,4 @@
+internal static class ChannelTable
+{
+    static readonly ManifestRecord[] records;
+}

@@ -1,0 +1,59 @@
+/*
+ * Holds one assistant chat turn: whether the user or the system sent it, the message and reasoning
+ * text, image data kept as a string, and any tweak definitions suggested with it.
+ */
+using System.Collections.Generic;
+
+internal sealed class ChatMessage
+{
+    private bool isUser;
+
+    private bool isSystemMessage;
+
+    private string message = "";
+
+    private string reasoning = "";
+
+    private string imageData = "";
+
+    private List<TweakDefinition> tweaks = new List<TweakDefinition>();
+
+    public bool IsUser
+    {
+        get;
+        set;
+    }
+
+    public bool IsSystemMessage
+    {
+        get;
+        set;
+    }
+
+    public string Message
+    {
+        get;
+        set;
+    }
+
+    public string Reasoning
+    {
+        get;
+        set;
+    }
+
+    public string ImageData
+    {
+        get;
+        set;
+    }
+
+    /// <summary>
+    /// Tweaks has a public setter, so a caller can replace the list or set it to null.
+    /// </summary>
+    public List<TweakDefinition> Tweaks
+    {
+        get;
+        set;
+    }
+}

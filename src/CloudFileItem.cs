@@ -1,0 +1,13 @@
+using System.Windows.Media;
+
+internal sealed class CloudFileItem : ObservableModel
+{
+    public StoredFile storedFile;
+    public byte[] thumbnailBytes;
+    public CloudState cloudState;
+
+    public string StatusText { get; set; }
+    public SolidColorBrush StatusColor { get; set; }
+    public double StatusOpacity { get; set; }
+    public string Name { get; set; }
+}

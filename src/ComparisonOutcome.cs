@@ -1,0 +1,7 @@
+internal enum ComparisonOutcome
+{
+    Matched,
+    Mismatch,
+    Incomplete,
+    NoChangeDemonstrated
+}

@@ -1,0 +1,5 @@
+[Frozen]
+internal abstract class ConfigBase
+{
+    private CompositeKey _key;
+}

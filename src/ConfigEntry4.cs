@@ -1,0 +1,8 @@
+using System.Security.Cryptography;
+
+internal sealed class ConfigEntry4
+{
+    private readonly bool isEnabled;
+    private readonly string name;
+    private readonly CurrentItem current;
+}

@@ -1,0 +1,5 @@
+#nullable disable
+public sealed class ConfigReader
+{
+  public static string ConfigPath;
+}

@@ -1,0 +1,4 @@
+public static class ConfigState
+{
+    private static bool? _cachedState;
+}

@@ -1,0 +1,4 @@
+internal static class ConfigTable
+{
+    private static readonly TableEntry[] entries;
+}

@@ -1,0 +1,5 @@
+internal sealed class ConnectionInfo
+{
+    private readonly string _name;
+    private readonly string _address;
+}

@@ -1,0 +1,8 @@
+internal sealed class ConnectionInfo2
+{
+    private readonly string host;
+
+    private readonly string name;
+
+    private readonly string address;
+}

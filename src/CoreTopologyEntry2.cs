@@ -1,0 +1,33 @@
+public sealed class CoreTopologyEntry2 : ObservableModel
+{
+    private bool isSelected;
+
+    public int Index { get; }
+
+    public int Core { get; }
+
+    public int Thread { get; }
+
+    public bool IsECore { get; }
+
+    public bool ShowCoreType { get; }
+
+    public string TopologyLabel { get; }
+
+    public bool IsCcdTopology { get; }
+
+    public bool IsSelected
+    {
+        get => isSelected;
+        set
+        {
+            if (isSelected != value)
+            {
+                isSelected = value;
+                SetProperty();
+            }
+        }
+    }
+
+    public bool IsChosen { get; set; }
+}

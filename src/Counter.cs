@@ -1,0 +1,4 @@
+internal struct Counter
+{
+    private int _value;
+}

@@ -1,0 +1,4 @@
+internal sealed class CounterHolder : IValueOperations
+{
+    private int count;
+}

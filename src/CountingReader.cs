@@ -1,0 +1,4 @@
+internal sealed class CountingReader : IObjectAccessor
+{
+	private int _count;
+}

@@ -1,0 +1,21 @@
+internal enum CpuFamily
+{
+    Unknown,
+    Matisse,
+    Vermeer,
+    Raphael,
+    DragonRange,
+    GraniteRidge,
+    FireRange,
+    StormPeak,
+    Cezanne,
+    Rembrandt,
+    Phoenix,
+    HawkPoint,
+    StrixPoint,
+    KrackanPoint,
+    StrixHalo,
+    ShimadaPeak,
+    CastlePeak,
+    Renoir
+}

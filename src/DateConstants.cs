@@ -1,0 +1,6 @@
+using System;
+
+internal static class DateConstants
+{
+    public static readonly System.DateTimeOffset Epoch;
+}

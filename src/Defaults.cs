@@ -1,0 +1,4 @@
+internal static class Defaults
+{
+    internal static readonly FpsSample Default;
+}

@@ -1,0 +1,6 @@
+using System;
+
+internal sealed class DeferredFactory
+{
+    private readonly Func<OptionalValues> factory;
+}

@@ -1,0 +1,21 @@
+/*
+ * Holds an asynchronous operation that returns a string, along with its completion callback, its
+ * cancel operation, the pending task, a started flag and a _sync object.
+ */
+using System;
+using System.Threading.Tasks;
+
+internal sealed class DeferredOperation
+{
+    private readonly object _sync;
+    private string _description;
+    private string _statusText;
+    private string _resultText;
+    private Func<Task<string>> _operation;
+    private Action _onCompleted;
+    private Func<Task> _cancelOperation;
+    private Task<bool> _pendingTask;
+    private bool _started;
+
+    public string Name { get; set; }
+}

@@ -1,0 +1,12 @@
+public enum DeviceFormFactor
+{
+    Desktop,
+    Mobile,
+    Xbox,
+    ServerCore,
+    IotCore,
+    HoloLens,
+    Andromeda,
+    Universal,
+    WCOS,
+}

@@ -1,0 +1,10 @@
+public sealed class DeviceProfile
+{
+    private string name;
+
+    private string description;
+
+    private bool isEnabled;
+
+    private int order;
+}

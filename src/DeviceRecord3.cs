@@ -1,0 +1,6 @@
+#nullable disable
+public sealed class DeviceRecord3
+{
+  private ISettingsReader reader;
+  private uint id;
+}

@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+#nullable disable
+internal sealed class DeviceSession
+{
+  private SchemaSource source;
+  private Dictionary<TreeNode, JsonSchemaNode2> nodeMap;
+  private TreeNode currentNode;
+}

@@ -1,0 +1,5 @@
+internal sealed class DiagnosticFlags
+{
+    public static bool Enabled;
+    public static bool Verbose;
+}

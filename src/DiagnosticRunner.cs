@@ -1,0 +1,6 @@
+using System;
+
+internal static class DiagnosticRunner
+{
+    internal static readonly TimeSpan DefaultTimeout;
+}

@@ -1,0 +1,9 @@
+/// <summary>
+/// A read-only display name that keeps a private Scanner.
+/// </summary>
+public sealed class DisplayLabel
+{
+    private readonly Scanner scanner;
+
+    public string DisplayName { get; }
+}

@@ -1,0 +1,4 @@
+public sealed partial class DocumentHost : ILogSink2
+{
+    private ajq document;
+}

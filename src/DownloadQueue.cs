@@ -1,0 +1,6 @@
+using System.Collections.Generic;
+
+internal sealed class DownloadQueue
+{
+    IList<JsonSchemaNode> nodes;
+}

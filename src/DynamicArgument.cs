@@ -1,0 +1,10 @@
+using System;
+using System.Collections.Generic;
+
+#nullable enable
+internal sealed class DynamicArgument : ComponentBase
+{
+  private Type? targetType;
+  private int position;
+  private readonly List<object> values;
+}

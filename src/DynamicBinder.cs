@@ -1,0 +1,5 @@
+internal sealed class DynamicBinder : BinderBase
+{
+    private SettingItem item;
+    private SettingValueSource source;
+}

@@ -1,0 +1,4 @@
+public sealed class ElevationState
+{
+    private static bool isElevated;
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Static class marked with the Flag attribute that declares no members.
+/// </summary>
+[Flag]
+internal static class EntityMappers
+{
+}

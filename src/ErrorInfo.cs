@@ -1,0 +1,6 @@
+public class ErrorInfo : ErrorInfoBase
+{
+    private string message;
+    private int code;
+    private string details;
+}

@@ -1,0 +1,6 @@
+using System;
+
+internal static class ExchangeHelpers
+{
+    private static readonly TimeSpan timeout;
+}

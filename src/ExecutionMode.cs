@@ -1,0 +1,6 @@
+internal enum ExecutionMode
+{
+    Legacy,
+    Multiprocess,
+    Unknown
+}

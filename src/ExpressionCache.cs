@@ -1,0 +1,4 @@
+#nullable disable
+internal sealed class ExpressionCache
+{
+}

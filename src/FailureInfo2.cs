@@ -1,0 +1,4 @@
+internal sealed class FailureInfo2
+{
+    public string Reason { get; init; }
+}

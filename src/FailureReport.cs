@@ -1,0 +1,6 @@
+#nullable disable
+public sealed class FailureReport
+{
+  private string _message;
+  private string _details;
+}

@@ -1,0 +1,5 @@
+internal sealed class FeatureFlags
+{
+    public static bool UseFastPath;
+    public static bool UseCache;
+}

@@ -1,0 +1,4 @@
+internal sealed class FileHasher
+{
+    private static string _lastHash;
+}

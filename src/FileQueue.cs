@@ -1,0 +1,6 @@
+using System.Collections.Generic;
+
+internal sealed class FileQueue
+{
+	public static List<string> Files;
+}

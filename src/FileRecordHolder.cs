@@ -1,0 +1,7 @@
+using System.Net.WebSockets;
+using System.Collections.Concurrent;
+
+internal sealed class FileRecordHolder
+{
+    private readonly FilteredCollection collection;
+}

@@ -1,0 +1,6 @@
+internal sealed class FlagPair
+{
+    public readonly bool IsReadOnly;
+
+    public readonly bool IsFixed;
+}

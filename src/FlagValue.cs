@@ -1,0 +1,5 @@
+internal sealed class FlagValue
+{
+    private readonly bool isSet;
+    private readonly string value;
+}

@@ -1,0 +1,5 @@
+#nullable disable
+internal sealed class FormatterHost : ObjectProvider
+{
+  private AppPackage package;
+}

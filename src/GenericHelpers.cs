@@ -1,0 +1,6 @@
+using System.Runtime.CompilerServices;
+using System.Runtime;
+
+internal static class GenericHelpers
+{
+}

@@ -1,0 +1,4 @@
+internal sealed class HashCalculator
+{
+    private static string lastHash;
+}

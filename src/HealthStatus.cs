@@ -1,0 +1,7 @@
+internal enum HealthStatus
+{
+    Healthy,
+    Notice,
+    Problem,
+    Unknown
+}

@@ -1,0 +1,4 @@
+internal sealed class HistogramBucket
+{
+    public long? Count { get; init; }
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Extends ReadingSourceItem with a single call that returns a SourceSet snapshot.
+/// </summary>
+internal interface IDeviceProbe : ReadingSourceItem
+{
+    SourceSet GetSnapshot();
+}

@@ -1,0 +1,3 @@
+namespace IGDB.Serialization;
+
+public delegate object ObjectActivator(params object[] args);

@@ -1,0 +1,6 @@
+using System.Collections.Generic;
+
+internal interface IItemSource
+{
+    IEnumerable<InfoCardItem> EnumerateItems(ReportSummary summary);
+}

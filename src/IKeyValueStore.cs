@@ -1,0 +1,8 @@
+public interface IKeyValueStore
+{
+    object Read();
+
+    string ReadText();
+
+    void Write(string value);
+}

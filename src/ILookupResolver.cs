@@ -1,0 +1,4 @@
+internal interface ILookupResolver
+{
+    CommandMessage Resolve(long id);
+}

@@ -1,0 +1,6 @@
+internal interface IPackageHandler : IStoreBase
+{
+    void Initialize(IStoreBase store);
+    string? Resolve(string name);
+    bool IsReady();
+}

@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+
+#nullable disable
+internal interface IPathValidator
+{
+  bool ContainsAll(
+    IEnumerable<string> paths);
+
+  void Flush();
+}

@@ -1,0 +1,9 @@
+#nullable disable
+internal interface IQueueStatus
+{
+  bool IsBusy();
+
+  int GetPendingCount();
+
+  int GetCapacity();
+}

@@ -1,0 +1,9 @@
+#nullable enable
+internal interface IRecordFilter : IRecord
+{
+  void Accept(IRecord record);
+
+  string? Transform(string value);
+
+  bool IsReady();
+}

@@ -1,0 +1,5 @@
+#nullable disable
+public interface IRegistryFilter
+{
+  bool Matches(SettingsRecord record);
+}

@@ -1,0 +1,6 @@
+internal interface IResolver
+{
+    ExternalReference ResolveItem(CurrentItem item);
+    ExternalReference ResolveEntry(CurrentItem item);
+    ExternalReference ResolveName(string name);
+}

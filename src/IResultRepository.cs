@@ -1,0 +1,9 @@
+using System.Threading.Tasks;
+
+#nullable disable
+public interface IResultRepository
+{
+  Task<OAuthToken> LoadAsync();
+
+  Task<OAuthToken> SaveAsync(OAuthToken token);
+}

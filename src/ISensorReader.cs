@@ -1,0 +1,8 @@
+internal interface ISensorReader
+{
+    bool IsReady();
+
+    object ReadValue();
+
+    void Reset();
+}

@@ -1,0 +1,4 @@
+internal interface ISequenceSource<T> : ISequence
+{
+    IValueProvider<T> GetEnumerator();
+}

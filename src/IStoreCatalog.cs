@@ -1,0 +1,15 @@
+using System.Collections.Concurrent;
+using System.Collections.Immutable;
+using System.Collections.Generic;
+using System.Linq.Expressions;
+using System.Runtime;
+using System.Runtime.CompilerServices;
+
+public interface IStoreCatalog
+{
+    System.Threading.Tasks.Task<System.Collections.Generic.IReadOnlyList<App.Views.ImageExecutionOptions>> ListItemsAsync(System.Threading.CancellationToken p0);
+    System.Threading.Tasks.Task<App.Views.ImageExecutionOptions> FindItemAsync(string p0, bool p1, System.Threading.CancellationToken p2);
+    System.Threading.Tasks.Task SaveItemAsync(App.Views.ImageExecutionOptions p0, System.Threading.CancellationToken p1);
+    System.Threading.Tasks.Task RemoveItemAsync(string p0, bool p1, System.Threading.CancellationToken p2);
+    System.Threading.Tasks.Task<App.Views.ImageExecutionOptions> UpdateItemAsync(App.Views.ImageExecutionOptions p0, string p1, bool p2, System.Threading.CancellationToken p3);
+}

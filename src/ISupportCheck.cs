@@ -1,0 +1,5 @@
+#nullable disable
+public interface ISupportCheck
+{
+  bool IsSupported();
+}

@@ -1,0 +1,4 @@
+internal interface IValueSource<T> : ISensorReader, IRefreshable
+{
+    new T ReadValue();
+}

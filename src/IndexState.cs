@@ -1,0 +1,6 @@
+internal static class IndexState
+{
+    private static int current;
+
+    private static int last;
+}

@@ -1,0 +1,4 @@
+internal sealed partial class ItemProjector : IDeviceProbe, ReadingSourceItem
+{
+    private readonly SourceSet sources;
+}

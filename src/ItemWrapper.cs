@@ -1,0 +1,6 @@
+#nullable disable
+public sealed class ItemWrapper : ILogSink
+{
+  private SessionContext context;
+  private bool isEnabled;
+}

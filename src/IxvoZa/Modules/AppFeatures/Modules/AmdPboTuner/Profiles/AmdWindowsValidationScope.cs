@@ -1,0 +1,10 @@
+namespace IxvoZa.Modules.AppFeatures.Modules.AmdPboTuner.Profiles;
+
+internal enum AmdWindowsValidationScope
+{
+    NeedsValidation,
+    WindowsRuntimeValidated,
+    WindowsConservativeValidated,
+    Failed,
+    Incomplete
+}

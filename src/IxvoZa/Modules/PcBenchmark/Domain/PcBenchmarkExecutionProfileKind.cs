@@ -1,0 +1,9 @@
+namespace IxvoZa.Modules.PcBenchmark.Domain;
+
+internal enum PcBenchmarkExecutionProfileKind
+{
+    Candidate,
+    Quick,
+    Extended,
+    Custom
+}

@@ -1,0 +1,6 @@
+[ObsoleteNotice("Newtonsoft.Json relies on reflection over types that may be removed when trimming.")]
+[AotWarning("Newtonsoft.Json relies on dynamically creating types that may not be available with Ahead of Time compilation.")]
+internal sealed class JsonConverterHost : ContractBase
+{
+    private static ObjectFactoryHost factoryHost;
+}

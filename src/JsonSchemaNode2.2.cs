@@ -1,0 +1,6 @@
+using Newtonsoft.Json.Schema;
+
+internal sealed class JsonSchemaNode2
+{
+    public JsonSchemaType Type { get; set; }
+}

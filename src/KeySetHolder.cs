@@ -1,0 +1,7 @@
+using System.Collections.Generic;
+
+internal sealed class KeySetHolder
+{
+    private static readonly KeySetHolder Instance;
+    private readonly HashSet<string> keys;
+}

@@ -1,0 +1,6 @@
+using System.Management;
+using System.Security.Cryptography;
+
+internal static class KeyValueHelpers
+{
+}

@@ -1,0 +1,6 @@
+using System.Collections.Generic;
+
+internal static class KnownNames
+{
+    private static readonly HashSet<string> names;
+}

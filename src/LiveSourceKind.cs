@@ -1,0 +1,10 @@
+internal enum LiveSourceKind
+{
+    Unknown,
+    ExplicitLive,
+    ExternalOrFirmwareLive,
+    StageRefreshResponsive,
+    StaticFallback,
+    UpdateFailure,
+    WorkloadInvalid,
+}

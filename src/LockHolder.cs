@@ -1,0 +1,4 @@
+internal sealed class LockHolder
+{
+    private readonly object syncRoot;
+}

@@ -1,0 +1,4 @@
+public sealed class LookupClient : IItemProvider
+{
+	private readonly IRegistryAccessor _registry;
+}

@@ -1,0 +1,22 @@
+/*
+ * Main menu view model that pairs a WPF Frame with three commands: autoexec, launch options and
+ * back.
+ */
+using System.Security;
+using System.Windows;
+using System.Windows.Controls;
+
+internal sealed class MainMenuViewModel : NotifyingModel
+{
+    private Frame frame;
+    private DelegateCommand autoexecCommand;
+    private DelegateCommand launchOptionsCommand;
+    private DelegateCommand backCommand;
+    public DelegateCommand AutoexecCommand { get; }
+    /// <summary>
+    /// Bindings must use the property name LauchOptionsCommand as it is spelled here, even though
+    /// its field is launchOptionsCommand.
+    /// </summary>
+    public DelegateCommand LauchOptionsCommand { get; }
+    public DelegateCommand BackCommand { get; }
+}

@@ -1,0 +1,61 @@
+/*
+ * Describes one menu entry: its kind, title, shortcut text and flags for enabled, toggle, restore,
+ * submenu indicator and command-bar display. Private state holds registry tweaks, service and
+ * command details, help, warning and status text.
+ */
+using System.Collections.Generic;
+
+public sealed class MenuDescriptor
+{
+    private string _description;
+    private string _iconKey;
+    private MenuCommand _command;
+    private string _tooltip;
+    private string _category;
+    private string _group;
+    /// <summary>
+    /// The registry path, the value name and the values for the enabled, disabled and default
+    /// states are all kept as strings.
+    /// </summary>
+    private string _registryPath;
+    private string _valueName;
+    private string _enabledValue;
+    private string _disabledValue;
+    private string _defaultValue;
+    private string _serviceName;
+    private string _commandText;
+    private string _arguments;
+    private string _helpText;
+    private int _order;
+    private bool _isChecked;
+    private bool _isVisible;
+    private bool _requiresRestart;
+    private bool _requiresAdmin;
+    private bool _isRecommended;
+    private bool _isApplied;
+    private RegistryTweak _tweak;
+    private bool _isBusy;
+    private bool _isExpanded;
+    private string _statusText;
+    private string _warningText;
+    /// <summary>
+    /// This list of tweaks is kept alongside the single _tweak field.
+    /// </summary>
+    private List<RegistryTweak> _tweaks;
+
+    public App.Views.MenuItemKind Kind { get; set; }
+
+    public string Title { get; set; }
+
+    public bool IsEnabled { get; set; }
+
+    public bool CanToggle { get; set; }
+
+    public bool CanRestore { get; set; }
+
+    public bool ShowsSubmenuIndicator { get; set; }
+
+    public bool IsCommandBar { get; set; }
+
+    public string ShortcutText { get; set; }
+}

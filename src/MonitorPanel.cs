@@ -1,0 +1,4 @@
+internal sealed class MonitorPanel : SettingsViewModelBase
+{
+    private DeviceAffinityViewModel affinity;
+}

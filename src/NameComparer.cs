@@ -1,0 +1,26 @@
+using System;
+using System.Collections.Generic;
+
+[Flag]
+internal sealed partial class NameComparer : IEqualityComparer<ComparableRecord>
+{
+  [Level(2)]
+  private static NameComparer instance;
+
+  private readonly StringComparison comparison;
+
+  [Level(1)]
+  public static NameComparer Default
+  {
+    [Scope(1)]
+    get
+    {
+      if (NameComparer.instance == null)
+      {
+        NameComparer.instance = new NameComparer(true);
+      }
+
+      return NameComparer.instance;
+    }
+  }
+}

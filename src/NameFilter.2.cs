@@ -1,0 +1,6 @@
+public sealed class NameFilter : IRegistryFilter
+{
+	private ILogSink _log;
+
+	private static readonly string[] _names;
+}

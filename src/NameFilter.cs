@@ -1,0 +1,8 @@
+using System.Collections.Generic;
+
+public sealed class NameFilter
+{
+    public List<string> ExactNormalizedNames { get; set; }
+
+    public List<string> NamePatterns { get; set; }
+}

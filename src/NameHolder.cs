@@ -1,0 +1,5 @@
+[Frozen]
+internal readonly struct NameHolder
+{
+    public readonly string Name;
+}

@@ -1,0 +1,6 @@
+using System.Collections.Generic;
+
+internal sealed class NameRegistry
+{
+    public static List<string> Names;
+}

@@ -1,0 +1,4 @@
+public static class NameSource
+{
+    private static readonly string[] names;
+}

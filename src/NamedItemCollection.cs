@@ -1,0 +1,9 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+
+internal sealed partial class NamedItemCollection : KeyedCollection<string, PropertyMetadata>
+{
+    private readonly Type _itemType;
+    private readonly List<PropertyMetadata> _items;
+}

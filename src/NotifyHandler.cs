@@ -1,0 +1,1 @@
+public delegate void NotifyHandler(object sender, NotifyEventArgs e);

@@ -1,0 +1,4 @@
+internal sealed class NullSession : IHardwareProbe
+{
+    private static readonly NullSession instance;
+}

@@ -1,0 +1,6 @@
+internal sealed class OperationOutcome
+{
+    public ValidationState State { get; init; }
+
+    public string Reason { get; init; }
+}

@@ -1,0 +1,4 @@
+public sealed class OperationResult3
+{
+    public string ErrorMessage { get; set; }
+}

@@ -1,0 +1,6 @@
+internal sealed class PackageIdentity
+{
+    public string Name { get; }
+    public string Guid { get; }
+    public bool IsEnabled { get; }
+}

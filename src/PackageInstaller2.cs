@@ -1,0 +1,4 @@
+public sealed class PackageInstaller2 : IPackageDownloader
+{
+    private readonly string workingDirectory;
+}

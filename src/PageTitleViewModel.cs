@@ -1,0 +1,11 @@
+using System;
+
+internal sealed class PageTitleViewModel : NotifyingModel
+{
+    private string _title;
+    private readonly Action _parent;
+    private readonly DelegateCommand _backCommand;
+
+    public string Title { get => _title; set => Set(ref _title, value); }
+    public DelegateCommand BackCommand => _backCommand;
+}

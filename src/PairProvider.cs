@@ -1,0 +1,8 @@
+using System.Collections.Generic;
+
+[Frozen]
+internal abstract class PairProvider
+{
+    [ItemsNotNull]
+    public abstract IEnumerable<EntryPair<ItemKind, NameHolder>> GetItemPairs();
+}

@@ -1,0 +1,1 @@
+internal delegate object ParamsInvoker<T>(params object[] args);

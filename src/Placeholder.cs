@@ -1,0 +1,5 @@
+internal sealed class Placeholder
+{
+    internal static readonly Placeholder Default;
+    private bool isSet;
+}

@@ -1,0 +1,5 @@
+#nullable disable
+internal sealed class PolicyReader : PolicyNameProvider
+{
+  public readonly bool IsEnabled;
+}

@@ -1,0 +1,6 @@
+internal sealed class PolicyRule : JsonStreamReader
+{
+    ObservableNodeList included;
+    ObservableNodeList excluded;
+    CollectionItem current;
+}

@@ -1,0 +1,5 @@
+internal enum PowerMode
+{
+    AcPower,
+    DcPower
+}

@@ -1,0 +1,15 @@
+/// <summary>
+/// Immutable power plan entry: a name, a GUID kept as text, and an enabled flag.
+/// </summary>
+internal sealed class PowerScheme
+{
+    private readonly string name;
+    private readonly string guid;
+    private readonly bool isEnabled;
+
+    public string Name => name;
+
+    public string Guid => guid;
+
+    public bool IsEnabled => isEnabled;
+}

@@ -1,0 +1,17 @@
+using System;
+using System.Diagnostics;
+
+internal sealed partial class PriorityController
+{
+    private readonly object syncRoot;
+    private readonly Func<ProcessPriorityClass> getPriority;
+    private readonly Action<ProcessPriorityClass> setPriority;
+    private ProcessPriorityClass originalPriority;
+    private int refCount;
+
+    private sealed partial class PriorityScope : IDisposable
+    {
+        private LogSink log;
+        private PriorityController owner;
+    }
+}

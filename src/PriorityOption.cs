@@ -1,0 +1,16 @@
+/// <summary>
+/// Pairs a fixed integer value with a display name that can be changed and is bound.
+/// </summary>
+public sealed class PriorityOption : ObservableModel
+{
+    private string _displayName;
+    private readonly int _value;
+
+    public int Value => _value;
+
+    public string DisplayName
+    {
+        get => _displayName;
+        set => Set(ref _displayName, value);
+    }
+}

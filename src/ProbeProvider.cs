@@ -1,0 +1,5 @@
+using App.Views;
+
+internal sealed class ProbeProvider : ProbeProviderBase
+{
+}

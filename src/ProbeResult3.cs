@@ -1,0 +1,6 @@
+using App.Views;
+
+internal sealed class ProbeResult3
+{
+    public StabilityStatusKind Status { get; init; }
+}

@@ -1,0 +1,4 @@
+internal sealed class ProbeService
+{
+    private readonly AmdPboTuningRunner runner;
+}

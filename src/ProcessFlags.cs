@@ -1,0 +1,5 @@
+#nullable disable
+public sealed class ProcessFlags
+{
+  private static bool isInitialized;
+}

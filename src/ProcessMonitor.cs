@@ -1,0 +1,6 @@
+#nullable disable
+public sealed class ProcessMonitor : ISettingsReader
+{
+  private readonly ProfileSettings settings;
+  private readonly ResultSink sink;
+}

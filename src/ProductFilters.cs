@@ -1,0 +1,5 @@
+using System.Runtime.CompilerServices;
+
+internal static class ProductFilters
+{
+}

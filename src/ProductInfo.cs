@@ -1,0 +1,4 @@
+internal sealed class ProductInfo : TransformStepBase
+{
+    internal string productName;
+}

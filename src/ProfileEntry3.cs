@@ -1,0 +1,10 @@
+internal sealed class ProfileEntry3
+{
+    private readonly string name;
+
+    private readonly int index;
+
+    private readonly App.Views.SendOutcome outcome;
+
+    private readonly bool isDefault;
+}

@@ -1,0 +1,11 @@
+#nullable enable
+using System;
+using System.Reflection;
+
+[Aot("Newtonsoft.Json relies on dynamically creating types that may not be available with Ahead of Time compilation.")]
+internal sealed partial class PropertyAccessor : IMessageHandler
+{
+    private readonly MemberInfo member;
+    private Func<object, object?>? getter;
+    private Action<object, object?>? setter;
+}

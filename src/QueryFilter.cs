@@ -1,0 +1,6 @@
+internal sealed class QueryFilter
+{
+    public string[] Fields { get; set; }
+    public string Operator { get; set; }
+    public string Value { get; set; }
+}

@@ -1,0 +1,5 @@
+#nullable enable
+internal sealed class ReadOnlyHolder : HolderBase
+{
+  private readonly object value;
+}

@@ -1,0 +1,10 @@
+using System;
+using System.Reflection;
+
+[AotWarning("Newtonsoft.Json relies on dynamically creating types that may not be available with Ahead of Time compilation.")]
+internal sealed partial class ReflectionAccessor : IMemberAccessor
+{
+    private readonly MemberInfo _member;
+    private Func<object, object> _getter;
+    private Action<object, object> _setter;
+}

@@ -1,0 +1,6 @@
+using System;
+
+internal static class ReflectionHelper
+{
+    public static readonly Type[] Types;
+}

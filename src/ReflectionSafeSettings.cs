@@ -1,0 +1,13 @@
+[ObsoleteNotice("Newtonsoft.Json relies on reflection over types that may be removed when trimming.")]
+[AotWarning("Newtonsoft.Json relies on dynamically creating types that may not be available with Ahead of Time compilation.")]
+internal sealed class ReflectionSafeSettings : ContractBase
+{
+    private StringTransformBase _settings;
+    private bool _initialized;
+
+    public StringTransformBase Settings
+    {
+        get => _settings;
+        set => _settings = value;
+    }
+}

@@ -1,0 +1,9 @@
+public sealed class RegistryValueOption : ObservableModel
+{
+    private readonly string _displayName;
+    private readonly string _registryValue;
+
+    public string DisplayName => _displayName;
+
+    public string RegistryValue => _registryValue;
+}

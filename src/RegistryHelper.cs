@@ -1,0 +1,4 @@
+internal static class RegistryHelper
+{
+    private static readonly object syncRoot = new object();
+}

@@ -1,0 +1,16 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.Versioning;
+using GFinder.RegistryUtils;
+using Microsoft.Win32;
+
+internal sealed class RegistryScanner : IRegistryReader
+{
+    private readonly Dictionary<GFinder.RegistryUtils.RegistryHive, RegistryKeyNode2> hiveNodes;
+}
+
+[SupportedOSPlatform("windows")]
+internal sealed class RegistryWatcher : IRegistryNode, IDisposable
+{
+    private readonly RegistryKey key;
+}

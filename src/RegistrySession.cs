@@ -1,0 +1,4 @@
+internal sealed class RegistrySession : SessionBase
+{
+	private AppxItemViewModel _item;
+}

@@ -1,0 +1,8 @@
+#nullable disable
+[Flag]
+internal enum RegistryView2
+{
+  Default,
+  Registry64,
+  Registry32,
+}

@@ -1,0 +1,6 @@
+internal enum RegressionVerdict
+{
+    NoRegressionDetected = 0,
+    RegressionSuspected = 1,
+    EvidenceInsufficient = 2
+}

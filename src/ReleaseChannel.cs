@@ -1,0 +1,6 @@
+[Arguments(typeof(ReflectionSafeSettings))]
+internal enum ReleaseChannel
+{
+    Candidate,
+    Official,
+}

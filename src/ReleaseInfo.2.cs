@@ -1,0 +1,13 @@
+/// <summary>
+/// Release data: version text, URL, notes and a size that may be null.
+/// </summary>
+public sealed class ReleaseInfo
+{
+    private string version;
+
+    private string url;
+
+    private string notes;
+
+    private ulong? size;
+}

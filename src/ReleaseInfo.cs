@@ -1,0 +1,12 @@
+using System;
+
+[Frozen]
+internal sealed class ReleaseInfo
+{
+    SelectedItem selection;
+    CategoryMapping category;
+    PackedValue packedValue;
+    DateTimeOffset publishedAt;
+    DateTimeOffset fetchedAt;
+    Fingerprint2 fingerprint;
+}

@@ -1,0 +1,7 @@
+using System;
+
+public sealed class ReleaseInfo5
+{
+    [SerializedName("OriginalReleaseDate")]
+    public DateTime? OriginalReleaseDate { get; set; }
+}

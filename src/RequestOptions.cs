@@ -1,0 +1,7 @@
+using System.Collections.Generic;
+
+public sealed class RequestOptions
+{
+    string url;
+    Dictionary<string, string> headers;
+}

@@ -1,0 +1,13 @@
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.Globalization;
+using System.Resources;
+
+#nullable disable
+[GeneratedCode("System.Resources.Tools.StronglyTypedResourceBuilder", "17.0.0.0")]
+[DebuggerNonUserCode]
+internal sealed class ResourceStrings
+{
+  private static ResourceManager resourceMan;
+  private static CultureInfo resourceCulture;
+}

@@ -1,0 +1,8 @@
+internal struct ResultEntry
+{
+    public string Name;
+
+    public string Description;
+
+    public ResultItem[] Items;
+}

@@ -1,0 +1,4 @@
+internal static class RetryHelpers
+{
+    private static long counter;
+}

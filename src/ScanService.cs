@@ -1,0 +1,4 @@
+internal sealed class ScanService
+{
+    private readonly ProcessRunner2 _runner;
+}

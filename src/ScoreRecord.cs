@@ -1,0 +1,4 @@
+internal sealed class ScoreRecord
+{
+    public double? Score { get; init; }
+}

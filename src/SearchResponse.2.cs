@@ -1,0 +1,12 @@
+using System.Collections.Generic;
+
+public sealed class SearchResponse
+{
+    private List<ProductFamily> results;
+    private long totalCount;
+
+    [SerializedName("Results")]
+    public List<ProductFamily> Results { get => results; set => results = value; }
+    [SerializedName("TotalResultCount")]
+    public long TotalCount { get => totalCount; set => totalCount = value; }
+}

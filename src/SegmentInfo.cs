@@ -1,0 +1,7 @@
+internal readonly struct SegmentInfo
+{
+    private readonly int index;
+    private readonly long start;
+    private readonly long length;
+    private readonly string label;
+}

@@ -1,0 +1,4 @@
+[Flag]
+internal static class SelectorCache
+{
+}

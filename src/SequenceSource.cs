@@ -1,0 +1,4 @@
+internal sealed class SequenceSource : TransformStepBase
+{
+    internal ComparerBase Owner;
+}

@@ -1,0 +1,4 @@
+public sealed class ServiceHost : IPackageFilter
+{
+    private ILogSink2 logger;
+}

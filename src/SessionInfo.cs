@@ -1,0 +1,8 @@
+using System;
+
+internal sealed class SessionInfo : SessionBase
+{
+    internal static readonly DateTime StartTime;
+
+    private bool isActive;
+}

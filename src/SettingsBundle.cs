@@ -1,0 +1,8 @@
+internal sealed class SettingsBundle
+{
+    ebw? source;
+
+    ry settings;
+
+    bdh? handler;
+}

@@ -1,0 +1,5 @@
+internal sealed class SettingsController : SettingsViewModelBase
+{
+    private SettingViewModel setting;
+    private ToggleItem toggle;
+}

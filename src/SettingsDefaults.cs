@@ -1,0 +1,4 @@
+internal sealed class SettingsDefaults
+{
+    private static readonly DefaultSettings _defaults;
+}

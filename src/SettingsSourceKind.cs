@@ -1,0 +1,10 @@
+internal enum SettingsSourceKind
+{
+    None,
+    ScewinCurrentSelection,
+    ScewinBiosDefault,
+    AodAllowedRange,
+    RuntimeD5,
+    SyntheticFixture,
+    RecordedScewinExport
+}

@@ -1,0 +1,12 @@
+internal sealed class SetupViewModel : ObservableModel
+{
+    private readonly NavigationItem _header;
+    private readonly AddProcessViewModel _main;
+    private readonly WelcomeViewModel _install;
+
+    public NavigationItem Header => _header;
+
+    public AddProcessViewModel Main => _main;
+
+    public WelcomeViewModel Install => _install;
+}

@@ -1,0 +1,7 @@
+[Frozen]
+internal enum Severity
+{
+    Ignore,
+    Warn,
+    Error
+}

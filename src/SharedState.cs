@@ -1,0 +1,6 @@
+public static class SharedState
+{
+    private static readonly object syncRoot;
+
+    private static DeviceSettingsViewModel viewModel;
+}

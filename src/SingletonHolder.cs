@@ -1,0 +1,4 @@
+internal sealed class SingletonHolder
+{
+    private static SingletonHolder instance;
+}

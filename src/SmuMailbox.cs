@@ -1,0 +1,5 @@
+internal enum SmuMailbox
+{
+    Mp1 = 0,
+    Rsmu = 1,
+}

@@ -1,0 +1,4 @@
+internal static class StateHolder
+{
+    public static beu State { get; }
+}

@@ -1,0 +1,6 @@
+internal enum StorageScope
+{
+    Local,
+    Shared,
+    Global
+}

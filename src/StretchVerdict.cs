@@ -1,0 +1,7 @@
+internal enum StretchVerdict
+{
+    NotApplicable,
+    NoStretch,
+    ClockStretchSuspected,
+    EvidenceInsufficient
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Static class with no members; it keeps no state and can't be instantiated.
+/// </summary>
+internal static class StringHolders
+{
+}

@@ -1,0 +1,5 @@
+#nullable disable
+internal sealed class SupportedFormats
+{
+  public static string[] SupportedFormats2;
+}

@@ -1,0 +1,5 @@
+#nullable disable
+internal sealed class SyncGate
+{
+  private readonly object _syncRoot;
+}

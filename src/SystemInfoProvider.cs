@@ -1,0 +1,6 @@
+internal sealed class SystemInfoProvider
+{
+    private static string cachedName;
+    public static string MachineId;
+    private static bool? isSupported;
+}

@@ -1,0 +1,4 @@
+internal sealed class TagHolder
+{
+    private readonly string tag;
+}

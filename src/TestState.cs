@@ -1,0 +1,4 @@
+internal sealed class TestState
+{
+    public EngineState State { get; init; }
+}

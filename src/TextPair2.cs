@@ -1,0 +1,5 @@
+internal sealed class TextPair2
+{
+    private readonly string first;
+    private readonly string second;
+}

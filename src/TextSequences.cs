@@ -1,0 +1,4 @@
+public static class TextSequences
+{
+    private static readonly string[] entries;
+}

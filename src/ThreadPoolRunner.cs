@@ -1,0 +1,10 @@
+using System;
+using System.Threading;
+
+internal sealed partial class ThreadPoolRunner : IDisposable
+{
+    private readonly CancellationTokenSource cancellation;
+    private readonly Thread[] threads;
+    private readonly string name;
+    private bool disposed;
+}

@@ -1,0 +1,5 @@
+internal sealed class TimedSource : SettingsViewModelBase
+{
+    private StartupEntry _entry;
+    private readonly bool _isReadOnly;
+}

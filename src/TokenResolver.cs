@@ -1,0 +1,4 @@
+internal sealed class TokenResolver
+{
+    private static TweakCatalog _catalog;
+}

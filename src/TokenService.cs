@@ -1,0 +1,4 @@
+internal sealed class TokenService
+{
+    private static TweakManager tweaks;
+}

@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+internal sealed class Tokenizer
+{
+    private static readonly char[] separators;
+    private readonly string text;
+    private readonly List<TransformStepBase> steps;
+    private int position;
+}

@@ -1,0 +1,7 @@
+using System.Diagnostics;
+
+#nullable disable
+internal sealed class TraceSink : FileLocation
+{
+  private TraceLevel level;
+}

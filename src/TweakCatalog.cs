@@ -1,0 +1,8 @@
+using System.Collections.ObjectModel;
+
+internal sealed class TweakCatalog : NotifyingModel
+{
+    public ObservableCollection<DebloatItem> tweakList;
+
+    public ObservableCollection<DebloatItem> Tweaks { get; set; }
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Object provider that holds one tweak item view model.
+/// </summary>
+internal sealed class TweakService : ObjectProvider
+{
+    private TweakItemViewModel viewModel;
+}

@@ -1,0 +1,8 @@
+internal sealed class UserPreferences : ILookupResolver
+{
+    [SerializedName("user_id")]
+    public string UserId { get; set; }
+
+    [Computed]
+    public bool IsEnabled { get; set; }
+}

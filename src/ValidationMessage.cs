@@ -1,0 +1,4 @@
+public sealed class ValidationMessage
+{
+    public string Message { get; set; }
+}

@@ -1,0 +1,6 @@
+internal enum ValidationState
+{
+    Invalid,
+    QualificationRequired,
+    Qualified
+}

@@ -1,0 +1,1 @@
+public delegate void ValueChangedHandler(object sender, ValidationError error);

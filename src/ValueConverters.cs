@@ -1,0 +1,5 @@
+#nullable disable
+[Flag]
+internal static class ValueConverters
+{
+}

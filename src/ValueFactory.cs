@@ -1,0 +1,2 @@
+#nullable enable
+internal delegate T ValueFactory<T>();

@@ -1,0 +1,4 @@
+internal sealed class ValueHolder2 : IAttributeProvider
+{
+    private readonly object value;
+}

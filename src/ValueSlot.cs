@@ -1,0 +1,4 @@
+internal sealed class ValueSlot : ItemPicker
+{
+	public ObjectFactory<object>? SlotValue { get; set; }
+}

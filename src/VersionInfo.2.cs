@@ -1,0 +1,4 @@
+internal sealed record VersionInfo
+{
+    public int Version { get; init; }
+}

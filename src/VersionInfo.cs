@@ -1,0 +1,4 @@
+internal sealed class VersionInfo
+{
+    public string DisplayVersion { get; init; }
+}

@@ -1,0 +1,8 @@
+#nullable disable
+[Flag]
+internal enum ViolationLevel
+{
+  Ignore,
+  Warn,
+  Error,
+}

@@ -1,0 +1,7 @@
+#nullable disable
+[Flag]
+[Platform("windows")]
+internal sealed partial class WindowsScanner : IRegistryOpener
+{
+  public static readonly IRegistryOpener Default;
+}

@@ -1,0 +1,4 @@
+internal sealed class WorkerAdapter : SettingsViewModelBase
+{
+    private DeviceEntry2 entry;
+}

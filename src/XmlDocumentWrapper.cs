@@ -1,0 +1,7 @@
+using System.Xml;
+
+#nullable enable
+internal sealed class XmlDocumentWrapper : XmlNodeBase2, IDeclarationNode, IRecord
+{
+  private readonly XmlDeclaration declaration;
+}

@@ -1,0 +1,6 @@
+using System.Xml.Linq;
+
+internal partial class XmlObjectWrapper : IStoreBase
+{
+    private readonly XObject _node;
+}

@@ -1,0 +1,6 @@
+using System.Xml.Linq;
+
+internal sealed class XmlTextNode : XmlNodeBase
+{
+    private XText Text { get; }
+}

@@ -1,0 +1,7 @@
+using System;
+using System.IO.Compression;
+
+public sealed partial class ZipWriter : System.IDisposable
+{
+    private System.IO.Compression.ZipArchive archive;
+}
