@@ -1,3 +1,6 @@
 namespace IxvoZa
 {
+    public partial class App : System.Windows.Application
+    {
+    }
 }

@@ -1,0 +1,10 @@
+namespace App.Views
+{
+    public sealed partial class MainWindow
+    {
+        public MainWindow()
+        {
+            InitializeComponent();
+        }
+    }
+}
