@@ -1,8 +1,7 @@
 using System;
 using Microsoft.Win32.TaskScheduler;
 
-[AttributeUsage(AttributeTargets.Property | AttributeTargets.Field | AttributeTargets.Parameter, AllowMultiple = false)]
-internal sealed class SerializedNameAttribute : Attribute
+internal sealed partial class SerializedNameAttribute : Attribute
 {
     internal AccessLevel? memberSerialization;
 
@@ -15,8 +14,6 @@ internal sealed class SerializedNameAttribute : Attribute
     internal DefaultValueMode? defaultValueHandling;
 
     internal bool? isRequired;
-
-    internal int? order;
 
     internal NumberMode? numberHandling;
 
@@ -38,97 +35,91 @@ internal sealed class SerializedNameAttribute : Attribute
 
     public Type ConverterType
     {
-        get;
-        set;
+        get => this.converterType;
+        set => this.converterType = value;
     }
 
     public object[] ConverterArguments
     {
-        get;
-        set;
+        get => this.converterArguments;
+        set => this.converterArguments = value;
     }
 
     public Type ReaderType
     {
-        get;
-        set;
+        get => this.readerType;
+        set => this.readerType = value;
     }
 
     public object[] ReaderArguments
     {
-        get;
-        set;
+        get => this.readerArguments;
+        set => this.readerArguments = value;
     }
 
     public AccessLevel MemberSerialization
     {
-        get;
-        set;
+        get => this.memberSerialization.GetValueOrDefault();
+        set => this.memberSerialization = value;
     }
 
     public PrivacyFormat ObjectCreation
     {
-        get;
-        set;
+        get => this.objectCreation.GetValueOrDefault();
+        set => this.objectCreation = value;
     }
 
     public ReferenceLoopMode ReferenceLoop
     {
-        get;
-        set;
+        get => this.referenceLoop.GetValueOrDefault();
+        set => this.referenceLoop = value;
     }
 
     public NullValueMode NullValueHandling
     {
-        get;
-        set;
+        get => this.nullValueHandling.GetValueOrDefault();
+        set => this.nullValueHandling = value;
     }
 
     public DefaultValueMode DefaultValueHandling
     {
-        get;
-        set;
+        get => this.defaultValueHandling.GetValueOrDefault();
+        set => this.defaultValueHandling = value;
     }
 
     public bool IsRequired
     {
-        get;
-        set;
-    }
-
-    public int Order
-    {
-        get;
-        set;
+        get => this.isRequired.GetValueOrDefault();
+        set => this.isRequired = value;
     }
 
     public NumberMode NumberHandling
     {
-        get;
-        set;
+        get => this.numberHandling.GetValueOrDefault();
+        set => this.numberHandling = value;
     }
 
     public string ItemName
     {
-        get;
-        set;
+        get => this.itemName;
+        set => this.itemName = value;
     }
 
     public ReferenceLoopMode ItemReference
     {
-        get;
-        set;
+        get => this.itemReference.GetValueOrDefault();
+        set => this.itemReference = value;
     }
 
     public DefaultValueMode ItemDefaults
     {
-        get;
-        set;
+        get => this.itemDefaults.GetValueOrDefault();
+        set => this.itemDefaults = value;
     }
 
     public bool AllowNull
     {
-        get;
-        set;
+        get => this.allowNull.GetValueOrDefault();
+        set => this.allowNull = value;
     }
 }

@@ -21,6 +21,15 @@ internal sealed partial class SerializedNameAttribute : Attribute
     private object[]? elementArguments;
     private string? alias;
 
+    public SerializedNameAttribute()
+    {
+    }
+
+    public SerializedNameAttribute(string name)
+    {
+        this.alias = name;
+    }
+
     public Type? ValueType { get => this.valueType; set => this.valueType = value; }
 
     public object[]? ValueArguments { get => this.valueArguments; set => this.valueArguments = value; }

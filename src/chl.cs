@@ -44,11 +44,6 @@ public sealed class DisplaySettingInfo { public uint Id; public System.Collectio
 #pragma warning restore SYSLIB1045, CA1010, CA1416
 
 public delegate void StreamingContextCallback(object sender, System.Runtime.Serialization.StreamingContext context);
-public abstract class NotifyingModel : System.ComponentModel.INotifyPropertyChanged
-{
-    private System.ComponentModel.PropertyChangedEventHandler propertyChanged;
-    private readonly System.Threading.SynchronizationContext syncContext;
-}
 [Flag]
 sealed class ItemRecord { private OutputWriter writer; private System.DateTimeOffset timestamp; private System.TimeSpan duration; private string message; }
 public sealed class ParseException : System.Exception { private int line; private int column; }
@@ -75,7 +70,6 @@ public sealed class ProfileInfo
     private string name, path, description;
 }
 sealed class PluginLoader { private static readonly System.Threading.SemaphoreSlim semaphore = new System.Threading.SemaphoreSlim(10,10); public static ProfileItem Instance; }
-public sealed class DelegateCommand : System.Windows.Input.ICommand { private readonly System.Action<object> execute; private readonly System.Func<object, bool> canExecute; }
 sealed class ValueHolder2 { private readonly object value;
     private readonly ConverterDelegate<object, object> converter;
 }

@@ -425,11 +425,6 @@ internal sealed class FatalAppException : Exception
     private readonly bool isHandled;
 }
 
-public abstract class ObservableModel : INotifyPropertyChanged
-{
-    public event PropertyChangedEventHandler PropertyChanged;
-    private readonly SynchronizationContext synchronizationContext;
-}
 
 internal enum GroupPolicySection : int
 {

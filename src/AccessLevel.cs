@@ -1,0 +1,6 @@
+internal enum AccessLevel
+{
+    Include,
+    Ignore,
+    AllowNull,
+}

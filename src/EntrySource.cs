@@ -1,0 +1,11 @@
+internal enum EntrySource
+{
+    Include,
+    Ignore,
+    AllowNull,
+    Optional,
+    Computed,
+    Measured,
+    System,
+    Object,
+}

@@ -1,0 +1,38 @@
+// Stand-in for the NvidiaX NVAPI wrapper (the GPU driver's API): a driver API is not rebuilt; these
+// are the types the program names, for a machine without an NVIDIA GPU.
+namespace NvidiaX.NVIDIA.Native.NVAPI
+{
+    public enum NVDRS_SETTING_TYPE
+    {
+        NVDRS_DWORD_TYPE,
+        NVDRS_BINARY_TYPE,
+        NVDRS_STRING_TYPE,
+        NVDRS_WSTRING_TYPE,
+    }
+
+    public enum NVDRS_GPU_SUPPORT
+    {
+    }
+
+    public enum NVAPI_STATUS
+    {
+        NVAPI_OK = 0,
+        NVAPI_ERROR = -1,
+    }
+}
+
+namespace NvidiaX.NVIDIA.Native.Structs
+{
+}
+
+namespace NvidiaX.GPU
+{
+}
+
+namespace NvidiaX.GfeGRID
+{
+}
+
+namespace NvNative
+{
+}
