@@ -23,16 +23,28 @@ namespace NvidiaX.NVIDIA.Native.NVAPI
 
 namespace NvidiaX.NVIDIA.Native.Structs
 {
+    internal static class NamespaceMarker
+    {
+    }
 }
 
 namespace NvidiaX.GPU
 {
+    internal static class NamespaceMarker
+    {
+    }
 }
 
 namespace NvidiaX.GfeGRID
 {
+    internal static class NamespaceMarker
+    {
+    }
 }
 
 namespace NvNative
 {
+    internal static class NamespaceMarker
+    {
+    }
 }

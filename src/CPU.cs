@@ -1,0 +1,6 @@
+namespace LibreHardwareMonitor.Hardware
+{
+    public class CPU
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace NvidiaX
+{
+    public class GfeGRID
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace NvidiaX.NVIDIA.Native
+{
+    public class Structs
+    {
+    }
+}
