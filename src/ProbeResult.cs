@@ -5,6 +5,7 @@
  * temperature, a message, and the list of step results.
  */
 using System;
+using Shared = App.Views;
 using System.Collections.Generic;
 
 internal sealed class ProbeResult

@@ -3,6 +3,7 @@
  * was attempted and succeeded, whether a read-back matched and was verified, the transport, native
  * and response statuses, the previous and current tune records, and whether a rollback happened.
  */
+using Shared = App.Views;
 using LibreHardwareMonitor.PawnIo;
 
 internal sealed class StateTransition

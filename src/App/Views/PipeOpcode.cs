@@ -1,0 +1,8 @@
+namespace App.Views
+{
+    public enum PipeOpcode
+    {
+        Config,
+        Event,
+    }
+}

@@ -1,0 +1,6 @@
+public class DevicesHelper
+{
+    public class HH_Lib
+    {
+    }
+}

@@ -1,0 +1,6 @@
+using System;
+
+[AttributeUsage(AttributeTargets.All)]
+public sealed class FrozenAttribute : Attribute
+{
+}

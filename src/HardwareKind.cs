@@ -1,0 +1,5 @@
+public enum HardwareKind
+{
+    Gpu,
+    Memory,
+}

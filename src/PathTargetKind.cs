@@ -1,0 +1,5 @@
+public enum PathTargetKind
+{
+    File,
+    Url,
+}

@@ -1,0 +1,6 @@
+public class ResourceRegistry
+{
+    public class Entry
+    {
+    }
+}

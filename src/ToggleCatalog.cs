@@ -1,0 +1,6 @@
+public class ToggleCatalog
+{
+    public enum ToggleKind
+    {
+    }
+}

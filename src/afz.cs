@@ -1,0 +1,10 @@
+public enum afz
+{
+    Idle,
+    Unconfigured,
+    CustomSetup,
+    ReadyToStart,
+    Running,
+    PausedResumable,
+    AcceptedApplied,
+}

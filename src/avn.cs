@@ -1,0 +1,6 @@
+public class avn
+{
+    public class PowerPlanInfo
+    {
+    }
+}

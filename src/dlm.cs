@@ -1,0 +1,6 @@
+public class dlm
+{
+    public class ProgressReporter
+    {
+    }
+}

@@ -1,0 +1,8 @@
+public class hme
+{
+    public enum Backend
+    {
+        Pmf,
+        AcpiPerCpu,
+    }
+}

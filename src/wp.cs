@@ -1,0 +1,6 @@
+[System.Flags]
+internal enum wp
+{
+    None = 0,
+    PublicConstructors = 1,
+}
