@@ -10,6 +10,11 @@ internal sealed class AotAttribute : Attribute
     private readonly string message;
     private string detail;
 
+    public AotAttribute(string message)
+    {
+        this.message = message;
+    }
+
     public string Message => message;
 
     public string Detail { get => detail; set => detail = value; }

@@ -13,6 +13,11 @@ internal sealed class AotWarningAttribute : Attribute
 
     private string? details;
 
+    public AotWarningAttribute(string message)
+    {
+        this.message = message;
+    }
+
     public string Message
     {
         get

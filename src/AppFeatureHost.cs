@@ -1,7 +1,7 @@
 using System.Collections.ObjectModel;
 using System.Security.Cryptography;
 
-public sealed class AppFeatureHost
+public sealed partial class AppFeatureHost
 {
     private static AppFeatureViewModel _viewModel;
 

@@ -11,6 +11,11 @@ internal sealed class ArgumentsAttribute : Attribute
     
     private readonly object[] arguments;
 
+    public ArgumentsAttribute(Type type)
+    {
+        this.type = type;
+    }
+
     public object[] Arguments
     {
         get;

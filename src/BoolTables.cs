@@ -1,7 +1,7 @@
 using System.Collections.Concurrent;
 using System.Runtime;
 
-internal static class BoolTables
+internal static partial class BoolTables
 {
     internal static readonly bool[] table1;
     internal static readonly bool[] table2;

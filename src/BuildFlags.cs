@@ -1,5 +1,5 @@
 #nullable disable
-internal sealed class BuildFlags
+internal sealed partial class BuildFlags
 {
   public static bool IsEnabled;
 }

@@ -272,6 +272,12 @@ internal sealed class ObsoleteNoticeAttribute : Attribute
     private readonly string message;
     private string details;
 
+    public ObsoleteNoticeAttribute(string message)
+    {
+        this.message = message;
+        Message = message;
+    }
+
     public string Message { get; }
 
     public string Details

@@ -7,5 +7,5 @@ internal abstract class ConfigValue
 
     private int depth;
 
-    public abstract App.Views.ConfigValueType Type { get; }
+    public abstract App.Views.ConfigValueKind Type { get; }
 }

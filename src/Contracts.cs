@@ -19,7 +19,7 @@ internal interface IArrayPool<T>
 /// <summary>
 /// Sink for log messages with a minimum trace level.
 /// </summary>
-public interface ILogSink
+public partial interface ILogSink
 {
     TraceLevel GetLevel();
     void Log(TraceLevel level, string message, Exception exception);

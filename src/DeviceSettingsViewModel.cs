@@ -349,7 +349,7 @@ public sealed class FirmwareEntry {
         set;
     }
 }
-internal sealed class ProfileInfo {
+internal sealed partial class ProfileInfo {
     private readonly Guid id;
     private readonly string key;
     private readonly CommandCall title;

@@ -1,4 +1,4 @@
-public class ErrorInfo : ErrorInfoBase
+public partial class ErrorInfo : ErrorInfoBase
 {
     private string message;
     private int code;

@@ -1,3 +1,6 @@
-public class EventBase
+using App.Views;
+
+public abstract class EventBase
 {
+    public abstract PipeOpcode Type { get; }
 }

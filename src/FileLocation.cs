@@ -4,7 +4,7 @@
 using System;
 
 [Serializable]
-internal sealed class FileLocation : LocationBase
+public sealed class FileLocation : LocationBase
 {
     private readonly int lineNumber;
     private readonly int linePosition;

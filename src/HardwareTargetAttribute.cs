@@ -11,6 +11,15 @@ internal sealed class HardwareTargetAttribute : ItemMetadataAttribute
 {
     private HardwareKind target;
 
+    public HardwareTargetAttribute()
+    {
+    }
+
+    public HardwareTargetAttribute(HardwareKind target)
+    {
+        this.target = target;
+    }
+
     /// <summary>
     /// The three nullable backing fields record whether a value was ever assigned, and they are
     /// internal so code in the same assembly can tell an unset value from an enum default.

@@ -1,4 +1,4 @@
-public interface ILogSink
+public partial interface ILogSink
 {
     SessionContext GetContext();
 

@@ -9,5 +9,5 @@ internal sealed partial class ItemCollection : ConfigValue, IEnumerable<NameValu
 {
     private readonly List<NameValuePair> items;
 
-    public override App.Views.ConfigValueType Type { get; }
+    public override App.Views.ConfigValueKind Type { get; }
 }

@@ -1,3 +1,5 @@
-public class ItemMetadataAttribute
+using System;
+
+public abstract class ItemMetadataAttribute : Attribute
 {
 }

@@ -9,6 +9,8 @@ using System.Threading;
 using System.Windows.Threading;
 using App.Views;
 
+namespace App.Views;
+
 public sealed partial class LoginViewModel : NotifyingModel, IDisposable
 {
     private readonly IPageSource pageSource;

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-internal sealed class LookupTables
+internal static partial class LookupTables
 {
     public static List<string> TrustedNames;
 

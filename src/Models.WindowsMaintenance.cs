@@ -26,6 +26,8 @@ internal sealed class ServiceStartModeChange : SettingsViewModelBase
     /// Nullable, so having no new mode is a distinct state from any ServiceStartMode value.
     /// </summary>
     public ServiceStartMode? NewStartMode { get; set; }
+
+    protected override void OnValueChanged(object value) => NewStartMode = value as ServiceStartMode?;
 }
 
 internal sealed class RegistryTweak2

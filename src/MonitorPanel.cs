@@ -1,4 +1,6 @@
 internal sealed class MonitorPanel : SettingsViewModelBase
 {
     private DeviceAffinityViewModel affinity;
+
+    protected override void OnValueChanged(object value) => affinity = value as DeviceAffinityViewModel;
 }

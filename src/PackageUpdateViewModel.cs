@@ -35,10 +35,22 @@ public sealed class PackageUpdateViewModel : NotifyingModel
         set => Set(ref _hasProblem, value);
     }
 
+    /// <summary>
+    /// ProgressVisibility and UpdateButtonVisibility are computed from IsBusy and have no setters
+    /// of their own. The setter must therefore announce them too; otherwise bound elements would
+    /// keep their old visibility.
+    /// </summary>
     public bool IsBusy
     {
         get => _isBusy;
-        set => Set(ref _isBusy, value);
+        set
+        {
+            if (Set(ref _isBusy, value))
+            {
+                OnPropertyChanged(nameof(ProgressVisibility));
+                OnPropertyChanged(nameof(UpdateButtonVisibility));
+            }
+        }
     }
 
     public double DownloadProgress

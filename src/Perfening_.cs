@@ -46,7 +46,7 @@ internal sealed class ScanOptions
     private readonly double? baseline;
 }
 
-internal sealed class DeviceSession2 : JsonStreamReader
+public sealed partial class DeviceSession2 : JsonStreamReader
 {
     private readonly LogFileWriter logWriter;
     private ComponentBase primaryComponent;

@@ -12,11 +12,18 @@ internal sealed class PinSetupViewModel : ObservableModel
     public bool IsRemoveMode
     {
         get => _isRemoveMode;
-        private set => SetProperty(ref _isRemoveMode, value);
+        private set
+        {
+            if (SetProperty(ref _isRemoveMode, value))
+            {
+                OnPropertyChanged(nameof(SetupVisibility));
+                OnPropertyChanged(nameof(RemoveVisibility));
+            }
+        }
     }
 
-    public Visibility SetupVisibility { get; }
-    public Visibility RemoveVisibility { get; }
+    public Visibility SetupVisibility => IsRemoveMode ? Visibility.Collapsed : Visibility.Visible;
+    public Visibility RemoveVisibility => IsRemoveMode ? Visibility.Visible : Visibility.Collapsed;
 
     private bool _isBusy;
     private string _statusText = "";

@@ -1,6 +1,5 @@
 /*
- * Read-only preset cards with title, description and icon, plus options pairing display names with
- * registry values.
+ * Read-only preset cards with title, description and icon.
  */
 using Material.Icons;
 
@@ -9,10 +8,4 @@ internal sealed class PriorityPreset
     public string Title { get; }
     public string Description { get; }
     public MaterialIconKind Icon { get; }
-}
-
-public sealed class PriorityOption : NotifyingModel
-{
-    public string DisplayName { get; }
-    public string RegistryValue { get; }
 }

@@ -8,6 +8,8 @@ public sealed class PriorityOption : ObservableModel
 
     public int Value => _value;
 
+    public string RegistryValue { get; }
+
     public string DisplayName
     {
         get => _displayName;

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 
@@ -6,4 +7,31 @@ internal sealed partial class QueueLogger : ILogSink
     private readonly Queue<string> _messages;
     private readonly object _sync;
     private TraceLevel _level;
+    private SessionContext _context;
+
+    public TraceLevel GetLevel() => _level;
+
+    public void Log(TraceLevel level, string message, Exception exception)
+    {
+        if (level > _level)
+        {
+            return;
+        }
+        lock (_sync)
+        {
+            _messages.Enqueue(exception == null ? $"{level}: {message}" : $"{level}: {message} {exception}");
+        }
+    }
+
+    public SessionContext GetContext() => _context;
+
+    public void SetContext(SessionContext context) => _context = context;
+
+    public void LogInfo(string message, object[] args) => Log(TraceLevel.Info, string.Format(message, args), null);
+
+    public void LogWarning(string message, object[] args) => Log(TraceLevel.Warning, string.Format(message, args), null);
+
+    public void LogError(string message, object[] args) => Log(TraceLevel.Error, string.Format(message, args), null);
+
+    public void LogDebug(string message, object[] args) => Log(TraceLevel.Verbose, string.Format(message, args), null);
 }

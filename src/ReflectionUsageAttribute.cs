@@ -13,4 +13,9 @@ using System.Windows;
 internal sealed class ReflectionUsageAttribute : Attribute
 {
     private readonly AccessKind accessKind;
+
+    public ReflectionUsageAttribute(AccessKind accessKind)
+    {
+        this.accessKind = accessKind;
+    }
 }

@@ -1,3 +1,10 @@
 public enum RegistryValueType
 {
+    None,
+    Unknown,
+    String,
+    MultiString,
+    Binary,
+    DWord,
+    QWord,
 }

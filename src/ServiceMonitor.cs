@@ -11,6 +11,8 @@ internal sealed class ServiceMonitor : SettingsViewModelBase
     internal static readonly TimeSpan PollInterval;
     private long _lastPollTicks;
 
+    protected override void OnValueChanged(object value) => _lastPollTicks = DateTime.UtcNow.Ticks;
+
     private sealed class ServiceEntry
     {
         private readonly int _startType;

@@ -2,7 +2,7 @@
 /// Describes one setting with display texts, key, value name, boxed value and TweakState; only the
 /// texts, Value and State are exposed.
 /// </summary>
-public sealed class SettingDescriptor
+public sealed partial class SettingDescriptor
 {
     private uint textId;
     private string settingText;

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using App.Views;
 
-internal sealed class SettingDescriptor
+public sealed partial class SettingDescriptor
 {
     [SerializedName("Command")]
     public string Command { get; set; }

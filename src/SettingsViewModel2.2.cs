@@ -9,7 +9,7 @@ using System.Web.Script.Serialization;
 using System.Windows;
 using System.Windows.Media.Effects;
 
-public sealed class SettingsViewModel2 : NotifyingModel
+internal sealed partial class SettingsViewModel2
 {
     private readonly System.Collections.ObjectModel.ObservableCollection<TweakItem> _settingsVMs;
     /// <summary>

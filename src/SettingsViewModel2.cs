@@ -6,7 +6,7 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows;
 
-internal sealed class SettingsViewModel2 : ObservableModel
+internal sealed partial class SettingsViewModel2 : ObservableModel
 {
     public ObservableCollection<DeviceAffinityViewModel> DeviceViewModels
     {

@@ -1,4 +1,4 @@
-public static class SharedState
+public sealed class SharedState
 {
     private static readonly object syncRoot;
 

@@ -15,6 +15,12 @@ internal sealed class DeviceEntry
 internal sealed partial class NodeCollection : ComponentBase, IEnumerable<ComponentBase>, IEnumerable
 {
     private readonly List<ComponentBase> items;
+
+    public override BsonType Type => BsonType.Array;
+
+    public IEnumerator<ComponentBase> GetEnumerator() => items.GetEnumerator();
+
+    IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
 }
 
 [Frozen]

@@ -7,7 +7,7 @@ using System.Windows.Media.Imaging;
 using Material.Icons;
 
 #region ● IconCatalog
-public sealed class IconCatalog
+public static partial class IconCatalog
 {
     public static IconCatalog.IconCategoryCollection Current;
 
@@ -234,7 +234,7 @@ internal sealed class ProfileSelectionViewModel : NotifyingModel
 #endregion
 
 #region ● IconCache
-internal sealed class IconCache
+internal sealed partial class IconCache
 {
     private static ObservableCollection<IconCache.CachedIcon> _icons;
 

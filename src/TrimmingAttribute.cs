@@ -11,6 +11,11 @@ internal sealed class TrimmingAttribute : Attribute
     private readonly string message;
     private string? detail;
 
+    public TrimmingAttribute(string message)
+    {
+        this.message = message;
+    }
+
     public string Message => message;
 
     public string? Detail

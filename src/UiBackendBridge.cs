@@ -25,7 +25,7 @@ public sealed class ErrorReport
     public string Message { get; init; }
 }
 
-internal sealed class ErrorInfo
+public sealed partial class ErrorInfo
 {
     [SerializedName("code")]
     public string Code { get; set; }

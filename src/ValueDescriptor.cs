@@ -5,7 +5,7 @@
 using System.Collections.Generic;
 using NvidiaX.NVIDIA.Native.NVAPI;
 
-public sealed class ValueDescriptor
+public sealed partial class ValueDescriptor
 {
     /// <summary>
     /// Nullable, so a descriptor can exist before its native type is known.

@@ -1,4 +1,4 @@
-internal sealed class ValueHolder2 : IAttributeProvider
+internal sealed partial class ValueHolder2 : IAttributeProvider
 {
     private readonly object value;
 }

@@ -3,7 +3,7 @@
  * that other code fills and reads. Several are tagged with SerializedName attributes that give
  * each property a key spelled differently from its C# name. Apart from raising change
  * notifications, the types hold no logic beyond field defaults and a few derived properties.
- * PackageUpdateViewModel is the only type whose setters raise OnPropertyChanged. BiosSetting2,
+ * BiosSetting2,
  * AppListViewModel and AppFeatureCollection derive from ObservableModel, but their shown setters
  * only assign. ServiceWatcher and AppFeatureHost keep static state shared by every user of the
  * type in the process.
@@ -428,7 +428,7 @@ internal sealed class DriverHealthReport
 /// <summary>
 /// Describes one value by its types, text, name and a bool flag.
 /// </summary>
-internal sealed class ValueDescriptor
+public sealed partial class ValueDescriptor
 {
     List<string> valueTypes;
     string value;
@@ -492,7 +492,7 @@ internal sealed class PublishSettings2
 /// The static features field is created once, when the type is first used, and every reader in the
 /// process shares that one collection.
 /// </summary>
-public sealed class AppFeatureHost
+public sealed partial class AppFeatureHost
 {
     static AppFeatureCollection features = new AppFeatureCollection();
 
@@ -506,60 +506,6 @@ public sealed class AppFeatureHost
 
         public ObservableCollection<PolicyViewModel> AppFeatureVMs { get => appFeatureVMs; set => appFeatureVMs = value; }
     }
-}
-
-/// <summary>
-/// View-model for the package update screen. Every setter stores the value and then raises
-/// OnPropertyChanged, even when the new value equals the old one.
-/// </summary>
-public sealed class PackageUpdateViewModel : ObservableModel
-{
-    bool hasProblem;
-    bool isBusy;
-    double downloadProgress;
-    string statusText;
-    string progressText;
-
-    readonly ObservableCollection<UpdateStatusItem> packages;
-    readonly RelayCommand updateCommand;
-
-    public ObservableCollection<UpdateStatusItem> Packages => packages;
-
-    public bool HasProblem { get => hasProblem; set { hasProblem = value; OnPropertyChanged(nameof(HasProblem)); } }
-
-    /// <summary>
-    /// ProgressVisibility and UpdateButtonVisibility are computed from IsBusy and have no setters
-    /// of their own. The setter must therefore announce them too; otherwise bound elements would
-    /// keep their old visibility.
-    /// </summary>
-    public bool IsBusy
-    {
-        get => isBusy;
-        set
-        {
-            isBusy = value;
-            OnPropertyChanged(nameof(IsBusy));
-            OnPropertyChanged(nameof(ProgressVisibility));
-            OnPropertyChanged(nameof(UpdateButtonVisibility));
-        }
-    }
-
-    /// <summary>
-    /// Stores whatever double it receives; no range such as 0 to 100 is enforced here.
-    /// </summary>
-    public double DownloadProgress { get => downloadProgress; set { downloadProgress = value; OnPropertyChanged(nameof(DownloadProgress)); } }
-
-    public string StatusText { get => statusText; set { statusText = value; OnPropertyChanged(nameof(StatusText)); } }
-    public string ProgressText { get => progressText; set { progressText = value; OnPropertyChanged(nameof(ProgressText)); } }
-
-    /// <summary>
-    /// The two visibilities are always opposite. IsBusy = true gives ProgressVisibility Visible and
-    /// UpdateButtonVisibility Collapsed, and false gives the reverse.
-    /// </summary>
-    public Visibility ProgressVisibility => IsBusy ? Visibility.Visible : Visibility.Collapsed;
-    public Visibility UpdateButtonVisibility => IsBusy ? Visibility.Collapsed : Visibility.Visible;
-
-    public RelayCommand UpdateCommand => updateCommand;
 }
 
 /// <summary>

@@ -26,5 +26,14 @@ namespace App.Views
     internal System.Windows.Controls.StackPanel SecondPanel;
     internal System.Windows.Controls.StackPanel ThirdPanel;
     private bool _contentLoaded;
+
+    public void InitializeComponent()
+    {
+      _contentLoaded = true;
+    }
+
+    void System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target)
+    {
+    }
   }
 }

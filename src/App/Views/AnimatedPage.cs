@@ -19,5 +19,14 @@ namespace App.Views
     internal System.Windows.Controls.Grid LeftGrid;
     internal System.Windows.Controls.Grid RightGrid;
     private bool _contentLoaded;
+
+    public void InitializeComponent()
+    {
+      _contentLoaded = true;
+    }
+
+    void System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target)
+    {
+    }
   }
 }

@@ -16,5 +16,14 @@ namespace App.Views
   public sealed partial class CollapsibleControl : System.Windows.Controls.UserControl, System.Windows.Markup.IComponentConnector
   {
     private bool _contentLoaded;
+
+    public void InitializeComponent()
+    {
+      _contentLoaded = true;
+    }
+
+    void System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target)
+    {
+    }
   }
 }

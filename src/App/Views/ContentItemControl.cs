@@ -24,5 +24,14 @@ namespace App.Views
     internal System.Windows.Controls.Grid ContentGrid;
     internal System.Windows.Controls.Border ContentBorder;
     private bool _contentLoaded;
+
+    public void InitializeComponent()
+    {
+      _contentLoaded = true;
+    }
+
+    void System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target)
+    {
+    }
   }
 }

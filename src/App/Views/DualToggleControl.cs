@@ -19,5 +19,14 @@ namespace App.Views
     internal System.Windows.Controls.CheckBox FirstToggleBox;
     internal System.Windows.Controls.CheckBox SecondToggleBox;
     private bool _contentLoaded;
+
+    public void InitializeComponent()
+    {
+      _contentLoaded = true;
+    }
+
+    void System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target)
+    {
+    }
   }
 }

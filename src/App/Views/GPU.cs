@@ -6,18 +6,12 @@
  * in separate running and disabled lists and has a static instance field.
  */
 using System;
+using App.Views;
 using System.Collections.Generic;
 using System.ServiceProcess;
 using System.Windows;
 using System.Windows.Media;
 using System.Windows.Shell;
-
-namespace App.Views
-{
-    public enum ConfigValueKind
-    {
-    }
-}
 
 /// <summary>
 /// Read-only record of a display name, an executable path and an image. The backing fields are
@@ -47,7 +41,7 @@ internal class ValueExpression : ConfigValue
     public override App.Views.ConfigValueKind Type => kind;
 }
 
-internal sealed class ServiceCatalog
+public sealed partial class ServiceCatalog
 {
     private static readonly object _object;
     /// <summary>

@@ -88,7 +88,7 @@ internal static class SharedStateHolder
     private static readonly SharedState state;
 }
 
-internal static class LookupTables
+internal static partial class LookupTables
 {
     internal static readonly long BuildTimestamp;
     private static readonly int[] valueTable;
@@ -191,7 +191,7 @@ internal sealed class PackageLoader
     private readonly bool allowDevelopment;
 }
 
-public static class IconCatalog
+public static partial class IconCatalog
 {
     public static readonly IReadOnlyDictionary<string, int> ValueIndexes;
     public static readonly IReadOnlyDictionary<string, int> AltValueIndexes;
@@ -283,6 +283,8 @@ internal sealed partial class FileLogger
     {
         private readonly FileStream stream;
         private int writtenCount;
+
+        public void Dispose() => stream.Dispose();
     }
 }
 
@@ -359,7 +361,7 @@ internal sealed class TimedEntry
     private readonly long? value;
 }
 
-internal sealed class BuildFlags
+internal sealed partial class BuildFlags
 {
     private readonly bool isDebug;
     private readonly bool isPortable;
@@ -408,7 +410,7 @@ internal sealed class PropertyTagAttribute : Attribute
     private readonly string key;
 }
 
-internal sealed class IconCache
+internal sealed partial class IconCache
 {
     private static readonly SemaphoreSlim loadLock;
     private static readonly SemaphoreSlim bitmapLock;

@@ -21,5 +21,14 @@ namespace App.Views
     internal System.Windows.Media.GradientStop InnerStop;
     internal System.Windows.Media.GradientStop OuterStop;
     private bool _contentLoaded;
+
+    public void InitializeComponent()
+    {
+      _contentLoaded = true;
+    }
+
+    void System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target)
+    {
+    }
   }
 }

@@ -37,7 +37,14 @@ internal enum ApplyOutcome
     Failed,
     CircuitOpen,
     Disabled,
-    RegistrationDenied
+    RegistrationDenied,
+    Blocked,
+    CommandRejected,
+    TransportAmbiguous,
+    NotAttempted,
+    EffectNotVerified,
+    Cancelled,
+    FailedBeforeDispatch
 }
 
 internal enum CpuAffinityMode

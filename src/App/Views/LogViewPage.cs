@@ -20,5 +20,14 @@ namespace App.Views
     internal System.Windows.Controls.ScrollViewer LogScroller;
     internal System.Windows.Controls.ItemsControl LogItems;
     private bool _contentLoaded;
+
+    public void InitializeComponent()
+    {
+      _contentLoaded = true;
+    }
+
+    void System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target)
+    {
+    }
   }
 }

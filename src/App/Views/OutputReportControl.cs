@@ -21,5 +21,14 @@ namespace App.Views
     internal System.Windows.Controls.ScrollViewer OutputScroller;
     internal System.Windows.Controls.TextBlock OutputText;
     private bool _contentLoaded;
+
+    public void InitializeComponent()
+    {
+      _contentLoaded = true;
+    }
+
+    void System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target)
+    {
+    }
   }
 }

@@ -195,18 +195,6 @@ public sealed class TweakListPage : global::System.Windows.Controls.Page
 
     internal global::System.Windows.Controls.ListBox itemsList;
 }
-internal enum ApplyOutcome
-{
-    Blocked,
-    Applied,
-    PartiallyApplied,
-    CommandRejected,
-    TransportAmbiguous,
-    NotAttempted,
-    EffectNotVerified,
-    Cancelled,
-    FailedBeforeDispatch
-}
 public sealed class LogOutputControl : global::System.Windows.Controls.UserControl
 {
     internal global::System.Windows.Controls.TextBox logTextBox;
@@ -327,7 +315,7 @@ internal enum StabilityStatusKind
 public sealed class StaticNoticeControl : global::System.Windows.Controls.UserControl
 {
 }
-public sealed class NotesPage : global::System.Windows.Controls.Page
+public sealed partial class NotesPage : global::System.Windows.Controls.Page
 {
     internal global::System.Windows.Controls.Button openButton;
 

@@ -34,5 +34,14 @@ namespace App.Views
     internal System.Windows.Controls.Grid FooterGrid;
     internal System.Windows.Controls.ItemsControl ItemList;
     private bool _contentLoaded;
+
+    public void InitializeComponent()
+    {
+      _contentLoaded = true;
+    }
+
+    void System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target)
+    {
+    }
   }
 }

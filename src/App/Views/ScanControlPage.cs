@@ -27,5 +27,14 @@ namespace App.Views
     internal System.Windows.Controls.Button ThirdActionButton;
     internal System.Windows.Controls.Button FourthActionButton;
     private bool _contentLoaded;
+
+    public void InitializeComponent()
+    {
+      _contentLoaded = true;
+    }
+
+    void System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target)
+    {
+    }
   }
 }

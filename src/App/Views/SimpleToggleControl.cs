@@ -17,5 +17,14 @@ namespace App.Views
   {
     internal System.Windows.Controls.CheckBox SimpleToggleBox;
     private bool _contentLoaded;
+
+    public void InitializeComponent()
+    {
+      _contentLoaded = true;
+    }
+
+    void System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target)
+    {
+    }
   }
 }

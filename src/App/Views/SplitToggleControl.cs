@@ -18,5 +18,14 @@ namespace App.Views
     internal System.Windows.Controls.CheckBox LeftToggle;
     internal System.Windows.Controls.CheckBox RightToggle;
     private bool _contentLoaded;
+
+    public void InitializeComponent()
+    {
+      _contentLoaded = true;
+    }
+
+    void System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target)
+    {
+    }
   }
 }

@@ -22,5 +22,14 @@ namespace App.Views
     internal System.Windows.Shapes.Ellipse IndicatorEllipse;
     internal GaugeControl Gauge;
     private bool _contentLoaded;
+
+    public void InitializeComponent()
+    {
+      _contentLoaded = true;
+    }
+
+    void System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target)
+    {
+    }
   }
 }

@@ -25,5 +25,14 @@ namespace App.Views
     internal System.Windows.Controls.TextBlock FooterText;
     internal System.Windows.Controls.TextBlock HintText;
     private bool _contentLoaded;
+
+    public void InitializeComponent()
+    {
+      _contentLoaded = true;
+    }
+
+    void System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target)
+    {
+    }
   }
 }

@@ -26,5 +26,14 @@ namespace App.Views
     internal System.Windows.Controls.Grid SixthRowGrid;
     internal System.Windows.Controls.Grid SeventhRowGrid;
     private bool _contentLoaded;
+
+    public void InitializeComponent()
+    {
+      _contentLoaded = true;
+    }
+
+    void System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target)
+    {
+    }
   }
 }

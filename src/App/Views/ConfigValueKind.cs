@@ -1,6 +1,6 @@
 namespace App.Views
 {
-    public enum ConfigValueType
+    public enum ConfigValueKind
     {
     }
 }

@@ -1,0 +1,1 @@
+public delegate TResult ConverterDelegate<T, TResult>(T target, params object[] args);

@@ -1,6 +1,0 @@
-namespace NvidiaX
-{
-    public class GfeGRID
-    {
-    }
-}

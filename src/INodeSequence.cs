@@ -1,0 +1,5 @@
+using System.Collections.Generic;
+
+public interface INodeSequence<T> : IEnumerable<T>
+{
+}

@@ -1,0 +1,5 @@
+using System.Collections.Generic;
+
+public interface ITokenSequence<T> : IEnumerable<T>
+{
+}

@@ -1,0 +1,1 @@
+public delegate TResult MethodInvoker<T, TResult>(T target, params object[] args);

@@ -1,0 +1,1 @@
+public delegate T ParamsCallback<T>(params object[] args);

@@ -1,6 +1,0 @@
-namespace NvidiaX.NVIDIA.Native
-{
-    public class Structs
-    {
-    }
-}
