@@ -59,4 +59,6 @@ public sealed partial class ActivityTimestamps
 
     [SerializedName("end", MemberSerialization = AccessLevel.Ignore)]
     public ulong? EndUnix { get; set; }
+
+    private ulong ToUnixMilliseconds(DateTime date) => (ulong)new DateTimeOffset(date.ToUniversalTime()).ToUnixTimeMilliseconds();
 }

@@ -455,6 +455,8 @@ public sealed class GeometryExtension : MarkupExtension
     public double Width { get; set; }
 
     public double Height { get; set; }
+
+    public override object ProvideValue(IServiceProvider serviceProvider) => new System.Windows.Media.RectangleGeometry(new System.Windows.Rect(x, y, Width, Height), radiusX, radiusY);
 }
 
 public sealed class ChoiceSetting : ObservableModel

@@ -47,6 +47,8 @@ sealed class ResourceHandle : ILookupResolver
 {
     private RpcCommand _command;
     private bool _isReleased;
+
+    public CommandMessage Resolve(long id) => _isReleased ? null : new EventTypeFilter { EventValue = _command, Nonce = id.ToString(System.Globalization.CultureInfo.InvariantCulture) };
 }
 
 static class PatternCatalog2
@@ -102,6 +104,8 @@ sealed class ItemSequence2
 sealed class SharedDefault : TransformStepBase
 {
     public static readonly SharedDefault Instance;
+
+    public override IEnumerable<CollectionItem> Transform(CollectionItem item, IEnumerable<CollectionItem> items, ItemSource source) => new[] { item };
 }
 
 public sealed class PackageService

@@ -301,6 +301,10 @@ internal sealed class CaseInsensitiveHashComparer : IEqualityComparer<hty>
                 ??= new CaseInsensitiveHashComparer();
         }
     }
+
+    public bool Equals(hty x, hty y) => string.Equals(x?.Value, y?.Value, comparison);
+
+    public int GetHashCode(hty obj) => obj?.Value == null ? 0 : System.StringComparer.FromComparison(comparison).GetHashCode(obj.Value);
 }
 
 public sealed class PingSample

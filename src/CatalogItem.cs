@@ -19,4 +19,6 @@ public sealed partial class CatalogItem : IComparable<CatalogItem>
         get => profileName;
         set => profileName = value;
     }
+
+    public int CompareTo(CatalogItem other) => other == null ? 1 : string.Compare(profileName, other.profileName, System.StringComparison.OrdinalIgnoreCase);
 }

@@ -148,6 +148,12 @@ internal sealed class PathValueSource : ResourceBase, IQueueStatus
 
     public override string Path => _inner.Path;
     public override object Value => _inner.Value;
+
+    public bool IsBusy() => _inner is IQueueStatus status && status.IsBusy();
+
+    public int GetPendingCount() => _inner is IQueueStatus status ? status.GetPendingCount() : 0;
+
+    public int GetCapacity() => _inner is IQueueStatus status ? status.GetCapacity() : 0;
 }
 #endregion
 
@@ -160,6 +166,8 @@ internal sealed class PropertyMetadata
     private bool _hasDefaultValue;
     private string _name;
     internal bool skipLookup;
+
+    internal string Name => _name;
     [DynamicallyAccessedMembers(DynamicallyAccessedMemberTypes.PublicParameterlessConstructor)]
     private Type _valueType;
     private MemberConverter _converter;
@@ -281,6 +289,10 @@ internal sealed class StringComparerCache : IEqualityComparer<NameKey>
     private readonly StringComparison _comparison;
 
     public static StringComparerCache Comparer => _instance;
+
+    public bool Equals(NameKey x, NameKey y) => string.Equals(x?.Value, y?.Value, _comparison);
+
+    public int GetHashCode(NameKey obj) => obj?.Value == null ? 0 : StringComparer.FromComparison(_comparison).GetHashCode(obj.Value);
 }
 #endregion
 

@@ -11,6 +11,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Dynamic;
+using System.Linq.Expressions;
 
 internal abstract partial class CollectionItem : INodeSequence<CollectionItem>, IEnumerable<CollectionItem>, IEnumerable, IHardwareInfo, ICloneable, IDynamicMetaObjectProvider
 {
@@ -75,6 +76,29 @@ internal abstract partial class CollectionItem : INodeSequence<CollectionItem>, 
         get => this.previous;
         internal set => this.previous = value;
     }
+
+    /// <summary>
+    /// The children of this node; a node that holds no list has none.
+    /// </summary>
+    public virtual IEnumerator<CollectionItem> GetEnumerator()
+    {
+        yield break;
+    }
+
+    IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+
+    /// <summary>
+    /// A node keeps no source position, so it reports none.
+    /// </summary>
+    public bool IsSupported() => false;
+
+    public int GetCoreCount() => 0;
+
+    public int GetThreadCount() => 0;
+
+    public object Clone() => Replace(null);
+
+    public DynamicMetaObject GetMetaObject(Expression parameter) => new DynamicMetaObject(parameter, BindingRestrictions.Empty, this);
 
     /// <summary>
     /// start and end are readonly, so a range can't change once it is built.

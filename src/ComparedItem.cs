@@ -9,4 +9,6 @@ internal readonly partial struct ComparedItem : System.IEquatable<ComparedItem>
 	{
 		get;
 	}
+
+	public bool Equals(ComparedItem other) => string.Equals(value, other.value, System.StringComparison.Ordinal);
 }

@@ -2,6 +2,8 @@ using System.Collections.Generic;
 
 public sealed class ConditionNode
 {
+    public static readonly ConditionNode Mandatory = new ConditionNode { Op = "mandatory" };
+
     private string _op;
     private string _questionId;
     private string _otherQuestionId;

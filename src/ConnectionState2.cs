@@ -38,6 +38,17 @@ internal sealed partial class ConnectionState2 : IDisposable
 
 	private bool isDisposed;
 
+	public void Dispose()
+	{
+		if (isDisposed)
+		{
+			return;
+		}
+		isDisposed = true;
+		isStopping = true;
+		isRunning = false;
+	}
+
 	private string lastError;
 
 	private int retryCount;

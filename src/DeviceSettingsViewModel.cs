@@ -473,6 +473,9 @@ internal sealed class UpgradeablePlugin : ToolItemBase {
     public override bool IsPro {
         get;
     }
+    protected override bool IsApplicable() => !string.IsNullOrEmpty(Name);
+    protected override object GetPayload() => Name;
+    protected override System.Threading.Tasks.Task RunAsync() => System.Threading.Tasks.Task.CompletedTask;
 }
 /// <summary>
 /// A display name with a selection flag; the flag is readonly, so it cannot change after
@@ -565,6 +568,8 @@ internal sealed class DeviceDescriptor : DescriptorBase2, IEquatable<DeviceDescr
         get;
         init;
     }
+    public bool Equals(DeviceDescriptor? other) =>
+        other != null && id.Equals(other.id) && string.Equals(name, other.name, StringComparison.Ordinal) && flags == other.flags && Nullable.Equals(parentId, other.parentId);
 }
 /// <summary>
 /// Reason and Code have internal setters, so only code in this assembly can set them; code outside

@@ -10,6 +10,13 @@ public sealed partial class DeviceSettingsViewModel2 : ObservableModel, IDisposa
     readonly IHardwareProvider hardwareProvider;
     readonly Func<string, string> textProvider;
     readonly CancellationTokenSource cancellation;
+
+    public void Dispose()
+    {
+        cancellation.Cancel();
+        cancellation.Dispose();
+    }
+
     readonly Dispatcher dispatcher;
     bool isBusy;
     bool isPreviewVisible;

@@ -2,6 +2,8 @@
 
 internal sealed class HardwareInfo
 {
+    public static readonly HardwareInfo Unknown = new HardwareInfo();
+
     public string Vendor { get; init; } = string.Empty;
     public string Manufacturer { get; init; } = string.Empty;
     public string Product { get; init; } = string.Empty;

@@ -28,7 +28,7 @@ internal sealed class HardwareVerificationReport
         static core => core.HardwareWriteCommitted);
 
     public int CoresAttempted => Cores.Count(static core => !string.Equals(
-        core.Reason,
+        core.SkipReason,
         "unreached_after_fatal_core",
         System.StringComparison.Ordinal));
 

@@ -1,3 +1,4 @@
 public interface IPluginHost
 {
+    bool IsEnabled { get; set; }
 }

@@ -14,4 +14,6 @@ public abstract class ItemListBase<T> : IMessageHandler2<T>, IMessageBus
     private Action<string, FileEntry2>? fileHandler;
 
     private string name;
+
+    public void Handle(T message) => handler?.Invoke(this, message);
 }

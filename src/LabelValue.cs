@@ -1,3 +1,7 @@
-public class LabelValue
+/// <summary>
+/// A name used as a key; its comparer compares keys by their Value.
+/// </summary>
+public sealed class LabelValue
 {
+    public string Value { get; }
 }

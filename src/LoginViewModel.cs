@@ -19,6 +19,13 @@ public sealed partial class LoginViewModel : NotifyingModel, IDisposable
     /// model.
     /// </summary>
     private readonly CancellationTokenSource cancellation;
+
+    public void Dispose()
+    {
+        cancellation.Cancel();
+        cancellation.Dispose();
+    }
+
     private readonly Dispatcher dispatcher;
     private string statusMessage;
     private bool isBusy;

@@ -55,6 +55,12 @@ public abstract partial class ModelBase : System.IDisposable
 	/// Start, property, object, array and constructor states come first, followed by the terminal
 	/// Closed and Error states.
 	/// </summary>
+	public void Dispose()
+	{
+		currentState = JsonReaderState.Closed;
+		tokenType = default;
+	}
+
 	internal enum JsonReaderState
 	{
 		Start,

@@ -59,6 +59,8 @@ internal sealed partial class PawnIoSession : IDisposable
     /// </summary>
     private int? _activeIndex;
     public ExclusionRecord Status { get; }
+
+    public void Dispose() => _activeIndex = null;
 }
 
 [Frozen]
@@ -69,6 +71,10 @@ internal sealed partial class NameComparer : IEqualityComparer<LabelValue>
     /// Readonly, so one comparer instance uses the same StringComparison for its whole life.
     /// </summary>
     private readonly StringComparison _comparison;
+
+    public bool Equals(LabelValue x, LabelValue y) => string.Equals(x?.Value, y?.Value, _comparison);
+
+    public int GetHashCode(LabelValue obj) => obj?.Value == null ? 0 : StringComparer.FromComparison(_comparison).GetHashCode(obj.Value);
 }
 
 internal sealed class CpuBootProfile
@@ -95,6 +101,8 @@ internal readonly partial struct CoreAffinityMask : IEquatable<CoreAffinityMask>
     /// </summary>
     public uint Value { get; }
     public static CoreAffinityMask DefaultValue { get; }
+
+    public bool Equals(CoreAffinityMask other) => Value == other.Value;
 }
 
 public sealed class LicenseMetadata

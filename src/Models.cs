@@ -42,6 +42,8 @@ internal partial struct Pair2<T0, T1> : IEquatable<Pair2<T0, T1>>
 {
     public readonly T0 First;
     public readonly T1 Second;
+
+    public bool Equals(Pair2<T0, T1> other) => EqualityComparer<T0>.Default.Equals(First, other.First) && EqualityComparer<T1>.Default.Equals(Second, other.Second);
 }
 
 internal sealed class StringConstants

@@ -6,4 +6,6 @@ internal sealed partial class NamedItemCollection : KeyedCollection<string, Prop
 {
     private readonly Type _itemType;
     private readonly List<PropertyMetadata> _items;
+
+    protected override string GetKeyForItem(PropertyMetadata item) => item.Name;
 }

@@ -95,6 +95,29 @@ internal abstract partial class ParserOptions : ITokenSequence<ParserOptions>, I
     }
 
     /// <summary>
+    /// A node enumerates its children; this base holds none.
+    /// </summary>
+    public virtual IEnumerator<ParserOptions> GetEnumerator()
+    {
+        yield break;
+    }
+
+    IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+
+    /// <summary>
+    /// A node keeps no source position, so it reports none.
+    /// </summary>
+    public bool IsBusy() => false;
+
+    public int GetPendingCount() => 0;
+
+    public int GetCapacity() => 0;
+
+    public object Clone() => CreateCopy(null);
+
+    public DynamicMetaObject GetMetaObject(System.Linq.Expressions.Expression parameter) => new DynamicMetaObject(parameter, BindingRestrictions.Empty, this);
+
+    /// <summary>
     /// Private pair of readonly bounds, set once when created.
     /// </summary>
     private sealed class IndexRange

@@ -6,6 +6,22 @@ internal sealed partial class HandleReleaser : IDisposable
 {
     private readonly IntPtr handle;
     private bool disposed;
+
+    [System.Runtime.InteropServices.DllImport("kernel32.dll", SetLastError = true)]
+    private static extern bool CloseHandle(IntPtr handle);
+
+    public void Dispose()
+    {
+        if (disposed)
+        {
+            return;
+        }
+        disposed = true;
+        if (handle != IntPtr.Zero)
+        {
+            CloseHandle(handle);
+        }
+    }
 }
 
 internal sealed class ConfigSnapshot
@@ -35,6 +51,17 @@ internal sealed class ProfileKey
 internal sealed class ItemSequence : TransformStepBase
 {
     internal string Label;
+
+    public override IEnumerable<CollectionItem> Transform(CollectionItem item, IEnumerable<CollectionItem> items, ItemSource source)
+    {
+        foreach (CollectionItem current in items)
+        {
+            foreach (CollectionItem child in current)
+            {
+                yield return child;
+            }
+        }
+    }
 }
 
 internal sealed class ScanOptions

@@ -5,6 +5,7 @@
  * init-only.
  */
 using System.Collections.Generic;
+using App.Views;
 
 internal sealed class ProbeSnapshot
 {

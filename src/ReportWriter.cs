@@ -10,4 +10,11 @@ internal sealed partial class ReportWriter : IEquatable<ReportWriter>
     private readonly ulong value;
 
     private static readonly ReportWriter empty = new ReportWriter(default);
+
+    public ReportWriter(ulong value)
+    {
+        this.value = value;
+    }
+
+    public bool Equals(ReportWriter other) => other != null && value == other.value;
 }

@@ -19,6 +19,8 @@ internal sealed partial class ServiceRowViewModel : ObservableModel, IDisposable
 
 	private bool disposed;
 
+	public void Dispose() => disposed = true;
+
 	private BitmapSource icon;
 
 	private Visibility cpuCyclesVisibility;
@@ -133,6 +135,6 @@ internal sealed partial class ServiceRowViewModel : ObservableModel, IDisposable
 
 	private async Task LoadIconAsync()
 	{
-		Icon = await Task.Run(() => HardwareOption.CurrentInstance.GetIcon(ExecutablePath));
+		Icon = await Task.Run(() => IconCache.CurrentInstance.GetIcon(ExecutablePath));
 	}
 }

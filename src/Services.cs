@@ -27,6 +27,62 @@ public sealed partial class PackageInstaller : IPackageInstaller
     private object _value;
     private RegistryValueKind _valueKind;
     private bool _started;
+
+    public void Start() => _started = true;
+
+    public void Stop() => _started = false;
+
+    /// <summary>
+    /// Downloads the package, checks it against its SHA-256 digest when one is given, and installs
+    /// it with Add-AppxPackage. The report's Message is null on success.
+    /// </summary>
+    public async Task<ErrorReport> InstallAsync(IxvoZa.Modules.AppFeatures.Modules.StoreX.Domain.Models.AppXPackage package, IProgress<double> progress, CancellationToken cancellationToken)
+    {
+        if (!_started)
+        {
+            return new ErrorReport { Message = "The installer is not started." };
+        }
+        string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), package.FullName + ".appx");
+        try
+        {
+            using (System.Net.Http.HttpClient client = new System.Net.Http.HttpClient())
+            using (System.Net.Http.HttpResponseMessage response = await client.GetAsync(package.DownloadUrl, System.Net.Http.HttpCompletionOption.ResponseHeadersRead, cancellationToken))
+            {
+                response.EnsureSuccessStatusCode();
+                long? total = response.Content.Headers.ContentLength;
+                using System.IO.Stream source = await response.Content.ReadAsStreamAsync(cancellationToken);
+                using System.IO.FileStream target = System.IO.File.Create(path);
+                byte[] buffer = new byte[81920];
+                long done = 0;
+                int read;
+                while ((read = await source.ReadAsync(buffer, cancellationToken)) > 0)
+                {
+                    await target.WriteAsync(buffer.AsMemory(0, read), cancellationToken);
+                    done += read;
+                    if (total > 0)
+                    {
+                        progress?.Report(done * 100.0 / total.Value);
+                    }
+                }
+            }
+            if (!string.IsNullOrEmpty(package.ExpectedDigest))
+            {
+                using System.IO.FileStream file = System.IO.File.OpenRead(path);
+                string digest = Convert.ToHexString(System.Security.Cryptography.SHA256.HashData(file));
+                if (!digest.Equals(package.ExpectedDigest, StringComparison.OrdinalIgnoreCase))
+                {
+                    return new ErrorReport { Message = "The download does not match its digest." };
+                }
+            }
+            using System.Diagnostics.Process process = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("powershell.exe", "-NoProfile -Command Add-AppxPackage -Path '" + path + "'") { UseShellExecute = false, CreateNoWindow = true });
+            await process.WaitForExitAsync(cancellationToken);
+            return process.ExitCode == 0 ? new ErrorReport() : new ErrorReport { Message = "Add-AppxPackage exited with code " + process.ExitCode + "." };
+        }
+        catch (Exception ex) when (ex is System.Net.Http.HttpRequestException || ex is System.IO.IOException || ex is System.ComponentModel.Win32Exception)
+        {
+            return new ErrorReport { Message = ex.Message };
+        }
+    }
 }
 
 internal sealed class ThrottledLoader
@@ -69,9 +125,20 @@ public static class PatternCatalog
     private static readonly Regex ThirdPattern;
 }
 
+/// <summary>
+/// A link to a device that is not there: every request answers with the reason in _text.
+/// </summary>
 public sealed partial class TextBase : IDeviceLink
 {
     private readonly string _text;
+
+    public Task<HardwareResult> GetInfo(CancellationToken cancellationToken) => Task.FromResult(new HardwareResult { IsSupported = false, Reason = _text });
+
+    public Task<OperationError> SendCommand(FileJournal journal, CancellationToken cancellationToken) => Task.FromResult(new OperationError { ErrorMessage = _text });
+
+    public Task<OperationResult3> ReadRecord(TimedJob job, CancellationToken cancellationToken) => Task.FromResult(new OperationResult3 { ErrorMessage = _text });
+
+    public Task<ErrorResult3> ReadBlock(TimedJob job, CancellationToken cancellationToken) => Task.FromResult(new ErrorResult3 { ErrorMessage = _text });
 }
 
 public sealed class ModuleLoader
@@ -80,16 +147,48 @@ public sealed class ModuleLoader
     private static bool _loaded;
 }
 
+/// <summary>
+/// Reads driver settings through a driver session. The NVAPI stand-in (stubs/NvidiaX) is a machine
+/// without an NVIDIA GPU, so a session knows no setting: every lookup answers "unknown".
+/// </summary>
 public sealed partial class MemoryCatalog : IDriverSettingsReader
 {
     private readonly DriverSession _session;
     private readonly SettingsCategory _category;
+
+    public NvidiaX.NVIDIA.Native.NVAPI.NVDRS_SETTING_TYPE? GetSettingType(uint settingId) => null;
+
+    public string GetSettingName(uint settingId) => null;
+
+    public string GetSettingDescription(uint settingId) => null;
+
+    public string GetSettingLabel(uint settingId) => null;
+
+    public uint? GetSettingDwordValue(uint settingId) => null;
+
+    public ulong? GetSettingQwordValue(uint settingId) => null;
+
+    public string GetSettingStringValue(uint settingId) => null;
+
+    public byte[] GetSettingBinaryValue(uint settingId) => null;
+
+    public List<ObservedValue<string>> GetStringValueEntries(uint settingId) => new List<ObservedValue<string>>();
+
+    public List<ObservedValue<uint>> GetDwordValueEntries(uint settingId) => new List<ObservedValue<uint>>();
+
+    public List<ObservedValue<ulong>> GetQwordValueEntries(uint settingId) => new List<ObservedValue<ulong>>();
+
+    public List<ObservedValue<byte[]>> GetBinaryValueEntries(uint settingId) => new List<ObservedValue<byte[]>>();
+
+    public List<uint> EnumerateSettingIds() => new List<uint>();
 }
 
 public sealed partial class PropertyReader : IPackageFilter
 {
     private ILogSink2 _log;
     private static readonly string[] Names;
+
+    public bool Matches(ExecutableInfo2 executable) => Names != null && Array.Exists(Names, name => string.Equals(name, System.IO.Path.GetFileName(executable.ExecutablePath), StringComparison.OrdinalIgnoreCase));
 }
 
 public sealed partial class CommandBase : IDocumentStore
@@ -98,6 +197,25 @@ public sealed partial class CommandBase : IDocumentStore
     private readonly string _path;
     private readonly string _name;
     private readonly string _extension;
+
+    private string FilePath => System.IO.Path.Combine(_path, _name + _extension);
+
+    public Task<FileJournal> LoadDocumentAsync(CancellationToken cancellationToken) => Task.Run(() =>
+    {
+        lock (Sync)
+        {
+            return System.IO.File.Exists(FilePath) ? new FileJournal() : null;
+        }
+    }, cancellationToken);
+
+    public Task SaveDocumentAsync(FileJournal journal) => Task.Run(() =>
+    {
+        lock (Sync)
+        {
+            System.IO.Directory.CreateDirectory(_path);
+            System.IO.File.WriteAllText(FilePath, string.Empty);
+        }
+    });
 
     private sealed class KeyPair
     {

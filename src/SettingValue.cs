@@ -16,4 +16,6 @@ public sealed class SettingValue<T0>(string valueNameLoc, T0 value = default) : 
     /// The current value of the setting.
     /// </summary>
     public T0 Value { get; set; } = value;
+
+    public bool IsEnabled { get; set; }
 }

@@ -28,6 +28,10 @@ internal sealed partial class StringValueComparer : IEqualityComparer<Normalized
 {
     private static StringValueComparer? defaultInstance;
     private readonly StringComparison comparison;
+
+    public bool Equals(NormalizedText x, NormalizedText y) => string.Equals(x.Value, y.Value, comparison);
+
+    public int GetHashCode(NormalizedText obj) => obj.Value == null ? 0 : StringComparer.FromComparison(comparison).GetHashCode(obj.Value);
 }
 
 internal readonly struct NormalizedText
@@ -75,4 +79,10 @@ internal sealed partial class ResourceLocator : PathBase, IHardwareInfo
     private string? resolvedPath;
     private CollectionItem? current;
     private CollectionItem? fallback;
+
+    public bool IsSupported() => current is IHardwareInfo info && info.IsSupported();
+
+    public int GetCoreCount() => current is IHardwareInfo info ? info.GetCoreCount() : 0;
+
+    public int GetThreadCount() => current is IHardwareInfo info ? info.GetThreadCount() : 0;
 }

@@ -40,4 +40,8 @@ internal sealed class SmuCommandResult
     public DateTime TimestampUtc { get; init; }
 
     public string SkipReason { get; init; }
+
+    public bool HardwareWriteCommitted { get; init; }
+
+    public FieldEvidence Evidence { get; init; }
 }

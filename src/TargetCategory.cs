@@ -1,3 +1,3 @@
-public class TargetCategory
+public enum TargetCategory
 {
 }

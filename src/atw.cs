@@ -1,3 +1,1 @@
-public class atw
-{
-}
+public abstract record atw;

@@ -112,7 +112,7 @@ public interface ITypeResolver
 }
 sealed partial class NodeCollection { internal string Name; }
 sealed class ConstantHolder { private static readonly string value; }
-abstract class TextCache { private static readonly object syncRoot = new object(); private static System.Collections.Generic.Dictionary<string, string> cache; }
+public abstract class TextCache { private static readonly object syncRoot = new object(); private static System.Collections.Generic.Dictionary<string, string> cache; }
 interface IDataContext
 {
     EntryBuilder CreateEntryBuilder();

@@ -1,3 +1,7 @@
-public class hty
+/// <summary>
+/// A name used as a key; its comparer compares keys by their Value.
+/// </summary>
+public sealed class hty
 {
+    public string Value { get; }
 }

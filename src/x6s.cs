@@ -169,6 +169,8 @@ public sealed class BiosSetting2 : ObservableModel
 /// </summary>
 internal sealed class ToolManifestEntry
 {
+    public static readonly ToolManifestEntry Auto = new ToolManifestEntry();
+
     /// <summary>
     /// The strings default to empty rather than null, so an entry built without them still returns
     /// "".

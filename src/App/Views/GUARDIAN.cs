@@ -415,7 +415,36 @@ internal sealed partial class IconCache
     private static readonly SemaphoreSlim loadLock;
     private static readonly SemaphoreSlim bitmapLock;
     private static BitmapSource defaultIcon;
-    private static readonly SemaphoreSlim extractLock;
+    private static readonly SemaphoreSlim extractLock = new SemaphoreSlim(1, 1);
+
+    public static readonly IconCache CurrentInstance = new IconCache();
+
+    /// <summary>
+    /// The icon that the shell shows for the file at path; the default icon where it has none.
+    /// </summary>
+    public BitmapSource GetIcon(string path)
+    {
+        extractLock.Wait();
+        try
+        {
+            if (string.IsNullOrEmpty(path) || !File.Exists(path))
+            {
+                return defaultIcon;
+            }
+            using System.Drawing.Icon icon = System.Drawing.Icon.ExtractAssociatedIcon(path);
+            if (icon == null)
+            {
+                return defaultIcon;
+            }
+            BitmapSource source = System.Windows.Interop.Imaging.CreateBitmapSourceFromHIcon(icon.Handle, System.Windows.Int32Rect.Empty, BitmapSizeOptions.FromEmptyOptions());
+            source.Freeze();
+            return source;
+        }
+        finally
+        {
+            extractLock.Release();
+        }
+    }
 }
 
 internal static class ProgressLoops

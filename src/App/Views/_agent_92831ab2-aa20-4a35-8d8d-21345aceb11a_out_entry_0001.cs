@@ -153,6 +153,14 @@ namespace App.Views
                 base.SetValue(global::App.Views.FullPageHost.IsFullPageProperty, value);
             }
         }
+
+        private static void OnIsFullPageChanged(global::System.Windows.DependencyObject d, global::System.Windows.DependencyPropertyChangedEventArgs e)
+        {
+            global::App.Views.FullPageHost host = (global::App.Views.FullPageHost)d;
+            bool full = (bool)e.NewValue;
+            host.HorizontalAlignment = full ? global::System.Windows.HorizontalAlignment.Stretch : global::System.Windows.HorizontalAlignment.Center;
+            host.VerticalAlignment = full ? global::System.Windows.VerticalAlignment.Stretch : global::System.Windows.VerticalAlignment.Center;
+        }
     }
 
     public sealed partial class DeviceInterruptEditor : ObservableModel
@@ -481,6 +489,35 @@ namespace App.Views
             get
             {
                 return DeviceInterruptEditor.FormatPriority(this.DesiredPriority);
+            }
+        }
+
+        private void cvg(string propertyName)
+        {
+            this.OnPropertyChanged(propertyName);
+        }
+
+        private void RefreshModified()
+        {
+            this.IsModified = this.desiredMode != this.currentMode
+                || !string.Equals(this.desiredAffinityMask, this.currentAffinityMask, global::System.StringComparison.OrdinalIgnoreCase)
+                || this.desiredPriority != this.currentPriority;
+            this.cvg("IsModified");
+        }
+
+        /// <summary>
+        /// The interrupt priority as the device's registry names it: 0 undefined, 1 low, 2 normal,
+        /// 3 high; any other value is shown as its number.
+        /// </summary>
+        internal static string FormatPriority(int priority)
+        {
+            switch (priority)
+            {
+                case 0: return "Undefined";
+                case 1: return "Low";
+                case 2: return "Normal";
+                case 3: return "High";
+                default: return priority.ToString(global::System.Globalization.CultureInfo.InvariantCulture);
             }
         }
 

@@ -1,0 +1,5 @@
+internal enum FieldEvidenceSource
+{
+    Unavailable,
+    Readback,
+}
