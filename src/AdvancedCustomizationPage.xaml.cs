@@ -18,4 +18,29 @@ internal sealed class ClipboardService
     public bool DisableFullscreenOptimizations { get; set; }
 
     public bool HighDpiAware { get; set; }
+
+    /// <summary>
+    /// What the rules copied, by kind; one store shared by every rule editor, so a copy in one rule
+    /// can be pasted into another.
+    /// </summary>
+    private static readonly Dictionary<string, object> copied = new Dictionary<string, object>(StringComparer.Ordinal);
+
+    public bool HasAllSettings => copied.ContainsKey("all-settings");
+
+    public bool HasPriority => copied.ContainsKey("priority");
+
+    public bool HasAffinity => copied.ContainsKey("affinity");
+
+    public bool HasStartActions => copied.ContainsKey("start-actions");
+
+    public bool HasExitActions => copied.ContainsKey("exit-actions");
+
+    public void Put(string key, object value) => copied[key] = value;
+
+    public bool TryGet<T>(string key, out T value)
+    {
+        bool found = copied.TryGetValue(key, out object stored) && stored is T;
+        value = found ? (T)stored : default;
+        return found;
+    }
 }

@@ -5,6 +5,16 @@
 /// </summary>
 public sealed class AffinityCore : ObservableModel
 {
+    public AffinityCore(int index, int core, int thread, bool isECore)
+    {
+        Index = index;
+        Core = core;
+        Thread = thread;
+        IsECore = isECore;
+        DisplayName = "CPU " + index;
+        DisplayLabelDetailed = "CPU " + index + " (core " + core + ", thread " + thread + ")";
+    }
+
     public int Index { get; }
 
     public int Core { get; }

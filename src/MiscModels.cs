@@ -21,11 +21,6 @@ internal sealed class ProcessActivityInfo : ResourceBase2
     public ButtonsContainer Activity { get; set; }
 }
 
-internal sealed class ServiceState
-{
-    public string State { get; set; }
-}
-
 internal sealed class ChartModel
 {
     /// <summary>

@@ -1,3 +1,6 @@
 public class ProcessModel
 {
+    public bool IsModified { get; private set; }
+
+    public void MarkModified() => IsModified = true;
 }

@@ -198,9 +198,9 @@ public sealed partial class ProcessOptionsViewModel : NotifyingModel
     get
     {
       ImageFileExecutionOptions entry = this.originalEntry;
-      if (entry != null && !string.IsNullOrWhiteSpace(entry.ImagePath))
+      if (entry != null && !string.IsNullOrWhiteSpace(entry.ExecutableName))
       {
-        string text = entry.ImagePath.Replace("/", "\\");
+        string text = entry.ExecutableName.Replace("/", "\\");
         string[] executables = ProcessOptionsViewModel.criticalExecutables;
         foreach (string text2 in executables)
         {
@@ -231,7 +231,7 @@ public sealed partial class ProcessOptionsViewModel : NotifyingModel
       ImageFileExecutionOptions entry = this.originalEntry;
       if (entry != null)
       {
-        return System.IO.Path.GetFileName(entry.ImagePath);
+        return System.IO.Path.GetFileName(entry.ExecutableName);
       }
 
       return string.Empty;
@@ -286,6 +286,84 @@ public sealed partial class ProcessOptionsViewModel : NotifyingModel
         this.UpdatePagePriorityChecks(default);
         this.RequestWriteback();
       }
+    }
+  }
+
+  private bool IsLoaded => this.hasEntry;
+
+  /// <summary>
+  /// Ticks each GlobalFlag option whose bit is set in flags, or in GlobalFlagText (hexadecimal,
+  /// with or without 0x) when no flags are given.
+  /// </summary>
+  private void UpdateGlobalFlagChecksAndHighlights(ulong? flags)
+  {
+    if (flags == null)
+    {
+      string text = (this.globalFlagText ?? string.Empty).Trim();
+      if (text.StartsWith("0x", StringComparison.OrdinalIgnoreCase))
+      {
+        text = text.Substring(2);
+      }
+      flags = ulong.TryParse(text, System.Globalization.NumberStyles.HexNumber, System.Globalization.CultureInfo.InvariantCulture, out ulong parsed) ? parsed : 0UL;
+    }
+    foreach (FlagOption option in this.globalFlagOptions)
+    {
+      option.IsChecked = (flags.Value & option.Mask) != 0;
+    }
+  }
+
+  /// <summary>
+  /// A debugger must name a program that exists; its path may be quoted and followed by arguments.
+  /// </summary>
+  private void UpdateDebuggerValidation()
+  {
+    string debugger = this.editableEntry?.Debugger?.Trim();
+    if (string.IsNullOrEmpty(debugger))
+    {
+      this.DebuggerValidationMessage = null;
+      return;
+    }
+    string path = debugger.StartsWith("\"", StringComparison.Ordinal)
+      ? debugger.Substring(1, Math.Max(0, debugger.IndexOf('"', 1) - 1))
+      : debugger.Split(' ')[0];
+    this.DebuggerValidationMessage = System.IO.File.Exists(path) ? null : "The debugger " + path + " does not exist.";
+  }
+
+  private void UpdateAuditStateFromPresets()
+  {
+    this.ShowAuditOnly = this.loggingPreset && !this.blockExecutionPreset;
+    this.RequestWriteback();
+  }
+
+  private void UpdateCpuPriorityClassChecks(string registryValue)
+  {
+    if (this.PerfOptions != null)
+    {
+      this.PerfOptions.CpuPriority = registryValue ?? this.selectedCpuPriority?.RegistryValue;
+    }
+  }
+
+  private void UpdateIoPriorityChecks(string registryValue)
+  {
+    if (this.PerfOptions != null)
+    {
+      this.PerfOptions.IoPriority = registryValue ?? this.selectedIoPriority?.RegistryValue;
+    }
+  }
+
+  private void UpdatePagePriorityChecks(string registryValue)
+  {
+    if (this.PerfOptions != null)
+    {
+      this.PerfOptions.PagePriority = registryValue ?? this.selectedPagePriority?.RegistryValue;
+    }
+  }
+
+  private void RequestWriteback()
+  {
+    if (this.IsLoaded)
+    {
+      this.IsDirty = true;
     }
   }
 

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Security.Policy;
 
 // Product catalog entry
-public sealed class StoreProduct
+public sealed partial class StoreProduct
 {
     [SerializedName("LastModifiedDate")]
     public DateTime LastModifiedDate { get; set; }

@@ -24,7 +24,7 @@ public sealed class PackageImage
     public long Width { get; set; }
 }
 
-public sealed class StoreProduct
+public sealed partial class StoreProduct
 {
     [SerializedName("Attributes")]
     public List<object> Attributes { get; set; }

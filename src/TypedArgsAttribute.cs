@@ -15,6 +15,11 @@ internal sealed class TypedArgsAttribute : Attribute
     /// </summary>
     private readonly object[] arguments;
 
+    public TypedArgsAttribute(Type type)
+    {
+        this.type = type;
+    }
+
     public object[] Arguments
     {
         get => arguments;

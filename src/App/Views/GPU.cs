@@ -23,6 +23,13 @@ internal sealed class ProcessSuggestion
     private readonly string processPath;
     private readonly System.Windows.Media.ImageSource icon;
 
+    public ProcessSuggestion(string name, string processPath, System.Windows.Media.ImageSource icon)
+    {
+        this.name = name;
+        this.processPath = processPath;
+        this.icon = icon;
+    }
+
     public string Name => name;
     public string ProcessPath => processPath;
     public System.Windows.Media.ImageSource Icon => icon;

@@ -752,5 +752,210 @@ namespace App.Views
                 }
             }
         }
+
+        private void LoadSettings()
+        {
+            this.isLoading = true;
+            try
+            {
+                foreach (PriorityOption option in this.cpuOptions)
+                {
+                    this.cpuPriorityOptions.Add(option);
+                }
+                foreach (PriorityOption option in this.ioOptions)
+                {
+                    this.ioPriorityOptions.Add(option);
+                }
+                foreach (PriorityOption option in this.pageOptions)
+                {
+                    this.pagePriorityOptions.Add(option);
+                }
+                this.selectedCpuPriority = this.cpuPriorityOptions.FirstOrDefault();
+                this.selectedIoPriority = this.ioPriorityOptions.FirstOrDefault();
+                this.selectedPagePriority = this.pagePriorityOptions.FirstOrDefault();
+                this.exePath = this.target.ExeName;
+                this.enabled = this.target.Enabled;
+                this.clearRamCache = this.target.ClearRamCache;
+                this.affinityDelaySeconds = this.target.AffinityDelaySeconds;
+                Enum.TryParse(this.target.AffinityPreset, true, out this.affinityPreset);
+                this.powerPlanOnStart = this.powerSchemes.FirstOrDefault(scheme => scheme.Name == this.target.PowerPlanOnStart);
+                this.powerPlanOnExit = this.powerSchemes.FirstOrDefault(scheme => scheme.Name == this.target.PowerPlanOnExit);
+                this.clipboard = new ClipboardService();
+                this.UpdateEnabledStyle();
+            }
+            finally
+            {
+                this.isLoading = false;
+            }
+        }
+
+        private void LoadAffinityCores()
+        {
+            this.affinityCores.Clear();
+            for (int index = 0; index < Environment.ProcessorCount; index++)
+            {
+                this.affinityCores.Add(new AffinityCore(index, index, 0, false));
+            }
+            this.HasHybridCores = this.affinityCores.Any(core => core.IsECore);
+            this.affinityLoaded = true;
+        }
+
+        private void UpdatePriorityState()
+        {
+            this.OnPropertyChanged(nameof(this.SelectedCpuPriority));
+            this.OnPropertyChanged(nameof(this.SelectedIoPriority));
+            this.OnPropertyChanged(nameof(this.SelectedPagePriority));
+            if (!this.isLoading && this.Enabled)
+            {
+                this.UpdateStatus();
+            }
+        }
+
+        private void LoadActions()
+        {
+            this.onStartActions.Clear();
+            this.onExitActions.Clear();
+            this.RefreshActionSuggestions(triggerRender: false);
+        }
+
+        private void AddAction(bool isStart)
+        {
+            (isStart ? this.onStartActions : this.onExitActions).Add(new StartExitAction());
+            this.owner.MarkModified();
+        }
+
+        private void RemoveAction(StartExitAction action, bool isStart)
+        {
+            if ((isStart ? this.onStartActions : this.onExitActions).Remove(action))
+            {
+                this.owner.MarkModified();
+            }
+        }
+
+        private void RefreshActionSuggestions(bool triggerRender)
+        {
+            if (this.isRefreshingSuggestions)
+            {
+                return;
+            }
+            this.isRefreshingSuggestions = true;
+            try
+            {
+                this.actionProcessSuggestions.Clear();
+                foreach (string name in System.Diagnostics.Process.GetProcesses().Select(process => process.ProcessName).Distinct(StringComparer.OrdinalIgnoreCase).OrderBy(name => name, StringComparer.OrdinalIgnoreCase))
+                {
+                    this.actionProcessSuggestions.Add(new ProcessSuggestion(name, null, null));
+                }
+                if (triggerRender)
+                {
+                    this.OnPropertyChanged(nameof(this.ActionProcessSuggestions));
+                }
+            }
+            finally
+            {
+                this.isRefreshingSuggestions = false;
+            }
+        }
+
+        private void CopyAllSettings()
+        {
+            this.CopyPriority();
+            this.CopyAffinity();
+            this.CopyActions(isStart: true);
+            this.CopyActions(isStart: false);
+            this.clipboard.Put("all-settings", new object[] { this.PowerPlanOnStart, this.PowerPlanOnExit, this.DisableFullscreenOptimizations, this.HighDpiAware, this.ClearRamCache });
+            this.OnPropertyChanged(nameof(this.HasAllSettingsClipboard));
+        }
+
+        private void PasteAllSettings()
+        {
+            if (!this.clipboard.TryGet("all-settings", out object[] settings))
+            {
+                return;
+            }
+            this.PastePriority();
+            this.PasteAffinity();
+            this.PasteActions(isStart: true);
+            this.PasteActions(isStart: false);
+            this.PowerPlanOnStart = (PowerScheme)settings[0];
+            this.PowerPlanOnExit = (PowerScheme)settings[1];
+            this.DisableFullscreenOptimizations = (bool)settings[2];
+            this.HighDpiAware = (bool)settings[3];
+            this.ClearRamCache = (bool)settings[4];
+        }
+
+        private void CopyPriority()
+        {
+            this.clipboard.Put("priority", new[] { this.SelectedCpuPriority, this.SelectedIoPriority, this.SelectedPagePriority });
+            this.OnPropertyChanged(nameof(this.HasPriorityClipboard));
+        }
+
+        private void PastePriority()
+        {
+            if (this.clipboard.TryGet("priority", out PriorityOption[] priorities))
+            {
+                this.SelectedCpuPriority = priorities[0];
+                this.SelectedIoPriority = priorities[1];
+                this.SelectedPagePriority = priorities[2];
+            }
+        }
+
+        private void CopyAffinity()
+        {
+            this.clipboard.Put("affinity", (this.AffinityPreset, this.AffinityDelaySeconds));
+            this.OnPropertyChanged(nameof(this.HasAffinityClipboard));
+        }
+
+        private void PasteAffinity()
+        {
+            if (this.clipboard.TryGet("affinity", out (CpuCoreMode Preset, int DelaySeconds) affinity))
+            {
+                this.AffinityPreset = affinity.Preset;
+                this.AffinityDelaySeconds = affinity.DelaySeconds;
+            }
+        }
+
+        private void CopyActions(bool isStart)
+        {
+            this.clipboard.Put(isStart ? "start-actions" : "exit-actions", (isStart ? this.onStartActions : this.onExitActions).Select(action => new StartExitAction { Path = action.Path, Arguments = action.Arguments }).ToList());
+            this.OnPropertyChanged(isStart ? nameof(this.HasStartActionsClipboard) : nameof(this.HasExitActionsClipboard));
+        }
+
+        private void PasteActions(bool isStart)
+        {
+            if (!this.clipboard.TryGet(isStart ? "start-actions" : "exit-actions", out List<StartExitAction> actions))
+            {
+                return;
+            }
+            ObservableCollection<StartExitAction> target = isStart ? this.onStartActions : this.onExitActions;
+            target.Clear();
+            foreach (StartExitAction action in actions)
+            {
+                target.Add(new StartExitAction { Path = action.Path, Arguments = action.Arguments });
+            }
+            this.owner.MarkModified();
+        }
+
+        private void UpdateStatus()
+        {
+            this.StatusText = string.Join(", ", new[] { this.SelectedCpuPriority?.DisplayName, this.SelectedIoPriority?.DisplayName, this.SelectedPagePriority?.DisplayName }.Where(text => !string.IsNullOrEmpty(text)));
+            this.StatusOpacity = 1.0;
+            this.OnPropertyChanged(nameof(this.StatusText));
+            this.OnPropertyChanged(nameof(this.StatusOpacity));
+        }
+
+        private void UpdateEnabledStyle()
+        {
+            this.StatusOpacity = this.enabled ? 1.0 : 0.5;
+            this.OnPropertyChanged(nameof(this.Enabled));
+            this.OnPropertyChanged(nameof(this.StatusOpacity));
+        }
+
+        private void OnGameNameChanged()
+        {
+            this.OnPropertyChanged(nameof(this.GameName));
+            this.OnPropertyChanged(nameof(this.Title));
+            this.owner.MarkModified();
+        }
     }
 }
