@@ -1,7 +1,7 @@
 /// <summary>
 /// Client record whose properties serialize under the keys "v" and "client_id".
 /// </summary>
-internal sealed class ClientInfo
+internal sealed partial class ClientInfo
 {
     [SerializedName("v")]
     public int Version { get; set; }

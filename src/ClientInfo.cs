@@ -2,7 +2,7 @@
 /// Client identity carried as JSON: the protocol, the application name and the application version,
 /// each mapped to a snake_case key by SerializedName.
 /// </summary>
-internal sealed class ClientInfo
+internal sealed partial class ClientInfo
 {
     private string clientProtocol;
 

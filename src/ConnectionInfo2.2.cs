@@ -4,7 +4,7 @@
 using System.Diagnostics.CodeAnalysis;
 using System.Windows.Threading;
 
-public sealed class ConnectionInfo2
+public sealed partial class ConnectionInfo2
 {
     private CountryCode country;
 

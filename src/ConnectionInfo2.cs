@@ -1,4 +1,4 @@
-internal sealed class ConnectionInfo2
+public sealed partial class ConnectionInfo2
 {
     private readonly string host;
 

@@ -4,7 +4,7 @@
  */
 using System.Collections.Generic;
 
-internal sealed class GameProfile
+internal sealed partial class GameProfile
 {
     private string name;
     private string description;

@@ -1,4 +1,4 @@
-public sealed class NameFilter : IRegistryFilter
+public sealed partial class NameFilter : IRegistryFilter
 {
 	private ILogSink _log;
 

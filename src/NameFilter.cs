@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-public sealed class NameFilter
+public sealed partial class NameFilter
 {
     public List<string> ExactNormalizedNames { get; set; }
 

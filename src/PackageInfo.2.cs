@@ -1,4 +1,4 @@
-public sealed class PackageInfo
+public sealed partial class PackageInfo
 {
     private string name;
     private string status;

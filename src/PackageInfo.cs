@@ -1,4 +1,4 @@
-public sealed class PackageInfo
+public sealed partial class PackageInfo
 {
     private readonly string _id;
     private readonly string _name;

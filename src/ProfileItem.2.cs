@@ -8,7 +8,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Threading;
 
-internal sealed class ProfileItem : NotifyingModel
+internal sealed partial class ProfileItem : NotifyingModel
 {
     private bool featuresLoaded;
     public Exception loadError;

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-internal sealed class ProfileItem
+internal sealed partial class ProfileItem
 {
     private ItemCollections _collections;
     private string _displayName;

@@ -196,7 +196,7 @@ namespace App.Views
 		Uri,
 		TimeSpan
 	}
-	public sealed class GlowBorder : Border
+	public sealed partial class GlowBorder : Border
 	{
 		internal GlowBorder root;
 
