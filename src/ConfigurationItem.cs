@@ -6,4 +6,6 @@ internal sealed class ConfigurationItem : ComponentBase
 	private RetryPolicy3 _previousOptions;
 
 	public RetryPolicy3 Options { get; set; }
+
+	public override App.Views.BsonType Type => App.Views.BsonType.Object;
 }

@@ -7,4 +7,6 @@ internal sealed class DynamicArgument : ComponentBase
   private Type? targetType;
   private int position;
   private readonly List<object> values;
+
+  public override App.Views.BsonType Type => App.Views.BsonType.Array;
 }

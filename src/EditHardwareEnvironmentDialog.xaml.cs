@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-using IxvoZa.Modules.Common.Utils.Hardware;
+using MemoryMsrReader = IxvoZa.Modules.Common.Utils.Hardware.MemoryMsrReader;
 
 internal sealed class MemoryModuleInfo
 {

@@ -4,7 +4,7 @@
  */
 using System.Collections.Generic;
 
-internal sealed partial class GameProfile
+internal sealed class GameProfile
 {
     private string name;
     private string description;

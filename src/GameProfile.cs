@@ -6,7 +6,7 @@
 using System.Collections.Generic;
 using System.Windows.Media.Imaging;
 
-internal sealed partial class GameProfile : ObservableModel
+internal sealed class GameProfile : ObservableModel
 {
     private ProcessProfile2 _profile;
 

@@ -1,4 +1,4 @@
-internal interface ISequenceSource<T> : ISequence
+internal interface ISequenceSource<T> : ISequence<T>
 {
     IValueProvider<T> GetEnumerator();
 }

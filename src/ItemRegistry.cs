@@ -1,6 +1,7 @@
 /*
  * A static list of registry entries, each recording a name, path, size and kind.
  */
+using App.Views;
 using System.Collections.Generic;
 using System.Windows;
 

@@ -2,6 +2,8 @@
 
 internal sealed partial class ObjectMapper : ComponentBase
 {
+    public override App.Views.BsonType Type => App.Views.BsonType.Object;
+
     internal sealed class MappingInfo
     {
         public readonly string Name;

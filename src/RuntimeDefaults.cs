@@ -5,6 +5,7 @@
  * culture are exposed as public properties, and everything else stays internal to the assembly.
  */
 #nullable enable
+using App.Views;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,3 +1,6 @@
-public class StreamToggle
+namespace IxvoZa.Modules.AppFeatures.Core.Primitives
 {
+    public class StreamToggle
+    {
+    }
 }

@@ -14,4 +14,19 @@ public class JobTests
         Assert.Equal(1704164645600UL, timestamps.StartUnix);
         Assert.Equal(0UL, timestamps.EndUnix);
     }
+
+    [Fact]
+    public void AffinityPresets_PickCoresByTopologyAndKeepCustomPicks()
+    {
+        AffinityCore performance = new AffinityCore(0, 0, 0, false);
+        AffinityCore sibling = new AffinityCore(1, 0, 1, false);
+        AffinityCore efficiency = new AffinityCore(2, 1, 0, true) { IsSelected = true };
+        AffinityCore[] cores = { performance, sibling, efficiency };
+
+        Assert.DoesNotContain(AffinityPresetOption.PerformanceCores, AffinityPresetOption.ForTopology(false));
+        Assert.Contains(AffinityPresetOption.PerformanceCores, AffinityPresetOption.ForTopology(true));
+        Assert.Equal(new[] { performance, sibling }, AffinityPresetOption.SelectCores(AffinityPresetOption.PerformanceCores, cores));
+        Assert.Equal(new[] { performance, efficiency }, AffinityPresetOption.SelectCores(AffinityPresetOption.OneThreadPerCore, cores));
+        Assert.Equal(new[] { efficiency }, AffinityPresetOption.SelectCores(AffinityPresetOption.Custom, cores));
+    }
 }

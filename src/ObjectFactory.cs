@@ -1,0 +1,1 @@
+public delegate T ObjectFactory<T>(params object[] args);
