@@ -103,4 +103,28 @@ internal sealed partial class ComInterop
         [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 14)]
         public string ShortName;
     }
+
+    /// <summary>
+    /// How a shell link reports its target path.
+    /// </summary>
+    [System.Flags]
+    private enum PathFlags : uint
+    {
+        ShortPath = 0x1,
+        UncPriority = 0x2,
+        RawPath = 0x4,
+    }
+
+    /// <summary>
+    /// How a shell link resolves a target that moved.
+    /// </summary>
+    [System.Flags]
+    private enum ResolveFlags : uint
+    {
+        NoUi = 0x1,
+        Update = 0x4,
+        NoUpdate = 0x8,
+        NoSearch = 0x10,
+        NoTrack = 0x20,
+    }
 }

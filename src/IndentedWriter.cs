@@ -7,4 +7,6 @@ internal sealed class IndentedWriter : ModelBase
 	private readonly WriterOptions _options;
 
 	private readonly StringWriter _buffer;
+
+	public override void Process() => _inner.Process();
 }

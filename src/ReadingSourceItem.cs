@@ -1,3 +1,3 @@
-public class ReadingSourceItem
+public interface ReadingSourceItem
 {
 }
