@@ -9,4 +9,6 @@ internal readonly partial struct CompactId : IEquatable<CompactId>
   public uint Value { get; }
 
   public static CompactId DefaultValue { get; }
+
+    public bool Equals(CompactId other) => object.Equals(this.value, other.value);
 }

@@ -9,4 +9,6 @@ private readonly ulong value;
 public ulong Value { get; }
 private static readonly CoreMask defaultValue;
 public static CoreMask DefaultValue { get; }
+
+    public bool Equals(CoreMask other) => object.Equals(this.value, other.value);
 }

@@ -28,4 +28,10 @@ internal sealed partial class FileDownloader : System.IDisposable
         private readonly string name;
         private readonly string description;
     }
+
+    public void Dispose()
+    {
+        this.httpClient?.Dispose();
+        this.cancellationSource?.Dispose();
+    }
 }

@@ -15,4 +15,13 @@ internal partial struct FrameData : IDisposable
   private nint _allocation;
   public FrameMetadata Metadata;
   public FrameTrailer Trailer;
+
+    public void Dispose()
+    {
+        if (_allocation != 0)
+        {
+            System.Runtime.InteropServices.Marshal.FreeHGlobal(_allocation);
+            _allocation = 0;
+        }
+    }
 }

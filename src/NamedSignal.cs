@@ -9,4 +9,14 @@ private readonly EventWaitHandle handle;
 private bool disposed;
 private readonly string name;
 internal string Name { get; }
+
+    public void Dispose()
+    {
+        if (this.disposed)
+        {
+            return;
+        }
+        this.disposed = true;
+        this.handle?.Dispose();
+    }
 }

@@ -19,4 +19,6 @@ internal readonly partial struct PackedValue : IEquatable<PackedValue>
     public ulong Value => value;
 
     public static PackedValue DefaultValue { get; }
+
+    public bool Equals(PackedValue other) => object.Equals(this.value, other.value);
 }

@@ -13,4 +13,14 @@ public sealed partial class PipeClient : ISessionHandle, IDisposable
     private volatile bool isConnected;
     private volatile bool isDisposed;
     private object writeLock;
+
+    public void Dispose()
+    {
+        if (this.isDisposed)
+        {
+            return;
+        }
+        this.isDisposed = true;
+        this.pipe?.Dispose();
+    }
 }

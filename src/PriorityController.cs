@@ -13,5 +13,21 @@ internal sealed partial class PriorityController
     {
         private LogSink log;
         private PriorityController owner;
+
+        /// <summary>
+        /// Leaving the last scope puts the process back on the priority it had before the first.
+        /// </summary>
+        public void Dispose()
+        {
+            if (owner == null)
+            {
+                return;
+            }
+            if (--owner.refCount == 0)
+            {
+                owner.setPriority(owner.originalPriority);
+            }
+            owner = null;
+        }
     }
 }

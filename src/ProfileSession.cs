@@ -19,4 +19,13 @@ internal sealed partial class ProfileSession : IDisposable
     private readonly PowerPlanMode mode;
     private readonly Guid? targetScheme;
     private bool disposed;
+
+    public void Dispose()
+    {
+        if (this.disposed)
+        {
+            return;
+        }
+        this.disposed = true;
+    }
 }

@@ -16,4 +16,12 @@ internal sealed partial class RegistryKeyNode2 : IRegistryNode, IDisposable
     private readonly Dictionary<string, RegistryKeyNode2> children;
 
     private readonly Dictionary<string, object> values;
+
+    public void Dispose()
+    {
+        foreach (RegistryKeyNode2 child in children.Values)
+        {
+            child.Dispose();
+        }
+    }
 }

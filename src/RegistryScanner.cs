@@ -13,4 +13,9 @@ internal sealed class RegistryScanner : IRegistryReader
 internal sealed class RegistryWatcher : IRegistryNode, IDisposable
 {
     private readonly RegistryKey key;
+
+    public void Dispose()
+    {
+        this.key?.Dispose();
+    }
 }

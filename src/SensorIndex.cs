@@ -7,4 +7,9 @@ internal sealed partial class SensorIndex : IDisposable
     private readonly IReadOnlyDictionary<string, CoreSource> _sources;
     private readonly Dictionary<string, HardwareProfile> _profiles;
     private readonly string _label;
+
+    public void Dispose()
+    {
+        _session?.Dispose();
+    }
 }

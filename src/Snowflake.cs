@@ -8,4 +8,6 @@ internal readonly partial struct Snowflake : IEquatable<Snowflake>
     public ulong Value { get; }
 
     public static Snowflake DefaultValue { get; }
+
+    public bool Equals(Snowflake other) => this.Value == other.Value;
 }

@@ -7,4 +7,14 @@ internal sealed partial class ThreadPoolRunner : IDisposable
     private readonly Thread[] threads;
     private readonly string name;
     private bool disposed;
+
+    public void Dispose()
+    {
+        if (this.disposed)
+        {
+            return;
+        }
+        this.disposed = true;
+        this.cancellation?.Dispose();
+    }
 }

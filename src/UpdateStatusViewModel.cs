@@ -61,4 +61,14 @@ public Visibility UpdateIconVisibility { get; private set; }
 public Visibility UpdateProgressVisibility { get; private set; }
 public Visibility SkipUpdateVisibility { get; private set; }
 public Visibility InteractionBlockerVisibility { get; private set; }
+
+    public void Dispose()
+    {
+        if (this.isDisposed)
+        {
+            return;
+        }
+        this.isDisposed = true;
+        this.cancellationSource?.Dispose();
+    }
 }

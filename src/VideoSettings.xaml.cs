@@ -39,4 +39,9 @@ public sealed partial class SettingsProvider : NotifyingModel, IDisposable
     /// Get-only, so its value is fixed when the object is built.
     /// </summary>
     public bool HasPendingChanges { get; }
+
+    public void Dispose()
+    {
+        this._cancellation?.Dispose();
+    }
 }

@@ -7,4 +7,9 @@ internal sealed partial class WorkerPool2 : IDisposable
     private readonly CancellationTokenSource cancellation;
     private readonly Task[] workers;
     private readonly bool isDedicated;
+
+    public void Dispose()
+    {
+        this.cancellation?.Dispose();
+    }
 }

@@ -37,6 +37,16 @@ internal sealed class AudioEndpointWatcher : System.IDisposable
     /// All endpoint-change subscribers are combined into this single delegate field.
     /// </summary>
     private System.EventHandler<PIManagerX.Audio.AudioEndpointChangedEventArgs> endpointChanged;
+
+    public void Dispose()
+    {
+        if (this.disposed)
+        {
+            return;
+        }
+        this.disposed = true;
+        this.endpointManager?.Dispose();
+    }
 }
 
 [Frozen]

@@ -27,6 +27,15 @@ namespace App.Views
             private double _currentValue;
             private bool _isRunning;
             private bool _isDisposed;
+
+    public void Dispose()
+    {
+        if (this._isDisposed)
+        {
+            return;
         }
+        this._isDisposed = true;
+    }
+}
     }
 }
