@@ -17,7 +17,7 @@ internal sealed class ListPair
     private readonly List<InstalledApp> _second;
 }
 
-internal static class SyncLocks
+internal static partial class SyncLocks
 {
     private static readonly object _lock;
 }
@@ -125,7 +125,7 @@ public static class LazyFlags
     private static readonly Lazy<bool> _thirdFlag;
 }
 
-internal sealed class SingletonHolder
+internal sealed partial class SingletonHolder
 {
     private int _count;
     private string _name;

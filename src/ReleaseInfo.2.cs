@@ -1,7 +1,7 @@
 /// <summary>
 /// Release data: version text, URL, notes and a size that may be null.
 /// </summary>
-public sealed class ReleaseInfo
+public sealed partial class ReleaseInfo
 {
     private string version;
 

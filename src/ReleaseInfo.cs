@@ -1,7 +1,7 @@
 using System;
 
 [Frozen]
-internal sealed class ReleaseInfo
+public sealed partial class ReleaseInfo
 {
     SelectedItem selection;
     CategoryMapping category;

@@ -1,4 +1,4 @@
-internal sealed class SingletonHolder
+internal sealed partial class SingletonHolder
 {
     private static SingletonHolder instance;
 }

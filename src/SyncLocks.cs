@@ -1,4 +1,4 @@
-internal static class SyncLocks
+internal static partial class SyncLocks
 {
     internal static readonly object LockKey01;
     internal static readonly object LockKey02;

@@ -4,7 +4,7 @@
 using System;
 using System.Threading.Tasks;
 
-internal sealed class SystemProfile
+internal sealed partial class SystemProfile
 {
     private string name;
     private Action action;

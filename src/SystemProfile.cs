@@ -7,7 +7,7 @@
  */
 using System.Collections.Generic;
 
-internal sealed class SystemProfile
+internal sealed partial class SystemProfile
 {
     [SerializedName("schema_version")]
     public string SchemaVersion { get; init; }

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-internal sealed class Tokenizer
+internal sealed partial class Tokenizer
 {
     private static readonly char[] separators;
     private readonly string text;

@@ -5,7 +5,7 @@
 using System;
 using System.Net.Http;
 
-internal sealed class UpdateChecker
+internal sealed partial class UpdateChecker
 {
     private static NewsItem latestNews;
 

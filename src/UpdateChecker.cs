@@ -9,7 +9,7 @@ using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Threading.Tasks;
 
-internal sealed class UpdateChecker : IRemoteClient2
+internal sealed partial class UpdateChecker : IRemoteClient2
 {
     private readonly Func<HttpClient> httpClientFactory;
 
