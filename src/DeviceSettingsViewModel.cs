@@ -403,7 +403,7 @@ internal sealed class RyzenSmuResult {
 /// Describes one device and its driver; public get/set properties let any holder of the object
 /// change these fields.
 /// </summary>
-public sealed class DeviceInfo {
+public sealed partial class DeviceInfo {
     private string id;
     private string name;
     private string manufacturer;

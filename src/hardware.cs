@@ -67,13 +67,11 @@ public sealed class DevicePolicy
     }
 }
 
-public sealed class DeviceInfo
+public sealed partial class DeviceInfo
 {
     private Guid deviceId;
     private string deviceInstancePath;
-    private string name;
     private string vendor;
-    private string deviceClass;
     private string iconKey;
     private App.Views.InterruptMode currentMode = App.Views.InterruptMode.Unknown;
     private string currentAffinityMask;
@@ -93,12 +91,6 @@ public sealed class DeviceInfo
     }
 
     public string DeviceInstancePath
-    {
-        get;
-        set;
-    }
-
-    public string Name
     {
         get;
         set;

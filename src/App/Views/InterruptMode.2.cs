@@ -10,5 +10,9 @@ namespace App.Views
         MessageSignaled,
         [Description("Legacy")]
         Legacy,
+        [Description("Auto")]
+        Auto,
+        [Description("Unknown")]
+        Unknown,
     }
 }
