@@ -1,3 +1,3 @@
-public class ProblemFilter
+public interface ProblemFilter
 {
 }

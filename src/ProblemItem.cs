@@ -1,3 +1,3 @@
-public class ProblemItem
+public interface ProblemItem
 {
 }

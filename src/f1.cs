@@ -1,5 +1,5 @@
 [System.Serializable]
-[HardwareTarget(Kind = HardwareKind.Gpu)]
+[HardwareTarget(Target = HardwareKind.Gpu)]
 public class RichPresence
 {
 	protected internal string ApplicationId;

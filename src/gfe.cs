@@ -1,3 +1,3 @@
-public class gfe
+public interface gfe
 {
 }

@@ -28,4 +28,6 @@ internal sealed class ConfigurationView
     : SettingsViewModelBase
 {
     private AppxPackageItem selectedPackage;
+
+    protected override void OnValueChanged(object value) => selectedPackage = value as AppxPackageItem;
 }

@@ -37,6 +37,9 @@ namespace LibreHardwareMonitor.Hardware
 
 namespace LibreHardwareMonitor.Hardware.CPU
 {
+    internal static class NamespaceMarker
+    {
+    }
 }
 
 namespace LibreHardwareMonitor.PawnIo

@@ -1,6 +1,0 @@
-namespace LibreHardwareMonitor.Hardware
-{
-    public class CPU
-    {
-    }
-}
