@@ -1,3 +1,7 @@
-public class KeyRecord
+/// <summary>
+/// A name used as a key; KeyComparer compares keys by their Value.
+/// </summary>
+public sealed class KeyRecord
 {
+    public string Value { get; }
 }

@@ -23,4 +23,8 @@ internal sealed partial class NameComparer : IEqualityComparer<ComparableRecord>
       return NameComparer.instance;
     }
   }
+
+    public bool Equals(ComparableRecord x, ComparableRecord y) => string.Equals(x.Value, y.Value, comparison);
+
+    public int GetHashCode(ComparableRecord obj) => obj.Value == null ? 0 : System.StringComparer.FromComparison(comparison).GetHashCode(obj.Value);
 }

@@ -11,4 +11,8 @@ internal sealed partial class StringComparerCache2 : IEqualityComparer<ExePath>
     {
         get => instance;
     }
+
+    public bool Equals(ExePath x, ExePath y) => string.Equals(x.Value, y.Value, comparison);
+
+    public int GetHashCode(ExePath obj) => obj.Value == null ? 0 : System.StringComparer.FromComparison(comparison).GetHashCode(obj.Value);
 }
