@@ -9,6 +9,11 @@ internal sealed partial class NameComparer : IEqualityComparer<ComparableRecord>
 
   private readonly StringComparison comparison;
 
+  public NameComparer(bool ignoreCase)
+  {
+    comparison = ignoreCase ? StringComparison.OrdinalIgnoreCase : StringComparison.Ordinal;
+  }
+
   [Level(1)]
   public static NameComparer Default
   {
