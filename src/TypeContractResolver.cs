@@ -38,5 +38,15 @@ internal class TypeContractResolver : ITypeResolver
     internal sealed class KeyValueAdapter<TKey, TValue> : IEnumerable<KeyValuePair<object, object>>, IEnumerable
     {
         private readonly IEnumerable<KeyValuePair<TKey, TValue>> source;
+
+        public IEnumerator<KeyValuePair<object, object>> GetEnumerator()
+        {
+            foreach (KeyValuePair<TKey, TValue> pair in source)
+            {
+                yield return new KeyValuePair<object, object>(pair.Key, pair.Value);
+            }
+        }
+
+        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
     }
 }
