@@ -15,6 +15,8 @@ namespace IxvoZa.Modules.Common.Behaviours
                 typeof(AnimatedGifPlaybackBehavior),
                 new PropertyMetadata(true, OnIsEnabledChanged));
 
+        public static bool GetIsEnabled(DependencyObject element) => (bool)element.GetValue(IsEnabledProperty);
+
         private static void OnIsEnabledChanged(DependencyObject dependencyObject, DependencyPropertyChangedEventArgs eventArgs)
         {
             if (dependencyObject is not Image image)

@@ -64,6 +64,11 @@ public partial class VisualUtils
 
     public static FontFamily HiddenFontFamily = new("none");
 
+    /// <summary>
+    /// The state an element has before anything is attached to it.
+    /// </summary>
+    private static readonly VisualUtilsAttachedState CreateAttachedState = new VisualUtilsAttachedState();
+
     private static readonly DependencyProperty AttachedStateProperty = DependencyProperty.RegisterAttached(
         name: "AttachedState",
         propertyType: typeof(VisualUtilsAttachedState),
