@@ -16,7 +16,7 @@ internal sealed class IssueItem(
     MaterialIconKind icon,
     string? actionText = null,
     Func<bool?>? runAction = null,
-    Action? onAppeared = null) : ObservableModel(title, description, icon, actionText, runAction, null, onAppeared)
+    Action? onAppeared = null) : ActionCardItem(title, description, icon, actionText, runAction, null, onAppeared)
 {
     private readonly ActionCardItem card = null!;
     private bool isRunning;
