@@ -1,6 +1,6 @@
 namespace App.Views
 {
-    public class AnimatedBanner
+    public class AnimatedBanner : System.Windows.Controls.Control
     {
     }
 }

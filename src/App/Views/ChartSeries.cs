@@ -1,6 +1,6 @@
 namespace App.Views
 {
-    public class ChartSeries
+    public class ChartSeries : System.Windows.Controls.Control
     {
     }
 }

@@ -1,6 +1,6 @@
 namespace App.Views
 {
-    public class LoadingIndicator
+    public class LoadingIndicator : System.Windows.Controls.Control
     {
     }
 }

@@ -1,6 +1,6 @@
 namespace App.Views
 {
-    public class OptionControl
+    public class OptionControl : System.Windows.Controls.Control
     {
     }
 }

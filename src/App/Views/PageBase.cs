@@ -1,6 +1,9 @@
 namespace App.Views
 {
-    public class PageBase
+    /// <summary>
+    /// The page that the settings screens derive from.
+    /// </summary>
+    public class PageBase : System.Windows.Controls.Page
     {
     }
 }
