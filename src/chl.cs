@@ -85,11 +85,13 @@ abstract class StringConverter { private bool enabled, caseSensitive, cached;
 sealed class TypeMap<TKey, TValue> { private readonly System.Collections.Concurrent.ConcurrentDictionary<TKey, TValue> cache; private readonly System.Func<TKey, TValue> factory; }
 static class TaskHelper { }
 class XmlNodeBase2 : IRecord { private readonly System.Xml.XmlNode node;
+    protected XmlNodeBase2() { }
+    private XmlNodeBase2(System.Xml.XmlNode node) { this.node = node; }
     private System.Collections.Generic.List<IRecord> children;
     private System.Collections.Generic.List<IRecord> attributes;
     public System.Xml.XmlNodeType NodeType() => node.NodeType;
     public string Name() => node.LocalName;
-    public IRecord Parent() => null;
+    public IRecord Parent() => node.ParentNode == null ? null : new XmlNodeBase2(node.ParentNode);
     public IRecord AppendChild(IRecord child) { (children ??= new System.Collections.Generic.List<IRecord>()).Add(child); if (child.Payload() is System.Xml.XmlNode xmlNode) node.AppendChild(xmlNode); return child; }
     public string Value() => node.Value;
     public object Payload() => node;
