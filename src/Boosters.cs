@@ -73,7 +73,7 @@ static class TextFilters
     private static readonly Regex _cleanupPattern;
 }
 
-public interface IPackageCatalog
+public partial interface IPackageCatalog
 {
     Task<AppPackageScanResult> GetPackageInfoAsync(string p0, DeviceProfile p1, CancellationToken p2);
     Task<AppPackageScanResult> GetPackageByIndexAsync(string p0, int p1, CancellationToken p2);

@@ -57,27 +57,6 @@ public sealed class StoreProductDetail
     public object Content { get; set; }
 }
 
-/// <summary>
-/// One age rating, with its system, rating ID, descriptors, disclaimers and interactive elements.
-/// </summary>
-public sealed class ContentRating
-{
-    [SerializedName("RatingSystem")]
-    public string RatingSystem { get; set; }
-
-    [SerializedName("RatingId")]
-    public string RatingId { get; set; }
-
-    [SerializedName("RatingDescriptors")]
-    public List<string> RatingDescriptors { get; set; }
-
-    [SerializedName("RatingDisclaimers")]
-    public List<object> RatingDisclaimers { get; set; }
-
-    [SerializedName("InteractiveElements")]
-    public List<string> InteractiveElements { get; set; }
-}
-
 public sealed class PropertySet
 {
     /// <summary>

@@ -3,7 +3,7 @@ using System.Threading;
 using System.Threading.Tasks;
 
 #nullable disable
-public interface IPackageCatalog
+public partial interface IPackageCatalog
 {
   Task<IReadOnlyList<DeviceInfo>> ListPackagesAsync(CancellationToken cancellationToken);
 

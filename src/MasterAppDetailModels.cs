@@ -160,6 +160,10 @@ public sealed class SystemRequirements
 
     private String _recommendedGraphics;
 
+    /// <summary>
+    /// MinimumHardware is List&lt;object&gt; while RecommendedHardware is List&lt;string&gt;, so
+    /// minimum entries stay untyped and must be cast before use as text.
+    /// </summary>
     [SerializedName("MinimumHardware")]
     public List<object> MinimumHardware
     {

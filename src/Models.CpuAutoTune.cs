@@ -10,6 +10,9 @@ internal sealed class RequestKey
     public string Id { get; init; } = null!;
 }
 
+/// <summary>
+/// One age rating, with its system, rating ID, descriptors, disclaimers and interactive elements.
+/// </summary>
 public sealed class ContentRating
 {
     [SerializedName("RatingSystem")]

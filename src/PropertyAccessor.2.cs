@@ -8,4 +8,8 @@ internal sealed partial class PropertyAccessor : IMessageHandler
     private readonly MemberInfo member;
     private Func<object, object?>? getter;
     private Action<object, object?>? setter;
+
+    public void Handle(object message, object? state) => (setter ??= member is PropertyInfo property ? property.SetValue : ((FieldInfo)member).SetValue)(message, state);
+
+    public object? Transform(object message) => (getter ??= member is PropertyInfo property ? property.GetValue : ((FieldInfo)member).GetValue)(message);
 }

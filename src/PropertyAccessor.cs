@@ -3,7 +3,7 @@
  */
 using System;
 
-internal sealed class PropertyAccessor
+internal sealed partial class PropertyAccessor
 {
     private Type _propertyType;
 

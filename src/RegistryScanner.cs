@@ -4,9 +4,11 @@ using System.Runtime.Versioning;
 using GFinder.RegistryUtils;
 using Microsoft.Win32;
 
-internal sealed class RegistryScanner : IRegistryReader
+internal sealed partial class RegistryScanner : IRegistryReader
 {
     private readonly Dictionary<GFinder.RegistryUtils.RegistryHive, RegistryKeyNode2> hiveNodes;
+
+    public IRegistryNode ReadValue(GFinder.RegistryUtils.RegistryHive hive, RegistryPath path) => hiveNodes.TryGetValue(hive, out RegistryKeyNode2 node) ? node : null;
 }
 
 [SupportedOSPlatform("windows")]

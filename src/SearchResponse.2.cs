@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-public sealed class SearchResponse
+internal sealed partial class SearchResponse
 {
     private List<ProductFamily> results;
     private long totalCount;

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using App.Views;
 
-internal class SearchResponse
+internal partial class SearchResponse
 {
     [SerializedName("filtered")]
     public bool IsFiltered { get; set; }

@@ -5,7 +5,7 @@
 using System.Collections.ObjectModel;
 using System.Windows;
 
-internal sealed class SettingsViewModel : NotifyingModel
+internal sealed partial class SettingsViewModel
 {
     private ObservableCollection<HandlerBase> deviceViewModels;
     private ObservableCollection<DeviceThread> chosenDevThreads;

@@ -3,7 +3,7 @@ using System.Collections.ObjectModel;
 using System.ComponentModel;
 using Material.Icons;
 
-public sealed class SettingsViewModel : ObservableModel {
+internal sealed partial class SettingsViewModel : ObservableModel {
     private SettingModel foregroundSelectorItem;
 
     private SettingModel backgroundSelectorItem;

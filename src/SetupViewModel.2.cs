@@ -7,7 +7,7 @@
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 
-internal sealed class SetupViewModel : NotifyingModel
+internal sealed partial class SetupViewModel : NotifyingModel
 {
     #region Fields
     public App.Views.SetupPage2 PrimaryCommand;

@@ -1,4 +1,4 @@
-internal sealed class SetupViewModel : ObservableModel
+internal sealed partial class SetupViewModel
 {
     private readonly NavigationItem _header;
     private readonly AddProcessViewModel _main;

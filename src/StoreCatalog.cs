@@ -47,37 +47,3 @@ public sealed class PriceInfo2
     [SerializedName("WholesaleCurrencyCode")]
     public string WholesaleCurrencyCode { get; set; }
 }
-
-public sealed class SearchTitle
-{
-    [SerializedName("SearchTitleString")]
-    public string SearchTitleString { get; set; }
-
-    [SerializedName("SearchTitleType")]
-    public string SearchTitleType { get; set; }
-}
-
-public sealed class SystemRequirements
-{
-    /// <summary>
-    /// MinimumHardware is List&lt;object&gt; while RecommendedHardware is List&lt;string&gt;, so
-    /// minimum entries stay untyped and must be cast before use as text.
-    /// </summary>
-    [SerializedName("MinimumHardware")]
-    public List<object> MinimumHardware { get; set; }
-
-    [SerializedName("RecommendedHardware")]
-    public List<string> RecommendedHardware { get; set; }
-
-    [SerializedName("MinimumProcessor")]
-    public string MinimumProcessor { get; set; }
-
-    [SerializedName("RecommendedProcessor")]
-    public string RecommendedProcessor { get; set; }
-
-    [SerializedName("MinimumGraphics")]
-    public string MinimumGraphics { get; set; }
-
-    [SerializedName("RecommendedGraphics")]
-    public string RecommendedGraphics { get; set; }
-}

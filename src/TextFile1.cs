@@ -5,6 +5,7 @@ using System.Windows;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
 using Material.Icons;
+using App.Views;
 
 #region ● IconCatalog
 public static partial class IconCatalog
@@ -41,7 +42,7 @@ public static partial class IconCatalog
 #endregion
 
 #region ● ToggleItem
-internal sealed class ToggleItem : NotifyingModel
+public sealed partial class ToggleItem : NotifyingModel
 {
     public Type targetType;
     public bool isSelected;
@@ -95,51 +96,6 @@ internal sealed class ToggleItem : NotifyingModel
         get => _statusOpacity;
         set => _statusOpacity = value;
     }
-}
-#endregion
-
-#region ● CommandItem
-internal sealed class CommandItem : NotifyingModel
-{
-    private string _name;
-    private string _description;
-    private MaterialIconKind _icon;
-    private bool _showDescription;
-    private string _cmd;
-    private string _cmdAdd;
-    private DelegateCommand _runCommand;
-
-    public string Name
-    {
-        get => _name;
-        set => _name = value;
-    }
-    public string Description
-    {
-        get => _description;
-        set => _description = value;
-    }
-    public MaterialIconKind Icon
-    {
-        get => _icon;
-        set => _icon = value;
-    }
-    public bool ShowDescription
-    {
-        get => _showDescription;
-        set => _showDescription = value;
-    }
-    public string Cmd
-    {
-        get => _cmd;
-        set => _cmd = value;
-    }
-    public string CmdAdd
-    {
-        get => _cmdAdd;
-        set => _cmdAdd = value;
-    }
-    public DelegateCommand RunCommand => _runCommand;
 }
 #endregion
 

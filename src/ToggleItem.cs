@@ -4,7 +4,7 @@
  */
 using System.Collections.Generic;
 
-public sealed class ToggleItem
+public sealed partial class ToggleItem
 {
     private string description;
     private string category;
@@ -12,11 +12,6 @@ public sealed class ToggleItem
     private string tooltip;
     private List<ProfileSettingInfo> settings;
 
-    public string Name
-    {
-        get;
-        set;
-    }
     public bool IsEnabled
     {
         get;
