@@ -19,5 +19,7 @@ public sealed class AppPackageCleaner : ServiceBase
     private sealed class ActionProgress<T> : IProgress<T>
     {
         private Action<T> handler;
+
+        public void Report(T value) => handler?.Invoke(value);
     }
 }

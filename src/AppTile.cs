@@ -87,6 +87,30 @@ internal sealed class AppTile : ToolItemBase
     }
 
     /// <summary>
+    /// A removed app's tile applies while one of its install folders is still left.
+    /// </summary>
+    protected override bool IsApplicable() => InstallLocations.Any(System.IO.Directory.Exists);
+
+    /// <summary>
+    /// The leftover folders that cleaning removes.
+    /// </summary>
+    protected override object GetPayload() => InstallLocations.Where(System.IO.Directory.Exists).ToList();
+
+    protected override Task RunAsync() => Task.Run(() =>
+    {
+        foreach (string path in (List<string>)GetPayload())
+        {
+            try
+            {
+                System.IO.Directory.Delete(path, true);
+            }
+            catch (Exception ex) when (ex is System.IO.IOException || ex is UnauthorizedAccessException)
+            {
+            }
+        }
+    });
+
+    /// <summary>
     /// Asynchronously loads the icon if it hasn't been loaded already.
     /// </summary>
     /// <returns>A task that represents the asynchronous operation.</returns>

@@ -12,7 +12,7 @@ internal sealed class BenchmarkSeries : NotifyingModel
     public DateTime Date { get; set; }
     public string DateString => $"{Date}";
 
-    public System.Collections.ObjectModel.ObservableCollection<double> Values { get; set; }
+    public System.Collections.ObjectModel.ObservableCollection<double> Values { get; set; } = new System.Collections.ObjectModel.ObservableCollection<double>();
 
     public bool HasValues => Values.Count > 0;
     public double Average => HasValues ? Values.Average() : 0;

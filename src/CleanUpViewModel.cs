@@ -18,13 +18,13 @@ internal sealed class CleanUpViewModel : ObservableModel
     private readonly ObservableCollection<CleanUpTool> cleanUp;
 
     private readonly ObservableCollection<AppTile> deletedUwpCleanModels;
-    private readonly ObservableCollection<DevicesViewModel> disconnectedDevices;
+    private readonly ObservableCollection<DeviceToolItem> disconnectedDevices;
     /// <summary>
     /// The group fields are readonly and returned as-is, so each group stays the same object for
     /// the view model's lifetime.
     /// </summary>
     private readonly QueueItem<AppTile> uwpGroup;
-    private readonly QueueItem<DevicesViewModel> devicesGroup;
+    private readonly QueueItem<DeviceToolItem> devicesGroup;
 
 
     /// <summary>
@@ -37,9 +37,9 @@ internal sealed class CleanUpViewModel : ObservableModel
     public ObservableCollection<CleanUpTool> CleanUpModels => cleanUp;
     public ICollectionView CleanUpModelsView { get; }
     public ObservableCollection<AppTile> DeletedUwpCleanModels => deletedUwpCleanModels;
-    public ObservableCollection<DevicesViewModel> DisconnectedDevicesModels => disconnectedDevices;
+    public ObservableCollection<DeviceToolItem> DisconnectedDevicesModels => disconnectedDevices;
     public QueueItem<AppTile> UwpGroup => uwpGroup;
-    public QueueItem<DevicesViewModel> DevicesGroup => devicesGroup;
+    public QueueItem<DeviceToolItem> DevicesGroup => devicesGroup;
     public ToolbarItem PrivacySection { get; set; }
     public ToolbarItem UwpSection { get; set; }
     public ToolbarItem DevicesSection { get; set; }

@@ -4,6 +4,11 @@
 /// </summary>
 public class DescriptorBase : ConfigBase2
 {
+	/// <summary>
+	/// A secret comes with a request to join.
+	/// </summary>
+	public override App.Views.MessageType Type => App.Views.MessageType.Join;
+
 	[SerializedName("secret")]
 	public string ApiSecret { get; internal set; }
 }

@@ -14,4 +14,6 @@ public sealed partial class DriverProfile : IComparable<DriverProfile>
     private int numberOfApplications = 0;
     private string[] appNames;
     private int numSettings = 0;
+
+    public int CompareTo(DriverProfile other) => string.Compare(ProfileName, other?.ProfileName, StringComparison.OrdinalIgnoreCase);
 }

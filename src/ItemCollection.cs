@@ -10,4 +10,8 @@ internal sealed partial class ItemCollection : ConfigValue, IEnumerable<NameValu
     private readonly List<NameValuePair> items;
 
     public override App.Views.ConfigValueKind Type { get; }
+
+    public IEnumerator<NameValuePair> GetEnumerator() => items.GetEnumerator();
+
+    IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
 }

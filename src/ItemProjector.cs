@@ -1,4 +1,6 @@
 internal sealed partial class ItemProjector : IDeviceProbe, ReadingSourceItem
 {
     private readonly SourceSet sources;
+
+    public SourceSet GetSnapshot() => sources;
 }

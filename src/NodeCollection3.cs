@@ -13,5 +13,9 @@ internal sealed partial class NodeCollection3 : ConfigValue, IEnumerable<ConfigV
     /// </summary>
     private readonly List<ConfigValue> items;
 
-    public override NodeKind Type { get; }
+    public override ConfigValueKind Type { get; }
+
+    public IEnumerator<ConfigValue> GetEnumerator() => items.GetEnumerator();
+
+    IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
 }

@@ -42,7 +42,7 @@ internal sealed class TestItem : ObservableModel, ProblemItem
 
     private CancellationTokenSource? statusCancellation;
 
-    private ProgressTracker.ProgressReporter progress;
+    private dlm.ProgressReporter progress;
 
     private readonly RetryGate retryGate;
 

@@ -1,5 +1,5 @@
 /*
- * ConfigValue subclass whose Type comes from a readonly ValueKind field. Two static instances, a
+ * ConfigValue subclass whose Type comes from a readonly kind field. Two static instances, a
  * default and an empty one, are shared by all callers.
  */
 using System;
@@ -8,7 +8,7 @@ internal sealed class TypeDescriptorItem : ConfigValue
 {
     public static readonly ConfigValue DefaultTypeDescriptor;
     public static readonly ConfigValue EmptyTypeDescriptor;
-    private readonly App.Views.ValueKind type;
+    private readonly App.Views.ConfigValueKind type;
 
-    public override App.Views.ValueKind Type { get; }
+    public override App.Views.ConfigValueKind Type => type;
 }

@@ -29,4 +29,21 @@ public class JobTests
         Assert.Equal(new[] { performance, efficiency }, AffinityPresetOption.SelectCores(AffinityPresetOption.OneThreadPerCore, cores));
         Assert.Equal(new[] { efficiency }, AffinityPresetOption.SelectCores(AffinityPresetOption.Custom, cores));
     }
+
+    [Fact]
+    public void BenchmarkSeries_SummarisesClickTimes()
+    {
+        BenchmarkSeries series = new BenchmarkSeries();
+        Assert.Equal("0.00", series.AverageS);
+
+        foreach (double value in new[] { 2.0, 4.0, 9.0 })
+            series.Values.Add(value);
+
+        Assert.Equal(5, series.Average);
+        Assert.Equal(9, series.LastValue);
+        Assert.Equal(2, series.Min);
+        Assert.Equal(9, series.Max);
+        Assert.Equal(Math.Sqrt(13), series.StdDev, 10);
+        Assert.Equal("3", series.CountS);
+    }
 }

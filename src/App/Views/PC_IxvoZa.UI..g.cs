@@ -244,7 +244,7 @@ public sealed class CategoryTweaksPage : global::System.Windows.Controls.Page
 
     internal global::System.Windows.Controls.StackPanel itemsPanel;
 }
-public sealed class OptimizationPage : global::System.Windows.Controls.Page
+public sealed partial class OptimizationPage : global::System.Windows.Controls.Page
 {
     private bool isLoaded;
 

@@ -36,5 +36,9 @@ namespace App.Views
     void System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target)
     {
     }
+
+    void System.Windows.Markup.IStyleConnector.Connect(int connectionId, object target)
+    {
+    }
   }
 }

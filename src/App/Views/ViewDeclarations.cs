@@ -92,19 +92,15 @@ namespace App.Views
 
 		internal ItemsControl appList;
 	}
-	public sealed class OptimizationPage : Page
+	public sealed partial class OptimizationPage : Page
 	{
 		private bool initialized;
 
 		internal RowDefinition actionRow;
 
-		internal Button applyButton;
-
 		internal Button restoreButton;
 
 		internal Button selectAllButton;
-
-		internal Button refreshButton;
 
 		internal CheckBox showAllCheckBox;
 

@@ -1,0 +1,6 @@
+internal sealed partial class SettingsTree
+{
+    private sealed class SettingsOwner
+    {
+    }
+}
