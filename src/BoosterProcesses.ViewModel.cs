@@ -269,6 +269,8 @@ internal sealed class SourceSet
     private readonly IReadOnlyList<ExclusionRecord> sources;
 
     public IReadOnlyList<ExclusionRecord> Sources { get; init; }
+
+    public string AcceptButtonText { get; init; }
 }
 
 internal sealed class HardwareNode : ObservableModel

@@ -57,7 +57,7 @@ internal sealed class CloudProfileItem : ObservableModel
         get => this.downloadState.DownloadCommand;
     }
 
-    private SystemRestoreViewModel profile;
+    private SourceItem profile;
     private DownloadState downloadState;
     private Visibility deleteVisibility;
     private string statusText;

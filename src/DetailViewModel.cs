@@ -42,9 +42,9 @@ public sealed class DetailViewModel : ObservableModel
     /// EditableEntry exposes this field, while OriginalExecutableName and OriginalWowFlag read
     /// originalEntry, so those two do not reflect edits made to the editable entry.
     /// </summary>
-    private ImageExecutionOptions editableEntry;
+    private ImageFileExecutionOptions editableEntry;
 
-    private ImageExecutionOptions originalEntry;
+    private ImageFileExecutionOptions originalEntry;
 
     private bool hasEntry;
 
@@ -94,7 +94,7 @@ public sealed class DetailViewModel : ObservableModel
 
     public ObservableCollection<RegistryValueOption> PagePriorityOptions => pagePriorityOptions;
 
-    public ImageExecutionOptions EditableEntry
+    public ImageFileExecutionOptions EditableEntry
     {
         get
         {
@@ -251,10 +251,10 @@ public sealed class DetailViewModel : ObservableModel
     public string OriginalExecutableName => originalEntry?.ExecutableName ?? string.Empty;
 
     /// <summary>
-    /// True only when an original entry exists and its IsWow64 equals true; a null entry gives
+    /// True only when an original entry exists and its IsFromWow6432Node equals true; a null entry gives
     /// false instead of throwing.
     /// </summary>
-    public bool OriginalWowFlag => originalEntry?.IsWow64 == true;
+    public bool OriginalWowFlag => originalEntry?.IsFromWow6432Node == true;
 
     public RegistryValueOption SelectedCpuPriority
     {

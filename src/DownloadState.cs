@@ -25,4 +25,14 @@ public sealed class DownloadState {
         get;
         set;
     }
+
+    public RelayCommand DeleteCommand {
+        get;
+        set;
+    }
+
+    public RelayCommand DownloadCommand {
+        get;
+        set;
+    }
 }

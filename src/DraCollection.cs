@@ -1,5 +1,5 @@
 /*
- * Collection of name-value pairs that reports its type as Block.
+ * Collection of name-value pairs that reports its type as Object.
  */
 using System.Collections;
 using System.Collections.Generic;
@@ -9,7 +9,7 @@ internal sealed class DraCollection : ComponentBase, IEnumerable<NameValuePair3>
 {
 	private readonly List<NameValuePair3> items = new List<NameValuePair3>();
 
-	public override BsonType Type => BsonType.Block;
+	public override BsonType Type => BsonType.Object;
 
 	/// <summary>
 	/// Enumerates the private list in insertion order; the non-generic form forwards here.

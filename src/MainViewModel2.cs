@@ -10,10 +10,10 @@ public sealed class MainViewModel2 : ObservableModel, IDisposable
     private readonly Dispatcher _dispatcher;
     private string _statusMessage;
     private bool _isBusy;
-    private ImageExecutionOptions _selectedOptions;
-    private ImageExecutionOptions _editingOptions;
-    private ImageExecutionOptions _pendingOptions;
-    private ImageExecutionOptions _appliedOptions;
+    private ImageFileExecutionOptions _selectedOptions;
+    private ImageFileExecutionOptions _editingOptions;
+    private ImageFileExecutionOptions _pendingOptions;
+    private ImageFileExecutionOptions _appliedOptions;
     private readonly ExecutableListViewModel _listViewModel;
     private readonly DetailViewModel _detailViewModel;
     private readonly RelayCommand _refreshCommand;

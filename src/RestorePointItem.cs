@@ -28,7 +28,7 @@ internal sealed class RestorePointItem
         }
         catch (Exception ex) when (!(ex is ThreadInterruptedException))
         {
-            LogHelper.LogError(ex);
+            LogHelpers.LogError(ex);
         }
     });
 
@@ -40,7 +40,7 @@ internal sealed class RestorePointItem
         }
         catch (Exception ex) when (!(ex is ThreadInterruptedException))
         {
-            LogHelper.LogError(ex);
+            LogHelpers.LogError(ex);
         }
     });
 }

@@ -1,3 +1,4 @@
 public class ScoreEntry
 {
+    public Material.Icons.MaterialIconKind Icon { get; set; }
 }

@@ -1,5 +1,5 @@
 /*
- * Shows a firmware entry's Message as its display name.
+ * Shows a firmware entry's display name.
  */
 using App.Views;
 
@@ -7,5 +7,5 @@ public sealed class ShellTarget
 {
     private readonly FirmwareEntry firmwareEntry;
 
-    public string DisplayName => firmwareEntry.Message;
+    public string DisplayName => firmwareEntry.DisplayName;
 }

@@ -4,7 +4,7 @@
  */
 using System;
 
-internal sealed class SourceItem
+internal sealed partial class SourceItem
 {
     private App.Views.SnapshotKind type;
     private string name;

@@ -5,17 +5,13 @@
 using System;
 using System.Collections.Generic;
 
-internal sealed class SourceItem {
+internal sealed partial class SourceItem {
 
     public DateTime DateCreated {
         get;
         set;
     }
 
-    public string Name {
-        get;
-        set;
-    }
 
     public string Creator {
         get;

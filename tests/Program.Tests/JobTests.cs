@@ -46,4 +46,20 @@ public class JobTests
         Assert.Equal(Math.Sqrt(13), series.StdDev, 10);
         Assert.Equal("3", series.CountS);
     }
+
+    [Fact]
+    public void BenchmarkRun_OffersPublicationOnlyAfterUploadUntilPublished()
+    {
+        BenchmarkTest run = new BenchmarkTest();
+        Assert.False(run.IsPublicationActionVisible);
+        Assert.False(run.IsCompleted);
+
+        run.IsUploaded = true;
+        Assert.True(run.IsPublicationActionVisible);
+        Assert.True(run.IsCompleted);
+
+        run.IsPublished = true;
+        Assert.False(run.IsPublicationActionVisible);
+        Assert.True(run.IsCompleted);
+    }
 }
