@@ -58,4 +58,32 @@ public sealed class MenuDescriptor
     public bool IsCommandBar { get; set; }
 
     public string ShortcutText { get; set; }
+
+    /// <summary>
+    /// The title as the menu shows it: a single ampersand marks the access key and is not shown,
+    /// a doubled one shows as one.
+    /// </summary>
+    public string DisplayTitle => Title?.Replace("&&", "\0").Replace("&", string.Empty).Replace("\0", "&");
+
+    public bool HasChildren => ShowsSubmenuIndicator;
+
+    public bool IsSeparator => Kind == App.Views.MenuItemKind.Separator;
+
+    public bool HasShortcut => !string.IsNullOrEmpty(ShortcutText);
+
+    public bool IsDimmed => !IsEnabled;
+
+    public string Subtitle => _description;
+
+    public string MenuMetaText => _helpText;
+
+    public string BadgeText => _requiresAdmin ? "Admin" : _requiresRestart ? "Restart" : null;
+
+    public bool HasIcon => !string.IsNullOrEmpty(_iconKey);
+
+    /// <summary>
+    /// The shell icon of the file that the icon key names, written as the registry writes it
+    /// ("path" or "path,index").
+    /// </summary>
+    public System.Windows.Media.Imaging.BitmapSource IconSource => HasIcon ? IconCache.CurrentInstance.GetIcon(_iconKey.Split(',')[0].Trim('"')) : null;
 }

@@ -2,5 +2,7 @@ namespace App.Views
 {
     public enum MenuItemKind
     {
+        Item,
+        Separator
     }
 }
