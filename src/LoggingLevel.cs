@@ -1,3 +1,7 @@
 public enum LoggingLevel
 {
+    Debug,
+    Information,
+    Warning,
+    Error
 }

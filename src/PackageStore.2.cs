@@ -12,10 +12,13 @@ public interface IPackageStore
 
 public sealed class PackageStore2 : IPackageStore
 {
-    private readonly ConcurrentDictionary<string, AppXPackage> packages;
-}
+    private readonly ConcurrentDictionary<string, AppXPackage> packages = new ConcurrentDictionary<string, AppXPackage>(System.StringComparer.OrdinalIgnoreCase);
 
-internal sealed class ChildCollection : ContainerNode, IPackageHandler, IStoreBase
-{
-    private List<IStoreBase> children;
+    public AppXPackage FindPackage(string packageName) => packages.TryGetValue(packageName, out AppXPackage package) ? package : null;
+
+    public void AddPackage(AppXPackage package) => packages[package.Name] = package;
+
+    public void Clear() => packages.Clear();
+
+    public bool ContainsPackage(string packageName) => packages.ContainsKey(packageName);
 }

@@ -20,4 +20,18 @@ internal sealed class StatusViewModel : NotifyingModel, IStatusSource
     private Visibility _startWithWindowsVisibility;
     public bool isRunning;
     private DelegateCommand _toggleCommand;
+
+    /// <summary>
+    /// Ready while the service is not being switched on or off.
+    /// </summary>
+    public bool IsReady() => _isToggling != true;
+
+    public object GetStatus() => isRunning;
+
+    public void Refresh()
+    {
+        OnPropertyChanged(nameof(StatusText));
+        OnPropertyChanged(nameof(StatusColor));
+        OnPropertyChanged(nameof(StatusOpacity));
+    }
 }
