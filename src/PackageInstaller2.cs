@@ -10,17 +10,26 @@ public sealed class PackageInstaller2 : IPackageDownloader
     private readonly string workingDirectory;
 
     /// <summary>
-    /// Downloads the package file into the working directory, reporting the share done (0 to 1), and
-    /// returns the file's path.
+    /// Downloads the package file into the working directory and returns the file's path.
     /// </summary>
     public async Task<string> DownloadPackageAsync(AppXPackage package, IProgress<double> progress, CancellationToken cancellationToken)
     {
         Directory.CreateDirectory(workingDirectory);
         string path = Path.Combine(workingDirectory, package.FullName + "." + package.FileExtension.TrimStart('.'));
+        await DownloadFileAsync(package.DownloadUrl, path, progress, cancellationToken);
+        return path;
+    }
+
+    /// <summary>
+    /// Writes what the address serves to the path, reporting the percentage done where the server
+    /// gives the length.
+    /// </summary>
+    internal static async Task DownloadFileAsync(string url, string path, IProgress<double> progress, CancellationToken cancellationToken)
+    {
         using HttpClient client = new HttpClient();
-        using HttpResponseMessage response = await client.GetAsync(package.DownloadUrl, HttpCompletionOption.ResponseHeadersRead, cancellationToken);
+        using HttpResponseMessage response = await client.GetAsync(url, HttpCompletionOption.ResponseHeadersRead, cancellationToken);
         response.EnsureSuccessStatusCode();
-        long total = response.Content.Headers.ContentLength ?? package.ExpectedSize;
+        long? total = response.Content.Headers.ContentLength;
         await using Stream source = await response.Content.ReadAsStreamAsync(cancellationToken);
         await using FileStream target = File.Create(path);
         byte[] buffer = new byte[81920];
@@ -32,9 +41,8 @@ public sealed class PackageInstaller2 : IPackageDownloader
             done += read;
             if (total > 0)
             {
-                progress?.Report((double)done / total);
+                progress?.Report(done * 100.0 / total.Value);
             }
         }
-        return path;
     }
 }

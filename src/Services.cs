@@ -45,26 +45,7 @@ public sealed partial class PackageInstaller : IPackageInstaller
         string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), package.FullName + ".appx");
         try
         {
-            using (System.Net.Http.HttpClient client = new System.Net.Http.HttpClient())
-            using (System.Net.Http.HttpResponseMessage response = await client.GetAsync(package.DownloadUrl, System.Net.Http.HttpCompletionOption.ResponseHeadersRead, cancellationToken))
-            {
-                response.EnsureSuccessStatusCode();
-                long? total = response.Content.Headers.ContentLength;
-                using System.IO.Stream source = await response.Content.ReadAsStreamAsync(cancellationToken);
-                using System.IO.FileStream target = System.IO.File.Create(path);
-                byte[] buffer = new byte[81920];
-                long done = 0;
-                int read;
-                while ((read = await source.ReadAsync(buffer, cancellationToken)) > 0)
-                {
-                    await target.WriteAsync(buffer.AsMemory(0, read), cancellationToken);
-                    done += read;
-                    if (total > 0)
-                    {
-                        progress?.Report(done * 100.0 / total.Value);
-                    }
-                }
-            }
+            await PackageInstaller2.DownloadFileAsync(package.DownloadUrl, path, progress, cancellationToken);
             if (!string.IsNullOrEmpty(package.ExpectedDigest))
             {
                 using System.IO.FileStream file = System.IO.File.OpenRead(path);
