@@ -66,13 +66,13 @@ internal sealed class AppTile : ToolItemBase
         get
         {
             // Case is ignored, so " Pro " inside the name or " Pro" at its end matches in any
-            // casing. The path test matches Pro anywhere in any install path, with no spaces
-            // required.
+            // casing. The path test matches Pro as a word of an install path, so "Program Files"
+            // does not count.
             if (Name.IndexOf(" Pro ", StringComparison.OrdinalIgnoreCase) >= 0 ||
             Name.IndexOf(" PRO ", StringComparison.OrdinalIgnoreCase) >= 0 ||
             Name.EndsWith(" Pro", StringComparison.OrdinalIgnoreCase) ||
             Name.EndsWith(" PRO", StringComparison.OrdinalIgnoreCase) ||
-            InstallLocations.Any(path => path.IndexOf("Pro", StringComparison.OrdinalIgnoreCase) >= 0))
+            InstallLocations.Any(path => System.Text.RegularExpressions.Regex.IsMatch(path, @"\bPro\b", System.Text.RegularExpressions.RegexOptions.IgnoreCase)))
             {
                 return true;
             }

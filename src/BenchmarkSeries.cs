@@ -23,7 +23,7 @@ internal sealed class BenchmarkSeries : NotifyingModel
     {
         get
         {
-            if (Values.Count < 3)
+            if (Values.Count < 2)
                 return 0;
 
             double mean = Average;

@@ -55,7 +55,7 @@ internal sealed class CleanUpTool : ToolItemBase
 
 	public string CleanUpRequirementsText => null;
 
-	public Visibility ProDetailsVisibility => default(Visibility);
+	public Visibility ProDetailsVisibility => this.IsPro ? Visibility.Visible : Visibility.Collapsed;
 
 	public RelayCommand OpenLocationCommand { get; }
 
@@ -72,7 +72,7 @@ internal sealed class CleanUpTool : ToolItemBase
 
 	public string WarningText => null;
 
-	public Visibility WarningVisibility => default(Visibility);
+	public Visibility WarningVisibility => string.IsNullOrEmpty(this.WarningText) ? Visibility.Collapsed : Visibility.Visible;
 
 	public override bool IsPro => false;
 

@@ -12,6 +12,6 @@ public struct OperationResult : IEquatable<OperationResult>
 
     public bool Equals(OperationResult other)
     {
-        return object.Equals(_opcode, other._opcode) && _payload == other._payload && Message == other.Message;
+        return object.Equals(_opcode, other._opcode) && ((ReadOnlySpan<byte>)_payload).SequenceEqual(other._payload) && Message == other.Message;
     }
 }

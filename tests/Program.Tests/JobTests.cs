@@ -45,6 +45,11 @@ public class JobTests
         Assert.Equal(9, series.Max);
         Assert.Equal(Math.Sqrt(13), series.StdDev, 10);
         Assert.Equal("3", series.CountS);
+
+        BenchmarkSeries twoRuns = new BenchmarkSeries();
+        twoRuns.Values.Add(2);
+        twoRuns.Values.Add(4);
+        Assert.Equal(Math.Sqrt(2), twoRuns.StdDev, 10);
     }
 
     [Fact]
