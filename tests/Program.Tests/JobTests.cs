@@ -67,4 +67,23 @@ public class JobTests
         Assert.False(run.IsPublicationActionVisible);
         Assert.True(run.IsCompleted);
     }
+
+    [Fact]
+    public void QuickToggle_RunsItsActionOnlyWhenTheStateChanges()
+    {
+        int switchedOn = 0, switchedOff = 0;
+        ToggleHost.ToggleItemViewModel toggle = new ToggleHost.ToggleItemViewModel { Checker = () => true };
+        toggle.Checked = () => switchedOn++;
+        toggle.Unchecked = () => switchedOff++;
+
+        toggle._IsChecked = true;
+        Assert.Equal(0, switchedOn);
+
+        toggle._IsChecked = false;
+        toggle._IsChecked = false;
+        Assert.Equal(1, switchedOff);
+
+        toggle._IsChecked = true;
+        Assert.Equal(1, switchedOn);
+    }
 }
