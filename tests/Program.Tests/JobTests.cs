@@ -86,4 +86,16 @@ public class JobTests
         toggle._IsChecked = true;
         Assert.Equal(1, switchedOn);
     }
+
+    [Fact]
+    public void ContextMenuEntry_ShowsItsTitleShortcutAndState()
+    {
+        MenuDescriptor entry = new MenuDescriptor { Title = "&Open && Run", ShortcutText = "Ctrl+O", IsEnabled = false };
+
+        Assert.Equal("Open & Run", entry.DisplayTitle);
+        Assert.True(entry.HasShortcut);
+        Assert.True(entry.IsDimmed);
+        Assert.False(entry.IsSeparator);
+        Assert.True(new MenuDescriptor { Kind = App.Views.MenuItemKind.Separator }.IsSeparator);
+    }
 }
