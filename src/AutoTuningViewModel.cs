@@ -6,6 +6,7 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Threading;
+using IxvoZa.Modules.AppFeatures.Modules.AmdPboTuner.Protocol;
 
 internal sealed partial class AutoTuningViewModel : ObservableModel
 {
@@ -124,6 +125,25 @@ internal sealed partial class AutoTuningViewModel : ObservableModel
     private bool _canApplyLoadedProfile;
     private string _persistenceStatus;
     private readonly ObservableCollection<PathLabel> _savedSettings;
+    private IReadOnlyList<int> _preparedCoBaseline;
+
+    public AutoTuningViewModel(AmdPboTuningRunner runner, IHardwareProbe hardwareProbe, IResolver biosWriter)
+    {
+        this._runner = runner;
+        this._hardwareProbe = hardwareProbe;
+        this._biosWriter = biosWriter;
+        this._controls = new ObservableCollection<PboSettingRow>();
+        this._cores = new ObservableCollection<CoreTuningViewModel>();
+        this._developerCapabilities = new ObservableCollection<string>();
+        this._savedSettings = new ObservableCollection<PathLabel>();
+        this._autoLock = new object();
+        this._autoStopwatch = new Stopwatch();
+        this._readbackPath = new hme();
+        this._coRange = 15;
+        this._autoStartStrategy = fhd.LoadSelectedAutoStartStrategy();
+        this._canApplyAtStartup = () => this._canApplyLoadedProfile && !this.HasPendingCoEdits;
+        this._canToggleStartupApply = () => this.IsStartupRegistered || this.CanApplyAtStartup;
+    }
 
     public bool IsCurrentCoKnown => this._runner != null;
 
@@ -728,4 +748,52 @@ internal sealed partial class AutoTuningViewModel : ObservableModel
     public string PersistenceStartupAction => this._runner != null ? this._runner.PersistenceStartupAction : this.IsStartupRegistered ? "关闭自动应用" : "开机自动应用";
 
     public string PersistenceStartupStatus => this._runner != null ? this._runner.PersistenceStartupStatus : this._canToggleStartupApply() ? "开机自动应用已关闭" : "需打开配置文件且没有待处理动作";
+
+    private void Refresh() => OnPropertyChanged(string.Empty);
+
+    /// <summary>
+    /// Keeps the edited per-core values as the vector to apply; the callers raise the notifications.
+    /// </summary>
+    private void SavePreparedCoBaselineWithoutPropertyNotification() => this._preparedCoBaseline = this.Cores.Select(x => x.Value).ToArray();
+
+    private bool CanApplyLoadedCoVector() => !this._isApplyingCo && !this._coEditsApplied && this._preparedCoBaseline is { Count: > 0 };
+
+    private void StartCoDiagnosticRead()
+    {
+        if (this._diagnosticTask == null && this._coreStatusReader != null)
+        {
+            this._diagnosticState = "poll";
+            this._diagnosticTask = ReadCoDiagnosticAsync();
+        }
+    }
+
+    private async Task ReadCoDiagnosticAsync()
+    {
+        List<string> lines = new List<string>();
+
+        for (int core = 0; core < this.Cores.Count; core++)
+        {
+            lines.Add(await this._coreStatusReader(core, CancellationToken.None));
+        }
+
+        this._coSessionDetail = string.Join("\n", lines);
+        this._diagnosticState = "ready";
+        this._isDiagnosticReady = true;
+        this._diagnosticTask = null;
+        Refresh();
+    }
+
+    private bool IsCurrentACoPreparing() => this._coSessionState is "preparing" or "bios_applying";
+
+    private bool IsCurrentACurveOptimizerWriteActive() => this._coSessionState is "active_path" or "active_transient";
+
+    private static bool IsCoControl(PboSettingRow row) => row.Control is AmdPboControl.CurveOptimizerAllCore or AmdPboControl.CurveOptimizerPerCore;
+
+    private bool CanUseReadyBaseline() => this._isBaselineReady && this._rejectedBaselineValues == null;
+
+    private bool IsPreviewCoValue(int value) => !this._coEditsApplied && value != 0;
+
+    private bool IsVisibleCoBaselineKnown() => this._isBaselineReady;
+
+    private static string FormatLabel(string label) => string.IsNullOrWhiteSpace(label) ? "未知" : label.Trim();
 }

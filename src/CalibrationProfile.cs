@@ -19,6 +19,7 @@ internal sealed class CalibrationProfile
     public string ProviderId { get; init; } = string.Empty;
     public HardwareInfo TargetBoard { get; init; } = HardwareInfo.Unknown;
     public ToolManifestEntry TargetTool { get; init; } = ToolManifestEntry.Auto;
+    public hpn Backend { get; init; } = hpn.None;
 
     public IReadOnlyList<OptionDescriptor> Fields { get; init; } = Array.Empty<OptionDescriptor>();
     public IReadOnlyList<RegisterFieldDescriptor> PerCoreFields { get; init; } = Array.Empty<RegisterFieldDescriptor>();

@@ -1,3 +1,21 @@
-public class CoreTuningViewModel
+public class CoreTuningViewModel : ObservableModel
 {
+    private int value;
+    private bool isSelected;
+
+    public int Minimum { get; init; }
+
+    public int Maximum { get; init; }
+
+    public int Value
+    {
+        get => this.value;
+        set => SetProperty(ref this.value, value);
+    }
+
+    public bool IsSelected
+    {
+        get => this.isSelected;
+        set => SetProperty(ref this.isSelected, value);
+    }
 }

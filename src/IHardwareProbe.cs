@@ -1,3 +1,4 @@
 public interface IHardwareProbe
 {
+    bool CanRestore(int count);
 }

@@ -69,4 +69,6 @@ internal sealed class CachingSensorSource : IHardwareProbe
 	private FileJournal journal;
 
 	private string lastMessage;
+
+	public bool CanRestore(int count) => count <= (this.journal == null ? 0 : 1);
 }

@@ -8,6 +8,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.Linq;
 using System.Diagnostics;
 using System.Diagnostics.CodeAnalysis;
 using System.Net.Http;
@@ -65,4 +66,13 @@ internal sealed class ParameterSet
     /// initialization.
     /// </summary>
     public MonitorProfile? Scalar { get; init; }
+
+    public string Version => this.version;
+
+    /// <summary>
+    /// A set whose steps were never run is a preview only.
+    /// </summary>
+    public bool IsPreview() => this.steps == null || this.steps.Count == 0;
+
+    public string CreateSummary() => this.summary ??= string.Join(" ", new[] { this.label ?? this.name, this.vendor, this.model, this.version }.Where(x => !string.IsNullOrWhiteSpace(x)));
 }

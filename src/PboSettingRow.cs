@@ -59,4 +59,12 @@ internal sealed class PboSettingRow
 	public string ToolTip { get; init; }
 
 	public bool IsEnabled { get; init; }
+
+	public AmdPboControl Control => this.control;
+
+	public bool CanWrite => this.isSupported && !this.isReadOnly;
+
+	public string Value => this.pendingText ?? this.currentText;
+
+	public string BiosValue => this.currentText;
 }

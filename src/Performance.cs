@@ -93,6 +93,8 @@ public sealed class ClockOffsets
 	private int fanSpeed;
 
 	private int boostClock;
+
+	public string FormatOffset(int offset) => offset == 0 ? "Auto" : offset.ToString("+0;-0") + " MHz";
 }
 internal sealed class KeyValueItem
 {

@@ -36,4 +36,6 @@ internal sealed class SettingRecommendation
     public PboSearchPhase State { get; set; }
 
     public int? RecommendedValue { get; set; }
+
+    public IReadOnlyDictionary<string, string> Metadata { get; init; } = new Dictionary<string, string>();
 }

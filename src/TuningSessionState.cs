@@ -50,4 +50,14 @@ internal sealed class TuningSessionState
 
     public CandidateWorkflowState State { get; init; }
     public IReadOnlyList<SettingRecommendation> Cores { get; init; }
+    public IReadOnlyList<PboSettingRow> Controls { get; init; } = Array.Empty<PboSettingRow>();
+    public hme.Backend Backend { get; init; }
+    public ClockOffsets Gfx { get; init; } = new ClockOffsets();
+    public int CurrentClockOffset { get; init; }
+
+    public bool CanSaveCo => this.isComplete && !this.hasFailure && this.curveOptimizer is { Count: > 0 };
+    public bool IsTemporary => !this.isPersisted && this.curveOptimizer is { Count: > 0 };
+    public bool IsPersistedA1Profile => this.isPersisted;
+    public AmdWindowsValidationScope Details => this.validationScope;
+    public bool IsPersistenceRecoveryRequired => this.restoreState != RestoreState.NotNeeded;
 }

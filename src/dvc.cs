@@ -1,3 +1,8 @@
 public class dvc
 {
+    public int AdvancedA { get; init; }
+
+    public int AdvancedB { get; init; }
+
+    public bool IsDeveloperAdvancedUnified => this.AdvancedA == this.AdvancedB;
 }

@@ -1,5 +1,7 @@
 public class hme
 {
+    public bool CanReadState { get; init; }
+
     public enum Backend
     {
         Pmf,

@@ -98,4 +98,26 @@ public class JobTests
         Assert.False(entry.IsSeparator);
         Assert.True(new MenuDescriptor { Kind = App.Views.MenuItemKind.Separator }.IsSeparator);
     }
+
+    [Fact]
+    public void CurveOptimizer_ManualModeSetsZeroCoresToTheRangeWithinTheirMinimum()
+    {
+        AutoTuningViewModel tuner = new AutoTuningViewModel(null, new NullSession(), new BiosWriterUnavailable());
+        CoreTuningViewModel first = new CoreTuningViewModel { Minimum = -30, Maximum = 30, IsSelected = true };
+        CoreTuningViewModel shallow = new CoreTuningViewModel { Minimum = -10, Maximum = 30, IsSelected = true };
+        CoreTuningViewModel edited = new CoreTuningViewModel { Minimum = -30, Maximum = 30, IsSelected = true, Value = 5 };
+        CoreTuningViewModel unselected = new CoreTuningViewModel { Minimum = -30, Maximum = 30 };
+        foreach (CoreTuningViewModel core in new[] { first, shallow, edited, unselected })
+            tuner.Cores.Add(core);
+
+        tuner.SelectedCoMode = 2;
+        Assert.Equal(1, tuner.SelectedCoMode);
+        Assert.Same(first, tuner.QualificationCore);
+
+        tuner.AllCoreValue = 0;
+        Assert.Equal(new[] { -15, -10, 5, 0 }, new[] { first.Value, shallow.Value, edited.Value, unselected.Value });
+        Assert.True(tuner.HasPendingCoEdits);
+        Assert.False(tuner.CanApplyAtStartup);
+        Assert.Equal("需打开配置文件且没有待处理动作", tuner.StartupEligibilityText);
+    }
 }

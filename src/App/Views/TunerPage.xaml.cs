@@ -29,6 +29,11 @@ namespace App.Views
         private bool _isInitialized;
         private bool _isSuspended;
 
+        public TunerPage()
+        {
+            this._autoTuningViewModel = new AutoTuningViewModel(null, new NullSession(), new BiosWriterUnavailable());
+        }
+
         public object Product
         {
             get;

@@ -1,0 +1,7 @@
+using IxvoZa.Modules.AppFeatures.Modules.AmdPboTuner.Profiles;
+
+internal static class dmm
+{
+    public static bool IsValid(AmdWindowsValidationScope scope) =>
+        scope is AmdWindowsValidationScope.WindowsRuntimeValidated or AmdWindowsValidationScope.WindowsConservativeValidated;
+}

@@ -1,0 +1,5 @@
+internal static class kef
+{
+    public static bool HasKnownCoValues(CalibrationProfile calibration) =>
+        calibration.PerCoreFields.Count > 0 || calibration.PerCoreSeries.Count > 0;
+}
