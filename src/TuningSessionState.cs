@@ -1,7 +1,7 @@
 /*
  * Snapshot of one CPU tuning session: progress across cores, comparison results, any failed core,
  * the outcome, curve optimizer offsets, the validation scope, and the profile and where it is
- * stored. Every field is readonly and both public properties are init-only, so a changed state
+ * stored. Every field is readonly and the settable public properties are init-only, so a changed state
  * means building a new instance.
  */
 using System;
