@@ -18,6 +18,12 @@ internal sealed class ActionBar
     private bool _overlayShown;
     private TimeSpan _elapsed;
 
+    public ActionBar(StatusPage page)
+    {
+        _page = page;
+        _backButton = new RelayCommand(() => PageNavigator.Instance.GoBack());
+    }
+
     public RelayCommand RedButton => _redButton;
 
     public RelayCommand MainButton => _mainButton;

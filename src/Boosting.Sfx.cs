@@ -17,6 +17,10 @@ internal sealed class StartupDialog {
     private bool secondImageLoaded;
     private TimeSpan animationDuration;
 
+    public StartupDialog() {
+        backButton = new DelegateCommand(_ => PageNavigator.Instance.GoBack());
+    }
+
     public DelegateCommand RedButton => redButton;
 
     public DelegateCommand MainButton => mainButton;

@@ -12,11 +12,18 @@ internal sealed class MainMenuViewModel : NotifyingModel
     private DelegateCommand autoexecCommand;
     private DelegateCommand launchOptionsCommand;
     private DelegateCommand backCommand;
-    public DelegateCommand AutoexecCommand { get; }
+
+    public MainMenuViewModel(Frame frame)
+    {
+        this.frame = frame;
+        backCommand = new DelegateCommand(_ => PageNavigator.Instance.GoBack());
+    }
+
+    public DelegateCommand AutoexecCommand => autoexecCommand;
     /// <summary>
     /// Bindings must use the property name LauchOptionsCommand as it is spelled here, even though
     /// its field is launchOptionsCommand.
     /// </summary>
-    public DelegateCommand LauchOptionsCommand { get; }
-    public DelegateCommand BackCommand { get; }
+    public DelegateCommand LauchOptionsCommand => launchOptionsCommand;
+    public DelegateCommand BackCommand => backCommand;
 }

@@ -57,8 +57,8 @@ internal sealed class ControlFailure
 
 public sealed class PolicyViewModel : ObservableModel
 {
-    public string Label;
-    public string Tooltip;
+    public string Label { get; set; }
+    public string Tooltip { get; set; }
 
     public bool IsPolicyEnabled { get; internal set; }
     public string PolicyReason { get; internal set; }

@@ -7,6 +7,13 @@ internal sealed class NavigationItem : ObservableModel
 {
     private readonly Action backAction;
 
+    public NavigationItem(string title)
+    {
+        Title = title;
+        backAction = PageNavigator.Instance.GoBack;
+        BackCommand = new RelayCommand(backAction);
+    }
+
     public string Title { get; set; }
 
     public RelayCommand BackCommand { get; }

@@ -6,18 +6,57 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using System.Windows.Media;
+using App.Views;
 
 internal sealed class NavigationRegistry
 {
-	private static List<NavigationEntry> _entries;
+	private static List<NavigationEntry> _entries = new List<NavigationEntry>
+	{
+		new NavigationEntry("Process rules", typeof(ProcessPage)),
+		new NavigationEntry("Launch options", typeof(LoginPage)),
+		new NavigationEntry("Devices", typeof(DeviceSettingsPage)),
+		new NavigationEntry("Firmware settings", typeof(ScanControlPage)),
+		new NavigationEntry("Curve Optimizer", typeof(TunerPage)),
+		new NavigationEntry("Power plan analysis", typeof(PowerPlanPage)),
+		new NavigationEntry("Benchmarks", typeof(AdvancedOptionsPage)),
+		new NavigationEntry("Services", typeof(ServiceManagerPage)),
+		new NavigationEntry("Installed apps", typeof(StorePage)),
+		new NavigationEntry("Install apps", typeof(AppInstallPage)),
+		new NavigationEntry("Settings", typeof(SettingsPage)),
+		new NavigationEntry("PIN", typeof(PinSetupPage)),
+		new NavigationEntry("Debloat", typeof(DebloatPage)),
+		new NavigationEntry("Clean-up", typeof(CleanupPage)),
+		new NavigationEntry("Updates", typeof(ProcessMonitorPage)),
+		new NavigationEntry("Game launch options", typeof(GamePage)),
+		new NavigationEntry("Console commands", typeof(CommandSearchPage)),
+		new NavigationEntry("Tweak warnings", typeof(DashboardPage)),
+	};
+
+	public static IReadOnlyList<NavigationEntry> Entries => _entries;
 
 	public sealed class NavigationEntry
 	{
 		private Type _viewType;
 		private Func<Task> _loadAsync;
 
+		public NavigationEntry(string name, Type viewType, Func<Task> loadAsync = null)
+		{
+			Name = name;
+			_viewType = viewType;
+			_loadAsync = loadAsync;
+		}
+
 		public string Name { get; set; }
 
 		public DrawingImage Icon { get; set; }
+
+		public async Task OpenAsync()
+		{
+			if (_loadAsync != null)
+			{
+				await _loadAsync();
+			}
+			PageNavigator.Instance.Navigate(_viewType);
+		}
 	}
 }

@@ -11,6 +11,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Linq;
 using System.ServiceProcess;
 using System.Threading;
 using System.Windows;
@@ -497,6 +498,23 @@ internal sealed class PublishSettings2
 public sealed partial class AppFeatureHost
 {
     static AppFeatureCollection features = new AppFeatureCollection();
+
+    /// <summary>
+    /// The home page's tiles: one per navigation entry, each opening its page.
+    /// </summary>
+    public static AppFeatureCollection Features
+    {
+        get
+        {
+            features.AppFeatureVMs ??= new ObservableCollection<PolicyViewModel>(NavigationRegistry.Entries.Select(entry => new PolicyViewModel
+            {
+                Label = entry.Name,
+                IsPolicyEnabled = true,
+                NavigateTo = new RelayCommand(async () => await entry.OpenAsync()),
+            }));
+            return features;
+        }
+    }
 
     public sealed class AppFeatureCollection : ObservableModel
     {

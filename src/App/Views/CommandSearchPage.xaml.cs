@@ -12,5 +12,12 @@ namespace App.Views
         private List<ConsoleVariableInfo> _variables;
         private List<SettingDescriptor> _settings;
         private static ProcessLauncher _launcher;
+
+        public CommandSearchPage()
+        {
+            InitializeComponent();
+            _profileSelector = new ProfileSelectorModel();
+            DataContext = _profileSelector;
+        }
     }
 }

@@ -5,5 +5,10 @@ namespace App.Views
     public sealed partial class ConfigurationPage : Page
     {
         bool isLoaded = false;
+
+        public ConfigurationPage()
+        {
+            InitializeComponent();
+        }
     }
 }

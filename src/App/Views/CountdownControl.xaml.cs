@@ -7,5 +7,10 @@ namespace App.Views
     {
         private static bool _isRunning;
         private CancellationTokenSource _cancellation;
+
+        public CountdownControl()
+        {
+            InitializeComponent();
+        }
     }
 }

@@ -9,4 +9,9 @@ public sealed partial class CounterPanel : UserControl
 {
     private readonly IssuesViewModel viewModel;
     private int count;
+
+    public CounterPanel()
+    {
+        InitializeComponent();
+    }
 }

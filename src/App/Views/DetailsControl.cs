@@ -5,5 +5,10 @@ namespace App.Views
     public sealed partial class DetailsControl : UserControl
     {
         bool isLoaded = false;
+
+        public DetailsControl()
+        {
+            InitializeComponent();
+        }
     }
 }

@@ -4,5 +4,9 @@ namespace App.Views
 {
     public sealed partial class ErrorPage : Page
     {
+        public ErrorPage()
+        {
+            InitializeComponent();
+        }
     }
 }

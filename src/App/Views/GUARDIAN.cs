@@ -498,5 +498,12 @@ namespace App.Views
         private bool isLoading;
         private bool isApplying;
         private bool hasChanges;
+
+        public DashboardPage()
+        {
+            InitializeComponent();
+            Entries = new List<TweakWarningViewModel>();
+            DataContext = this;
+        }
     }
 }

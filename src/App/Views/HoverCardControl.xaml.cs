@@ -9,5 +9,10 @@ namespace App.Views
         private DateTime _lastEnter;
         private readonly object _leaveLock;
         private DateTime _lastLeave;
+
+        public HoverCardControl()
+        {
+            InitializeComponent();
+        }
     }
 }

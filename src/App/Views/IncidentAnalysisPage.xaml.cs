@@ -7,4 +7,9 @@ using System.Windows.Controls;
 
 public sealed partial class IncidentAnalysisPage : Page {
     private readonly IncidentAnalysisViewModel viewModel;
+
+    public IncidentAnalysisPage()
+    {
+        InitializeComponent();
+    }
 }

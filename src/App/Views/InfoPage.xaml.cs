@@ -4,5 +4,9 @@ namespace App.Views
 {
     public sealed partial class InfoPage : Page
     {
+        public InfoPage()
+        {
+            InitializeComponent();
+        }
     }
 }

@@ -4,4 +4,8 @@ using System.Windows.Controls;
 
 public sealed partial class InputPanel : UserControl
 {
+    public InputPanel()
+    {
+        InitializeComponent();
+    }
 }

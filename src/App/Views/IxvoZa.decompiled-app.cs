@@ -4,4 +4,8 @@ using System.Windows.Controls;
 
 public sealed partial class ConfirmationPage : Page
 {
+    public ConfirmationPage()
+    {
+        InitializeComponent();
+    }
 }

@@ -114,10 +114,18 @@ internal static class AnimationBehavior
 
 public sealed partial class SettingsPanel : global::System.Windows.Controls.UserControl
 {
+    public SettingsPanel()
+    {
+        InitializeComponent();
+    }
 }
 
 public sealed partial class StatusIndicator : global::System.Windows.Controls.UserControl
 {
+    public StatusIndicator()
+    {
+        InitializeComponent();
+    }
 }
 
 internal enum StatusProbeResult
@@ -142,44 +150,91 @@ public sealed partial class LaunchPage : global::System.Windows.Controls.Page
     /// the page's lifetime.
     /// </summary>
     private readonly DataLoader dataLoader;
+
+    public LaunchPage()
+    {
+        InitializeComponent();
+        DataContext = global::AppFeatureHost.Features;
+    }
 }
 
 public sealed partial class ToggleRow : global::System.Windows.Controls.UserControl
 {
+    public ToggleRow()
+    {
+        InitializeComponent();
+    }
 }
 
 public sealed partial class ProfilePage : global::System.Windows.Controls.Page
 {
     private bool isLoaded;
+
+    public ProfilePage()
+    {
+        InitializeComponent();
+    }
 }
 
 public sealed partial class PowerPlanPage : global::System.Windows.Controls.Page
 {
-    private readonly PowerPlanViewModel viewModel;
+    private readonly global::AnalysisViewModel viewModel;
+
+    public PowerPlanPage()
+    {
+        InitializeComponent();
+        viewModel = new global::AnalysisViewModel();
+        DataContext = viewModel;
+    }
 }
 
 public sealed partial class SearchBox : global::System.Windows.Controls.UserControl
 {
+    public SearchBox()
+    {
+        InitializeComponent();
+    }
 }
 
 public sealed partial class CpuAffinityPanel : global::System.Windows.Controls.UserControl
 {
+    public CpuAffinityPanel()
+    {
+        InitializeComponent();
+    }
 }
 
 public sealed partial class GamePage : global::System.Windows.Controls.Page
 {
+    public GamePage()
+    {
+        InitializeComponent();
+        DataContext = new global::MainMenuViewModel(ContentFrame);
+    }
 }
 
 public sealed partial class SetupPage : global::System.Windows.Controls.Page
 {
+    public SetupPage()
+    {
+        InitializeComponent();
+    }
 }
 
 public sealed partial class ExitPage : global::System.Windows.Controls.Page
 {
+    public ExitPage()
+    {
+        InitializeComponent();
+    }
 }
 
 public sealed partial class AdvancedOptionsRow : global::System.Windows.Controls.UserControl
 {
+    public AdvancedOptionsRow()
+    {
+        InitializeComponent();
+    }
 }
 
 public sealed partial class AdvancedOptionsPage : global::System.Windows.Controls.Page
@@ -188,7 +243,14 @@ public sealed partial class AdvancedOptionsPage : global::System.Windows.Control
     /// It is not readonly, unlike the view models of the other pages, so it can be replaced after
     /// construction.
     /// </summary>
-    private global::App.Views.OptionsViewModel viewModel;
+    private global::ModelsViewModel viewModel;
+
+    public AdvancedOptionsPage()
+    {
+        InitializeComponent();
+        viewModel = new global::ModelsViewModel();
+        DataContext = viewModel;
+    }
 }
 
 public sealed partial class LoginPage : global::System.Windows.Controls.Page
@@ -199,6 +261,13 @@ public sealed partial class LoginPage : global::System.Windows.Controls.Page
     /// It starts false, as every bool field does, until the page sets it.
     /// </summary>
     private bool isBusy;
+
+    public LoginPage()
+    {
+        InitializeComponent();
+        viewModel = new global::App.Views.LoginViewModel();
+        DataContext = viewModel;
+    }
 }
 
 public sealed partial class ProcessPage : global::System.Windows.Controls.Page
@@ -206,51 +275,102 @@ public sealed partial class ProcessPage : global::System.Windows.Controls.Page
     private readonly global::App.Views.ProcessViewModel viewModel;
 
     private bool isLoaded;
+
+    public ProcessPage()
+    {
+        InitializeComponent();
+        DataContext = new global::ProcessMonitorViewModel();
+    }
 }
 
 public sealed partial class DiagnosticsPage : global::System.Windows.Controls.Page
 {
+    public DiagnosticsPage()
+    {
+        InitializeComponent();
+    }
 }
 
 public sealed partial class OverviewPage : global::System.Windows.Controls.Page
 {
+    public OverviewPage()
+    {
+        InitializeComponent();
+    }
 }
 
 public sealed partial class CpuGauge : global::System.Windows.Controls.UserControl
 {
+    public CpuGauge()
+    {
+        InitializeComponent();
+    }
 }
 
 public sealed partial class ToggleCheckBox : global::System.Windows.Controls.CheckBox
 {
+    public ToggleCheckBox()
+    {
+        InitializeComponent();
+    }
 }
 
 public sealed partial class MetricPanel : global::System.Windows.Controls.UserControl
 {
+    public MetricPanel()
+    {
+        InitializeComponent();
+    }
 }
 
 public sealed partial class MetricCard : global::System.Windows.Controls.UserControl
 {
+    public MetricCard()
+    {
+        InitializeComponent();
+    }
 }
 
 public sealed partial class ChartEditor : global::System.Windows.Controls.UserControl
 {
+    public ChartEditor()
+    {
+        InitializeComponent();
+    }
 }
 
 public sealed partial class ScanPage : global::System.Windows.Controls.Page
 {
+    public ScanPage()
+    {
+        InitializeComponent();
+    }
 }
 
 public sealed partial class ProgressPage : global::System.Windows.Controls.Page
 {
     private readonly global::App.Views.ProgressViewModel viewModel;
+
+    public ProgressPage()
+    {
+        InitializeComponent();
+    }
 }
 
 public sealed partial class NoteRow : global::System.Windows.Controls.UserControl
 {
+    public NoteRow()
+    {
+        InitializeComponent();
+    }
 }
 
 public sealed partial class ActionRow : global::System.Windows.Controls.UserControl
 {
+    public ActionRow()
+    {
+        InitializeComponent();
+    }
 }
 
 /// <summary>

@@ -7,4 +7,9 @@ using System.Windows.Controls;
 
 public sealed partial class OptionRadioButton: RadioButton {
     private bool isUpdating;
+
+    public OptionRadioButton()
+    {
+        InitializeComponent();
+    }
 }

@@ -7,4 +7,9 @@ using System.Windows.Controls;
 
 public sealed partial class OptionsPanel: UserControl, IRefreshable2 {
     private bool isUpdating;
+
+    public OptionsPanel()
+    {
+        InitializeComponent();
+    }
 }

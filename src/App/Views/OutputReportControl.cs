@@ -17,18 +17,10 @@ namespace App.Views
   public sealed partial class OutputReportControl : System.Windows.Controls.UserControl, System.Windows.Markup.IComponentConnector
   {
     private PathService _pathService;
-    internal System.Windows.Controls.Button RunButton;
-    internal System.Windows.Controls.ScrollViewer OutputScroller;
-    internal System.Windows.Controls.TextBlock OutputText;
-    private bool _contentLoaded;
 
-    public void InitializeComponent()
+    public OutputReportControl()
     {
-      _contentLoaded = true;
-    }
-
-    void System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target)
-    {
+      InitializeComponent();
     }
   }
 }

@@ -212,6 +212,12 @@ public sealed class PinSetupPage : global::System.Windows.Controls.Page
     internal global::System.Windows.Controls.PasswordBox pinBox;
 
     internal global::System.Windows.Controls.PasswordBox confirmPinBox;
+
+    public PinSetupPage()
+    {
+        viewModel = new global::PinSetupViewModel();
+        DataContext = viewModel;
+    }
 }
 public enum ContextMenuEntryKind
 {
@@ -368,6 +374,12 @@ public sealed class DeviceSettingsPage : global::System.Windows.Controls.Page
     internal global::System.Windows.Controls.Button saveButton;
 
     internal global::System.Windows.Controls.Button resetButton;
+
+    public DeviceSettingsPage()
+    {
+        viewModel = new global::DeviceSettingsViewModel2();
+        DataContext = viewModel;
+    }
 }
 public sealed class GlowButtonControl : global::System.Windows.Controls.UserControl
 {

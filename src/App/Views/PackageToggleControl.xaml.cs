@@ -7,5 +7,10 @@ namespace App.Views
         private PackageUpdateViewModel _viewModel;
         private bool _isUpdating;
         private bool _isInitialized;
+
+        public PackageToggleControl()
+        {
+            InitializeComponent();
+        }
     }
 }

@@ -16,4 +16,11 @@ public sealed partial class ProcessMonitorPage : System.Windows.Controls.Page
     private double currentValue;
     private bool isAnimating;
     private Storyboard storyboard;
+
+    public ProcessMonitorPage()
+    {
+        InitializeComponent();
+        viewModel = new UpdateStatusViewModel();
+        DataContext = viewModel;
+    }
 }

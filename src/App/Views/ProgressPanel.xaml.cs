@@ -8,4 +8,9 @@ using System.Windows.Controls;
 
 public sealed partial class ProgressPanel : UserControl, IRefreshable2 {
     private readonly RecommendationViewModel viewModel;
+
+    public ProgressPanel()
+    {
+        InitializeComponent();
+    }
 }

@@ -18,23 +18,12 @@ namespace App.Views
   {
     private readonly DeviceSettingsViewModel _viewModel;
     private bool _isBusy;
-    internal System.Windows.Controls.Button PrimaryButton;
-    internal System.Windows.Controls.Button SecondaryButton;
-    internal System.Windows.Controls.Grid MainGrid;
-    internal System.Windows.Controls.Grid DetailGrid;
-    internal System.Windows.Controls.Button FirstActionButton;
-    internal System.Windows.Controls.Button SecondActionButton;
-    internal System.Windows.Controls.Button ThirdActionButton;
-    internal System.Windows.Controls.Button FourthActionButton;
-    private bool _contentLoaded;
 
-    public void InitializeComponent()
+    public ScanControlPage()
     {
-      _contentLoaded = true;
-    }
-
-    void System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target)
-    {
+      InitializeComponent();
+      _viewModel = new DeviceSettingsViewModel();
+      DataContext = _viewModel;
     }
 
     void System.Windows.Markup.IStyleConnector.Connect(int connectionId, object target)

@@ -42,4 +42,11 @@ public sealed partial class ServiceManagerPage
         OtherDrivers,
         All
     }
+
+    public ServiceManagerPage()
+    {
+        InitializeComponent();
+        displaySettings = new ServiceDisplaySettings();
+        DataContext = new ServicesViewModel();
+    }
 }

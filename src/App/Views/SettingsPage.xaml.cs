@@ -2,7 +2,7 @@ namespace App.Views
 {
     public sealed partial class SettingsPage : PageBase
     {
-        private StoreSettingsViewModel _viewModel;
+        private SettingsViewModel _viewModel;
         private bool _isLoaded;
         public bool IsAdvanced;
         public int SelectedIndex;
@@ -11,5 +11,12 @@ namespace App.Views
         private string _filter;
         private string _category;
         private string _lastQuery;
+
+        public SettingsPage()
+        {
+            InitializeComponent();
+            _viewModel = new SettingsViewModel();
+            DataContext = _viewModel;
+        }
     }
 }

@@ -8,4 +8,9 @@ using System.Windows.Controls;
 
 public sealed partial class SpinnerPage: Page {
     private TimeSpan elapsed;
+
+    public SpinnerPage()
+    {
+        InitializeComponent();
+    }
 }

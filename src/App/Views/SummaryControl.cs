@@ -5,5 +5,10 @@ namespace App.Views
     public sealed partial class SummaryControl : UserControl
     {
         bool isLoaded = false;
+
+        public SummaryControl()
+        {
+            InitializeComponent();
+        }
     }
 }

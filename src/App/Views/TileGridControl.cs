@@ -16,24 +16,10 @@ namespace App.Views
   public sealed partial class TileGridControl : System.Windows.Controls.UserControl, System.Windows.Markup.IComponentConnector
   {
     private int _tileCount;
-    internal System.Windows.Controls.Grid RootGrid;
-    internal System.Windows.Controls.ItemsControl ItemsHost;
-    internal System.Windows.Controls.Grid FirstRowGrid;
-    internal System.Windows.Controls.Grid SecondRowGrid;
-    internal System.Windows.Controls.Grid ThirdRowGrid;
-    internal System.Windows.Controls.Grid FourthRowGrid;
-    internal System.Windows.Controls.Grid FifthRowGrid;
-    internal System.Windows.Controls.Grid SixthRowGrid;
-    internal System.Windows.Controls.Grid SeventhRowGrid;
-    private bool _contentLoaded;
 
-    public void InitializeComponent()
+    public TileGridControl()
     {
-      _contentLoaded = true;
-    }
-
-    void System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target)
-    {
+      InitializeComponent();
     }
   }
 }

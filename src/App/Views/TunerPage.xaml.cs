@@ -32,6 +32,8 @@ namespace App.Views
         public TunerPage()
         {
             this._autoTuningViewModel = new AutoTuningViewModel(null, new NullSession(), new BiosWriterUnavailable());
+            this._viewModel = new PboTunerViewModel();
+            this.DataContext = this._viewModel;
         }
 
         public object Product

@@ -17,6 +17,11 @@ namespace App.Views
 		internal Button refreshButton;
 
 		internal CheckBox showAllCheckBox;
+
+		public DebloatPage()
+		{
+			DataContext = new DebloatViewModel();
+		}
 	}
 	public sealed class CleanupPage : Page
 	{
@@ -33,6 +38,11 @@ namespace App.Views
 		internal CheckBox secondOptionCheckBox;
 
 		internal CheckBox thirdOptionCheckBox;
+
+		public CleanupPage()
+		{
+			DataContext = new CleanUpViewModel();
+		}
 	}
 	public enum TweakEntry
 	{
@@ -91,6 +101,12 @@ namespace App.Views
 		internal ScrollViewer appScrollViewer;
 
 		internal ItemsControl appList;
+
+		public AppInstallPage()
+		{
+			viewModel = new AppInstallViewModel();
+			DataContext = viewModel;
+		}
 	}
 	public sealed partial class OptimizationPage : Page
 	{
