@@ -16,6 +16,26 @@ internal sealed class CategoryItemView : ObservableModel
     private bool isImageLoading;
     private bool isImageLoaded;
 
+    /// <summary>
+    /// A row of the category tree; a header's ToggleHeaderCommand hands its node to toggleHeader,
+    /// which opens or closes the group under it.
+    /// </summary>
+    public CategoryItemView(CategoryNode category, Action<CategoryNode> toggleHeader, IReadOnlyDictionary<string, MaterialIconKind> iconMap, bool isFirstInGroup, bool isLastInGroup)
+    {
+        this.category = category;
+        this.toggleHeader = toggleHeader;
+        this.iconMap = iconMap;
+        Name = category.Name;
+        Header = category.SectionKey;
+        IsHeader = category.IsHeader;
+        IsExpanded = category.IsExpanded;
+        IsFirstInGroup = isFirstInGroup;
+        IsLastInGroup = isLastInGroup;
+        Icon = category.IconKey != null && iconMap != null && iconMap.TryGetValue(category.IconKey, out MaterialIconKind icon) ? icon : default;
+        Values = category.Values;
+        ToggleHeaderCommand = new RelayCommand(() => toggleHeader?.Invoke(category));
+    }
+
     public string Name { get; }
     public string Header { get; }
     public bool IsHeader { get; }

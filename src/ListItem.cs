@@ -23,7 +23,7 @@ internal sealed class ListItem : NotifyingModel
 
 	private System.Windows.Visibility hasTweak;
 
-	private System.Collections.ObjectModel.ObservableCollection<DebloatItem> tweaks;
+	private System.Collections.ObjectModel.ObservableCollection<TweakViewModel2> tweaks;
 
 	private System.Windows.Visibility typingVisibility;
 
@@ -83,7 +83,7 @@ internal sealed class ListItem : NotifyingModel
 		set;
 	}
 
-	public System.Collections.ObjectModel.ObservableCollection<DebloatItem> Tweaks
+	public System.Collections.ObjectModel.ObservableCollection<TweakViewModel2> Tweaks
 	{
 		get;
 		set;

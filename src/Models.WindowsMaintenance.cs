@@ -30,7 +30,7 @@ internal sealed class ServiceStartModeChange : SettingsViewModelBase
     protected override void OnValueChanged(object value) => NewStartMode = value as ServiceStartMode?;
 }
 
-internal sealed class RegistryTweak2
+internal sealed partial class RegistryTweak2
 {
     [SerializedName("TweakType")]
     internal string TweakType { get; set; } = null!;

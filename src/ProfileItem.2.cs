@@ -12,13 +12,13 @@ internal sealed partial class ProfileItem : NotifyingModel
 {
     private bool featuresLoaded;
     public Exception loadError;
-    private ObservableCollection<DebloatItem> tweaks;
+    private ObservableCollection<TweakViewModel2> tweaks;
 
     private readonly List<string> loadedNames = new List<string>();
 
-    private readonly ConcurrentDictionary<string, DebloatItem> tweakCache = new ConcurrentDictionary<string, DebloatItem>();
+    private readonly ConcurrentDictionary<string, TweakViewModel2> tweakCache = new ConcurrentDictionary<string, TweakViewModel2>();
 
-    private readonly ConcurrentDictionary<string, DebloatItem> childCache = new ConcurrentDictionary<string, DebloatItem>(StringComparer.Ordinal);
+    private readonly ConcurrentDictionary<string, TweakViewModel2> childCache = new ConcurrentDictionary<string, TweakViewModel2>(StringComparer.Ordinal);
     /// <summary>
     /// Static, so this single-slot semaphore is shared by every ProfileItem, and at most one caller
     /// holds it across all profiles at a time.
@@ -27,7 +27,7 @@ internal sealed partial class ProfileItem : NotifyingModel
 
     public bool FeaturesLoaded { get => featuresLoaded; private set => featuresLoaded = value; }
 
-    public ObservableCollection<DebloatItem> Tweaks
+    public ObservableCollection<TweakViewModel2> Tweaks
     {
         get => tweaks;
         set => tweaks = value;

@@ -1,14 +1,26 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;
 
 /// <summary>
 /// Lets Newtonsoft.Json read and write each member under the name its SerializedName attribute
-/// gives, the names the program's files and its server use.
+/// gives, the names the program's files and its server use; internal members that carry the
+/// attribute are read and written too.
 /// </summary>
 internal sealed class SerializedNameContractResolver : DefaultContractResolver
 {
     public static readonly JsonSerializerSettings Settings = new JsonSerializerSettings { ContractResolver = new SerializedNameContractResolver() };
+
+    protected override List<MemberInfo> GetSerializableMembers(Type objectType)
+    {
+        List<MemberInfo> members = base.GetSerializableMembers(objectType);
+        members.AddRange(objectType.GetProperties(BindingFlags.Instance | BindingFlags.NonPublic)
+            .Where(p => p.IsDefined(typeof(SerializedNameAttribute)) && !members.Contains(p)));
+        return members;
+    }
 
     protected override JsonProperty CreateProperty(MemberInfo member, MemberSerialization memberSerialization)
     {
@@ -17,6 +29,11 @@ internal sealed class SerializedNameContractResolver : DefaultContractResolver
         if (!string.IsNullOrEmpty(alias))
         {
             property.PropertyName = alias;
+            if (member is PropertyInfo p)
+            {
+                property.Readable = p.GetMethod != null;
+                property.Writable = p.SetMethod != null;
+            }
         }
         return property;
     }

@@ -1,6 +1,6 @@
 /*
- * Exposes one tweak setting to the editor view, taking its name and allowed value types from
- * settingHandler and checking them against the lookup tables in SettingConstants.
+ * Exposes one value of a tweak step to the editor view, taking its name and value types from
+ * settingDefinition and checking them against the lookup tables in SettingConstants.
  */
 using System;
 using System.Collections.Generic;
@@ -8,23 +8,32 @@ using System.Linq;
 
 internal sealed class SettingEditorViewModel : NotifyingModel
 {
-	internal ValueDescriptor2 settingDefinition;
+	internal ValueDescriptor settingDefinition;
 
 	internal TweakEditorViewModel settingHandler;
 
-	public bool OnEdit => settingDefinition.EditingName == settingHandler.Name;
+	internal SettingEditorViewModel(ValueDescriptor value, TweakEditorViewModel step)
+	{
+		settingDefinition = value;
+		settingHandler = step;
+	}
 
-	public bool IsReadOnly => SettingConstants.ReadOnlySettings.Contains(settingHandler.Name);
+	public bool OnEdit => settingHandler.OnEdit;
 
-	public List<string> ValueTypesD => settingHandler.ValueTypes;
+	public bool IsReadOnly => SettingConstants.ReadOnlySettings.Contains(settingDefinition.ValueName);
 
-	public string ValueD { get; set; }
+	public List<string> ValueTypesD => settingDefinition.ValueTypes;
+
+	/// <summary>
+	/// The data the value writes; edits go into the value itself.
+	/// </summary>
+	public string ValueD { get => settingDefinition.Value; set => settingDefinition.Value = value; }
 
 	/// <summary>
 	/// When the setting's name has no entry in ValueHandlers, falls back to the second entry of
 	/// HandlerNames.
 	/// </summary>
-	public string ValueHandlerD => SettingConstants.ValueHandlers.TryGetValue(settingHandler.Name, out string value) ? value : SettingConstants.HandlerNames[1];
+	public string ValueHandlerD => settingDefinition.ValueName != null && SettingConstants.ValueHandlers.TryGetValue(settingDefinition.ValueName, out string value) ? value : SettingConstants.HandlerNames[1];
 
 	/// <summary>
 	/// SequenceEqual needs the same items in the same order, so a list holding the right values

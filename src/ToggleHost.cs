@@ -16,7 +16,7 @@ internal sealed class ToggleHost
         private MaterialIconKind _icon = MaterialIconKind.QuestionMarkCircleOutline;
 
         public string _Name { get => _name; set => Set(ref _name, value); }
-        public string Name { get => _name; set => Set(ref _name, value); }
+        public string Name { get => _name; set => _Name = value; }
         public string Description { get; }
         public bool _IsChecked
         {
@@ -32,10 +32,13 @@ internal sealed class ToggleHost
                 }
             }
         }
-        public bool IsChecked { get => _isChecked; set => Set(ref _isChecked, value); }
+        public bool IsChecked { get => _isChecked; set => _IsChecked = value; }
         public Action Checked { get => _checked; set => Set(ref _checked, value); }
         public Action Unchecked { get => _unchecked; set => Set(ref _unchecked, value); }
-        public Func<bool> Checker { set { if (value != null) IsChecked = value(); } }
+        /// <summary>
+        /// Reads the state from the machine, without running an action.
+        /// </summary>
+        public Func<bool> Checker { set { if (value != null) Set(ref _isChecked, value(), nameof(_IsChecked)); } }
         public MaterialIconKind Icon { get => _icon; set => Set(ref _icon, value); }
     }
 }

@@ -2,7 +2,7 @@ using System.Collections.ObjectModel;
 
 internal sealed class TweakCatalog : NotifyingModel
 {
-    public ObservableCollection<DebloatItem> tweakList;
+    public ObservableCollection<TweakViewModel2> tweakList;
 
-    public ObservableCollection<DebloatItem> Tweaks { get; set; }
+    public ObservableCollection<TweakViewModel2> Tweaks { get; set; }
 }

@@ -1,8 +1,18 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Newtonsoft.Json;
 
+/// <summary>
+/// One tweak: its texts, what it breaks, the services it controls, its type ("Script" runs once;
+/// the others switch on and off) and its steps. The program's tweaks ship with it (Data/tweaks.json);
+/// the user's own are kept one file each under %LocalAppData%\Program\custom-tweaks.
+/// </summary>
 internal sealed class TweakDefinition
 {
+    internal static readonly string CustomFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Program", "custom-tweaks");
+
     private Guid _id;
     private bool _isEditable;
     private bool _isBlocked;
@@ -91,4 +101,41 @@ internal sealed class TweakDefinition
 
     [SerializedName("Tweaks")]
     internal List<RegistryTweak2> Tweaks { get => _tweaks; set => _tweaks = value; }
+
+    internal bool IsScript => Type == "Script";
+
+    internal static List<TweakDefinition> LoadShipped()
+    {
+        using StreamReader reader = new StreamReader(typeof(TweakDefinition).Assembly.GetManifestResourceStream("tweaks.json"));
+        return JsonConvert.DeserializeObject<List<TweakDefinition>>(reader.ReadToEnd(), SerializedNameContractResolver.Settings);
+    }
+
+    internal static List<TweakDefinition> LoadCustom(string folder) => Directory.Exists(folder)
+        ? Directory.GetFiles(folder, "*.json").Select(f => JsonConvert.DeserializeObject<TweakDefinition>(File.ReadAllText(f), SerializedNameContractResolver.Settings)).ToList()
+        : new List<TweakDefinition>();
+
+    internal void Save(string folder)
+    {
+        Directory.CreateDirectory(folder);
+        File.WriteAllText(Path.Combine(folder, Id + ".json"), JsonConvert.SerializeObject(this, Formatting.Indented, SerializedNameContractResolver.Settings));
+    }
+
+    /// <summary>
+    /// True where every step holds its On value, false where every step holds its Off value, else
+    /// null.
+    /// </summary>
+    internal bool? ReadState()
+    {
+        List<(RegistryTweak2 Step, string Now)> steps = (Tweaks ?? new List<RegistryTweak2>()).Select(t => (t, t.Read())).ToList();
+        bool At(string valueType) => steps.Count > 0 && steps.All(s => s.Step.HasValue(valueType) && string.Equals(s.Now, s.Step.DataOf(valueType), StringComparison.OrdinalIgnoreCase));
+        return At("On") ? true : At("Off") ? false : null;
+    }
+
+    internal void Apply(bool on)
+    {
+        foreach (RegistryTweak2 step in Tweaks ?? new List<RegistryTweak2>())
+        {
+            step.Apply(on ? "On" : "Off");
+        }
+    }
 }

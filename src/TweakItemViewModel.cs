@@ -5,12 +5,44 @@
  * string properties.
  */
 using System;
+using System.Linq;
+using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Media;
 using Material.Icons;
 
 public sealed class TweakItemViewModel : ObservableModel
 {
+    private readonly TweakDefinition definition;
+    private bool? isEnabled;
+    private bool actionInProgress;
+    private string statusText;
+
+    /// <summary>
+    /// A row for the tweak: a toggle that switches it on and off, or, for a script, an action that
+    /// runs it once. The row reads the tweak's state from the machine.
+    /// </summary>
+    internal TweakItemViewModel(TweakDefinition definition)
+    {
+        this.definition = definition;
+        NameRaw = definition.Name;
+        Name = definition.Name;
+        Identifier = definition.Id.ToString();
+        Description = definition.Description;
+        Group = definition.Group ?? definition.Category;
+        GroupKey = definition.Category;
+        RegistryValue = string.Join("; ", (definition.Tweaks ?? new()).Where(t => t.TweakType == "Registry").Select(t => t.Path + "\\" + t.Key));
+        IconString = definition.IconPath;
+        HasToggle = !definition.IsScript;
+        if (!HasToggle)
+        {
+            ActionTextRaw = "Run";
+            ActionIconString = "Play";
+            ActionCommand = new RelayCommand(() => _ = RunAsync(() => definition.Apply(true)));
+        }
+        _ = RunAsync(null);
+    }
+
     public string NameRaw { get; set; }
 
     public string Identifier { get; set; }
@@ -27,7 +59,21 @@ public sealed class TweakItemViewModel : ObservableModel
 
     internal bool? PolicyOverride { get; set; }
 
-    public bool? IsEnabled { get; set; }
+    /// <summary>
+    /// The tweak's state on the machine (null where it is partly applied or unknown); setting it
+    /// switches the tweak on or off.
+    /// </summary>
+    public bool? IsEnabled
+    {
+        get => isEnabled;
+        set
+        {
+            if (SetProperty(ref isEnabled, value) && value.HasValue && HasToggle)
+            {
+                _ = RunAsync(() => definition.Apply(value.Value));
+            }
+        }
+    }
 
     public bool? IsToggleChecked { get; set; }
 
@@ -35,11 +81,11 @@ public sealed class TweakItemViewModel : ObservableModel
 
     public string ToggleText { get; }
 
-    public Visibility ProVisibility { get; }
+    public Visibility ProVisibility => IsPolicyEnabled ? Visibility.Collapsed : Visibility.Visible;
 
     public bool HasToggle { get; }
 
-    public Visibility ToggleVisibility { get; }
+    public Visibility ToggleVisibility => HasToggle ? Visibility.Visible : Visibility.Collapsed;
 
     public string IconString
     {
@@ -60,7 +106,7 @@ public sealed class TweakItemViewModel : ObservableModel
 
     public string ActionTextRaw { get; set; }
 
-    public string ActionText { get; }
+    public string ActionText => ActionTextRaw;
 
     public MaterialIconKind ActionIcon { get; set; }
 
@@ -75,17 +121,65 @@ public sealed class TweakItemViewModel : ObservableModel
         }
     }
 
-    public Visibility ActionVisibility { get; }
+    public Visibility ActionVisibility => ActionCommand == null ? Visibility.Collapsed : Visibility.Visible;
 
-    public bool ActionInProgress { get; set; }
+    public bool ActionInProgress
+    {
+        get => actionInProgress;
+        set
+        {
+            if (SetProperty(ref actionInProgress, value))
+            {
+                OnPropertyChanged(nameof(IsActionEnabled));
+            }
+        }
+    }
 
-    public bool IsPolicyEnabled { get; }
+    /// <summary>
+    /// Enabled unless a policy overrides the row (then it shows the Pro badge).
+    /// </summary>
+    public bool IsPolicyEnabled => PolicyOverride ?? true;
 
-    public bool IsActionEnabled { get; }
+    public bool IsActionEnabled => IsPolicyEnabled && !ActionInProgress;
 
-    public string StatusText { get; set; }
+    public string StatusText { get => statusText; set => SetProperty(ref statusText, value); }
 
     public SolidColorBrush StatusForeground { get; set; }
 
     public double StatusOpacity { get; set; }
+
+    /// <summary>
+    /// Whether the row belongs to the category (any, where none is chosen) and its name or
+    /// description holds the search text.
+    /// </summary>
+    internal bool Matches(string categoryKey, string search) =>
+        (string.IsNullOrEmpty(categoryKey) || GroupKey == categoryKey)
+        && (string.IsNullOrWhiteSpace(search) || (Name + " " + Description).Contains(search.Trim(), StringComparison.CurrentCultureIgnoreCase));
+
+    /// <summary>
+    /// Does the work, if any, then reads the tweak back and shows its state, or the error.
+    /// </summary>
+    private async Task RunAsync(Action work)
+    {
+        ActionInProgress = true;
+        try
+        {
+            bool? state = await Task.Run(() =>
+            {
+                work?.Invoke();
+                return HasToggle ? definition.ReadState() : null;
+            });
+            SetProperty(ref isEnabled, state, nameof(IsEnabled));
+            StatusText = !HasToggle ? (work == null ? null : "Done") : state == true ? lang.Enabled : state == false ? lang.Disabled : "Partly applied";
+        }
+        catch (Exception e)
+        {
+            SetProperty(ref isEnabled, null, nameof(IsEnabled));
+            StatusText = e.Message;
+        }
+        finally
+        {
+            ActionInProgress = false;
+        }
+    }
 }

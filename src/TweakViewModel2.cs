@@ -1,14 +1,83 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Media;
 using Material.Icons;
+using Newtonsoft.Json;
 
+/// <summary>
+/// One of the user's own tweaks: its switch, force on and off, a custom value, and its editor
+/// (name, description, an icon picked by page, and registry, task, bcdedit and device steps),
+/// saved with the program's data.
+/// </summary>
 internal sealed class TweakViewModel2 : ObservableModel
 {
+    private const int IconsPerPage = 60;
+    private static readonly MaterialIconKind[] IconKinds = Enum.GetValues<MaterialIconKind>().Distinct().ToArray();
+    private readonly Action<TweakViewModel2> saved;
+    private string nameB;
+    private string descB;
+    private MaterialIconKind iconB;
+    private bool choosingIcon;
+    private int iconPage;
+    private ObservableCollection<TweakEditorViewModel> tweakStepsScript;
+    private ObservableCollection<TweakEditorViewModel> tweakStepsDouble;
+    private bool onEdit;
+    private bool? isChecked;
+    private string currentCustomValue;
+
+    internal TweakViewModel2(TweakDefinition definition, Action<TweakViewModel2> saved)
+    {
+        this.definition = definition;
+        this.saved = saved;
+        tweakKey = definition.Id.ToString();
+        Icon = Enum.TryParse(definition.IconPath, out MaterialIconKind icon) ? icon : MaterialIconKind.Puzzle;
+        IsEditable = definition.IsEditable;
+        AddVisibility = Visibility.Collapsed;
+        DoubleCBVisibility = definition.IsScript ? Visibility.Collapsed : Visibility.Visible;
+        ScriptVisibility = definition.IsScript ? Visibility.Visible : Visibility.Collapsed;
+        WarnTextVisibility = string.IsNullOrEmpty(WarnText) ? Visibility.Collapsed : Visibility.Visible;
+        AllIcons = new ObservableCollection<MaterialIconKind>();
+        addRegistryCommand = new RelayCommand(() => AddStep("Registry"));
+        addTaskCommand = new RelayCommand(() => AddStep("Task"));
+        addBcdeditCommand = new RelayCommand(() => AddStep("Bcdedit"));
+        addDeviceCommand = new RelayCommand(() => AddStep("Device"));
+        ChangeIcon = new RelayCommand(() =>
+        {
+            ChoosingIcon = !ChoosingIcon;
+            if (ChoosingIcon && AllIcons.Count == 0)
+            {
+                ShowIconPage(Array.IndexOf(IconKinds, IconB) / IconsPerPage);
+            }
+        });
+        PreviousIconPageCommand = new RelayCommand(_ => ShowIconPage(IconPage - 1), _ => HasPreviousIconPage);
+        NextIconPageCommand = new RelayCommand(_ => ShowIconPage(IconPage + 1), _ => HasNextIconPage);
+        IconChangeRequest = new RelayCommand(kind =>
+        {
+            IconB = (MaterialIconKind)kind;
+            ChoosingIcon = false;
+        });
+        EditCommand = new RelayCommand(_ => Edit(), _ => IsEditable);
+        CancelEditCommand = new RelayCommand(() =>
+        {
+            ChoosingIcon = false;
+            OnEdit = false;
+        });
+        ForceOn = new RelayCommand(() => _ = RunAsync(() => definition.Apply(true)));
+        ForceOff = new RelayCommand(() => _ = RunAsync(() => definition.Apply(false)));
+        CustomOkCmd = new RelayCommand(() =>
+        {
+            string value = CustomValue;
+            CustomValueChangerVisible = false;
+            _ = RunAsync(() => (definition.Tweaks ?? new List<RegistryTweak2>()).ForEach(t => t.Write(value)));
+        });
+        _ = RunAsync(null);
+    }
+
     public RelayCommand addRegistryCommand;
     public RelayCommand addTaskCommand;
     public RelayCommand addBcdeditCommand;
@@ -46,23 +115,35 @@ internal sealed class TweakViewModel2 : ObservableModel
     public string customValueText;
     private CancellationTokenSource statusCancellation;
 
-    public string NameB { get; set; }
+    public string NameB { get => nameB; set => SetProperty(ref nameB, value); }
 
-    public string DescB { get; set; }
+    public string DescB { get => descB; set => SetProperty(ref descB, value); }
 
     public ObservableCollection<MaterialIconKind> AllIcons { get; }
 
-    public int IconPage { get; private set; }
+    public int IconPage
+    {
+        get => iconPage;
+        private set
+        {
+            SetProperty(ref iconPage, value);
+            OnPropertyChanged(nameof(IconPageDisplay));
+            OnPropertyChanged(nameof(HasPreviousIconPage));
+            OnPropertyChanged(nameof(HasNextIconPage));
+        }
+    }
 
-    public string IconPageDisplay { get; }
+    private int IconPageCount => (IconKinds.Length + IconsPerPage - 1) / IconsPerPage;
 
-    public bool HasPreviousIconPage { get; }
+    public string IconPageDisplay => $"{IconPage + 1} / {IconPageCount}";
 
-    public bool HasNextIconPage { get; }
+    public bool HasPreviousIconPage => IconPage > 0;
 
-    public MaterialIconKind IconB { get; set; }
+    public bool HasNextIconPage => IconPage < IconPageCount - 1;
 
-    public bool ChoosingIcon { get; set; }
+    public MaterialIconKind IconB { get => iconB; set => SetProperty(ref iconB, value); }
+
+    public bool ChoosingIcon { get => choosingIcon; set => SetProperty(ref choosingIcon, value); }
 
     public bool? IsScript { get; set; }
 
@@ -76,23 +157,23 @@ internal sealed class TweakViewModel2 : ObservableModel
 
     public RelayCommand CancelEditCommand { get; }
 
-    public ObservableCollection<TweakStep> TweakStepsScript { get; set; }
+    public ObservableCollection<TweakEditorViewModel> TweakStepsScript { get => tweakStepsScript; set => SetProperty(ref tweakStepsScript, value); }
 
-    public ObservableCollection<TweakStep> TweakStepsDouble { get; set; }
+    public ObservableCollection<TweakEditorViewModel> TweakStepsDouble { get => tweakStepsDouble; set => SetProperty(ref tweakStepsDouble, value); }
 
-    public RelayCommand AddRegistry { get; }
+    public RelayCommand AddRegistry => addRegistryCommand;
 
-    public RelayCommand AddTask { get; }
+    public RelayCommand AddTask => addTaskCommand;
 
-    public RelayCommand AddBcdedit { get; }
+    public RelayCommand AddBcdedit => addBcdeditCommand;
 
-    public RelayCommand AddDevice { get; }
+    public RelayCommand AddDevice => addDeviceCommand;
 
     public string WikiArticlePath { get; }
 
     public ObservableCollection<TweakViewModel2> Childs { get; set; }
 
-    public string Name { get; }
+    public string Name => definition.Name;
 
     public string QuickDesk { get; }
 
@@ -150,7 +231,7 @@ internal sealed class TweakViewModel2 : ObservableModel
 
     public Visibility ConsiderVisibility { get; }
 
-    public List<string> WillBrake { get; }
+    public List<string> WillBrake => definition.WillBrake;
 
     public Visibility WarnTextVisibility { get; set; }
 
@@ -158,9 +239,9 @@ internal sealed class TweakViewModel2 : ObservableModel
 
     public Visibility DescriptionVisibilityReverted { get; }
 
-    public string WarnText { get; }
+    public string WarnText => WillBrake?.Count > 0 ? "Stops working: " + string.Join(", ", WillBrake) : null;
 
-    public string Description { get; }
+    public string Description => definition.Description;
 
     public string TmType { get; }
 
@@ -178,7 +259,7 @@ internal sealed class TweakViewModel2 : ObservableModel
 
     public bool ShowTweaks { get; set; }
 
-    public bool OnEdit { get; set; }
+    public bool OnEdit { get => onEdit; set => SetProperty(ref onEdit, value); }
 
     public Visibility AddVisibility { get; set; }
 
@@ -216,7 +297,20 @@ internal sealed class TweakViewModel2 : ObservableModel
 
     public bool? DoubleSwitchIsChecked { get; set; }
 
-    public bool? IsChecked { get; set; }
+    /// <summary>
+    /// The tweak's state on the machine; setting it switches the tweak on or off.
+    /// </summary>
+    public bool? IsChecked
+    {
+        get => isChecked;
+        set
+        {
+            if (SetProperty(ref isChecked, value) && value.HasValue && !isUpdatingCheck)
+            {
+                _ = RunAsync(() => definition.Apply(value.Value));
+            }
+        }
+    }
 
     public ObservableCollection<MultiValue> MultiValues { get; set; }
 
@@ -232,11 +326,14 @@ internal sealed class TweakViewModel2 : ObservableModel
 
     public bool HasChanges { get; }
 
-    public bool CustomValueChangerVisible { get; set; }
+    public bool CustomValueChangerVisible { get => customValueChangerOpen; set => SetProperty(ref customValueChangerOpen, value); }
 
-    public string CurrentCustomValue { get; set; }
+    /// <summary>
+    /// The value the machine holds for the tweak's first step.
+    /// </summary>
+    public string CurrentCustomValue { get => currentCustomValue; set => SetProperty(ref currentCustomValue, value); }
 
-    public string CustomValue { get; set; }
+    public string CustomValue { get => customValueText; set => SetProperty(ref customValueText, value); }
 
     public RelayCommand CustomOkCmd { get; }
 
@@ -248,9 +345,119 @@ internal sealed class TweakViewModel2 : ObservableModel
 
     public RelayCommand EditCommand { get; }
 
-    public string Status { get; set; }
+    public string Status { get => statusText; set => SetProperty(ref statusText, value); }
 
     public SolidColorBrush StatusForeground { get; set; }
 
     public double StatusOpacity { get; set; }
+
+    internal void RemoveStep(TweakEditorViewModel step)
+    {
+        TweakStepsScript?.Remove(step);
+        TweakStepsDouble?.Remove(step);
+    }
+
+    /// <summary>
+    /// A new step of the type, with the values that switch it on and off, in the list of the kind
+    /// of tweak being edited.
+    /// </summary>
+    private void AddStep(string tweakType)
+    {
+        (string on, string off) = tweakType switch
+        {
+            "Registry" => ("1", "0"),
+            "Bcdedit" => ("Yes", null),
+            _ => ("Disabled", "Enabled"),
+        };
+        RegistryTweak2 step = new RegistryTweak2
+        {
+            TweakType = tweakType,
+            Path = "",
+            Key = "",
+            ValueFormat = tweakType == "Registry" ? SettingConstants.HandlerNames[1] : null,
+            Values =
+            [
+                new ValueDescriptor { ValueTypes = ["On"], Value = on },
+                off == null ? new ValueDescriptor { ValueTypes = ["Off"], ValueName = SettingConstants.DeleteValue } : new ValueDescriptor { ValueTypes = ["Off"], Value = off },
+            ],
+        };
+        (IsScript == true ? TweakStepsScript : TweakStepsDouble).Add(new TweakEditorViewModel(step, this));
+    }
+
+    private void ShowIconPage(int page)
+    {
+        IconPage = Math.Clamp(page, 0, IconPageCount - 1);
+        AllIcons.Clear();
+        foreach (MaterialIconKind kind in IconKinds.Skip(IconPage * IconsPerPage).Take(IconsPerPage))
+        {
+            AllIcons.Add(kind);
+        }
+    }
+
+    /// <summary>
+    /// Opens the editor on a copy of the tweak's steps; a second Edit saves the edits into the
+    /// tweak and its file (Cancel drops them).
+    /// </summary>
+    private void Edit()
+    {
+        if (!OnEdit)
+        {
+            NameB = definition.Name;
+            DescB = definition.Description;
+            IconB = Icon;
+            IsScript = definition.IsScript;
+            List<RegistryTweak2> steps = JsonConvert.DeserializeObject<List<RegistryTweak2>>(JsonConvert.SerializeObject(definition.Tweaks ?? new List<RegistryTweak2>(), SerializedNameContractResolver.Settings), SerializedNameContractResolver.Settings);
+            ObservableCollection<TweakEditorViewModel> editors = new ObservableCollection<TweakEditorViewModel>(steps.Select(t => new TweakEditorViewModel(t, this)));
+            TweakStepsScript = definition.IsScript ? editors : new ObservableCollection<TweakEditorViewModel>();
+            TweakStepsDouble = definition.IsScript ? new ObservableCollection<TweakEditorViewModel>() : editors;
+            OnEdit = true;
+            return;
+        }
+        definition.Name = NameB;
+        definition.Description = DescB;
+        definition.IconPath = IconB.ToString();
+        definition.Type = IsScript == true ? "Script" : "Double";
+        definition.Tweaks = TweakStepsDouble.Concat(TweakStepsScript).Select(t => t.registryTarget).ToList();
+        definition.Save(TweakDefinition.CustomFolder);
+        Icon = IconB;
+        DoubleCBVisibility = definition.IsScript ? Visibility.Collapsed : Visibility.Visible;
+        ScriptVisibility = definition.IsScript ? Visibility.Visible : Visibility.Collapsed;
+        OnEdit = false;
+        ChoosingIcon = false;
+        foreach (string name in new[] { nameof(Name), nameof(Description), nameof(Icon), nameof(DoubleCBVisibility), nameof(ScriptVisibility) })
+        {
+            OnPropertyChanged(name);
+        }
+        saved?.Invoke(this);
+        _ = RunAsync(null);
+    }
+
+    /// <summary>
+    /// Does the work, if any, then reads the tweak back: its state, the value of its first step,
+    /// and the status (or the error).
+    /// </summary>
+    private async System.Threading.Tasks.Task RunAsync(Action work)
+    {
+        if ((definition.Tweaks ?? new List<RegistryTweak2>()).Count == 0)
+        {
+            return;
+        }
+        try
+        {
+            (bool? state, string current) = await System.Threading.Tasks.Task.Run(() =>
+            {
+                work?.Invoke();
+                return (definition.ReadState(), definition.Tweaks[0].Read());
+            });
+            isUpdatingCheck = true;
+            IsChecked = state;
+            isUpdatingCheck = false;
+            CurrentCustomValue = current;
+            Status = definition.IsScript ? (work == null ? null : "Done") : state == true ? lang.Enabled : state == false ? lang.Disabled : "Partly applied";
+        }
+        catch (Exception e)
+        {
+            Status = e.Message;
+        }
+    }
 }

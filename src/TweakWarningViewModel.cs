@@ -6,6 +6,7 @@
  */
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows;
 using System.Windows.Media;
 using Material.Icons;
@@ -16,6 +17,31 @@ public sealed class TweakWarningViewModel : ObservableModel
     /// While this model is reachable, the referenced page can't be collected.
     /// </summary>
     private App.Views.DashboardPage dashboardPage;
+    private Visibility visibility;
+
+    /// <summary>
+    /// What applying the tweaks will stop, with the services and devices they switch off; Cancel
+    /// leaves those tweaks out of what the page applies.
+    /// </summary>
+    internal TweakWarningViewModel(App.Views.DashboardPage dashboardPage, string whatWillBrake, List<TweakDefinition> tweaks)
+    {
+        this.dashboardPage = dashboardPage;
+        WhatWillBrake = whatWillBrake;
+        WhatWillBrakeEng = whatWillBrake;
+        TweaksNames = tweaks.Select(t => t.Name).ToList();
+        ServicesNames = tweaks.SelectMany(t => t.ControlledServices ?? new List<string>()).Distinct().ToList();
+        DevicesNames = tweaks.SelectMany(t => t.Tweaks ?? new List<RegistryTweak2>()).Where(t => t.TweakType == "Device").Select(t => t.Path).Distinct().ToList();
+        BackgroundActivityTweaks = new Dictionary<Type, List<string>>();
+        WarningDescription = "Caused by: " + string.Join(", ", TweaksNames.Concat(DevicesNames));
+        DisablingServicesName = string.Join(", ", ServicesNames);
+        ReasonPrefixVisibility = ServicesNames.Count > 0 ? Visibility.Visible : Visibility.Collapsed;
+        Cancel = new RelayCommand(() => dashboardPage.Cancel(this));
+        Color = Brushes.DarkOrange;
+        Sort = TweaksNames.Count;
+        Icon = MaterialIconKind.AlertOutline;
+        Opacity = 1;
+        Visibility = Visibility.Visible;
+    }
 
     public string WhatWillBrake
     {
@@ -82,8 +108,8 @@ public sealed class TweakWarningViewModel : ObservableModel
     }
     public Visibility Visibility
     {
-        get;
-        set;
+        get => visibility;
+        set => SetProperty(ref visibility, value);
     }
     public string StatusText
     {

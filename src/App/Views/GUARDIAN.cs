@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Media.Imaging;
@@ -499,11 +500,107 @@ namespace App.Views
         private bool isApplying;
         private bool hasChanges;
 
+        private List<TweakDefinition> pending = new List<TweakDefinition>();
+
+        /// <summary>
+        /// Lists the tweaks not applied yet on this machine, with what applying them will stop
+        /// (each warning's Cancel leaves its tweaks out); Apply applies the rest.
+        /// </summary>
         public DashboardPage()
         {
             InitializeComponent();
             Entries = new List<TweakWarningViewModel>();
+            Messages = new List<string>();
             DataContext = this;
+            _ = LoadAsync();
+            RetryButton.Click += async (_, _) => await LoadAsync();
+            ApplyButton.Click += async (_, _) => await ApplyAsync();
+            CancelButton.Click += (_, _) => PageNavigator.Instance.GoBack();
+        }
+
+        internal void Cancel(TweakWarningViewModel entry)
+        {
+            entry.Visibility = System.Windows.Visibility.Collapsed;
+            pending.RemoveAll(t => entry.TweaksNames.Contains(t.Name));
+            ShowStatus($"{pending.Count} tweaks to apply");
+        }
+
+        private async Task LoadAsync()
+        {
+            if (isLoading || isApplying)
+            {
+                return;
+            }
+            isLoading = true;
+            LoadingGrid.Visibility = System.Windows.Visibility.Visible;
+            Messages.Clear();
+            List<TweakDefinition> tweaks = TweakDefinition.LoadShipped();
+            tweaks.AddRange(TweakDefinition.LoadCustom(TweakDefinition.CustomFolder));
+            pending = await Task.Run(() => tweaks.FindAll(t =>
+            {
+                try
+                {
+                    return !t.IsScript && t.ReadState() != true;
+                }
+                catch (Exception e)
+                {
+                    lock (Messages)
+                    {
+                        Messages.Add($"{t.Name}: {e.Message}");
+                    }
+                    return true;
+                }
+            }));
+            Entries = pending.SelectMany(t => (t.WillBrake ?? new List<string>()).Select(w => (Text: w, Tweak: t)))
+                .GroupBy(w => w.Text)
+                .Select(g => new TweakWarningViewModel(this, g.Key, g.Select(w => w.Tweak).ToList()))
+                .OrderByDescending(e => e.Sort)
+                .ToList();
+            ItemsList.ItemsSource = Entries;
+            TotalCount = pending.Count;
+            ShowStatus($"{TotalCount} tweaks to apply");
+            LoadingGrid.Visibility = System.Windows.Visibility.Collapsed;
+            isLoading = false;
+        }
+
+        private async Task ApplyAsync()
+        {
+            if (isLoading || isApplying)
+            {
+                return;
+            }
+            isApplying = true;
+            ApplyButton.IsEnabled = false;
+            long start = System.Diagnostics.Stopwatch.GetTimestamp();
+            TotalCount = pending.Count;
+            AppliedCount = 0;
+            failedCount = 0;
+            foreach (TweakDefinition tweak in pending.ToList())
+            {
+                try
+                {
+                    await Task.Run(() => tweak.Apply(true));
+                    AppliedCount++;
+                    pending.Remove(tweak);
+                }
+                catch (Exception e)
+                {
+                    failedCount++;
+                    Messages.Add($"{tweak.Name}: {e.Message}");
+                }
+                ShowStatus($"{AppliedCount} of {TotalCount} applied, {failedCount} failed");
+            }
+            ElapsedTicks = System.Diagnostics.Stopwatch.GetTimestamp() - start;
+            ApplyButton.IsEnabled = true;
+            isApplying = false;
+        }
+
+        private void ShowStatus(string status)
+        {
+            Status = status;
+            StatusValue.Text = status;
+            DetailList.ItemsSource = pending.Select(t => t.Name).ToList();
+            WarningText.Text = string.Join(Environment.NewLine, Messages);
         }
     }
 }
