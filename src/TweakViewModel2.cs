@@ -29,6 +29,8 @@ internal sealed class TweakViewModel2 : ObservableModel
     private bool onEdit;
     private bool? isChecked;
     private string currentCustomValue;
+    private bool? isScript;
+    private Visibility addVisibility;
 
     internal TweakViewModel2(TweakDefinition definition, Action<TweakViewModel2> saved)
     {
@@ -145,7 +147,7 @@ internal sealed class TweakViewModel2 : ObservableModel
 
     public bool ChoosingIcon { get => choosingIcon; set => SetProperty(ref choosingIcon, value); }
 
-    public bool? IsScript { get; set; }
+    public bool? IsScript { get => isScript; set => SetProperty(ref isScript, value); }
 
     public RelayCommand ChangeIcon { get; }
 
@@ -261,7 +263,7 @@ internal sealed class TweakViewModel2 : ObservableModel
 
     public bool OnEdit { get => onEdit; set => SetProperty(ref onEdit, value); }
 
-    public Visibility AddVisibility { get; set; }
+    public Visibility AddVisibility { get => addVisibility; set => SetProperty(ref addVisibility, value); }
 
     public Visibility ApplyVisibility { get; set; }
 
