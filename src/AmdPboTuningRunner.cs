@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Linq;
+using System.Threading.Tasks;
 using LibreHardwareMonitor.PawnIo;
 using IxvoZa.Modules.AppFeatures.Modules.AmdPboTuner.Protocol;
 using System.Threading;
@@ -20,6 +22,44 @@ internal sealed class AmdPboTuningRunner
     private readonly Func<uint> getTargetValue;
     private readonly bool isActive;
     private readonly Action<string> reportStatus;
+
+    /// <summary>
+    /// Reads the Curve Optimizer margin of each core from the SMU, within the -30..30 range of the
+    /// per-core control.
+    /// </summary>
+    public AmdPboTuningRunner(RyzenSmu smu, Func<string> platformName)
+    {
+        this.executeBatch = requests => requests.Select(smu.Execute).ToArray();
+        this.getPlatformName = platformName;
+        this.isActive = true;
+        for (int core = 0; core < smu.CoreCount; core++)
+        {
+            Cores.Add(new CoreTuningViewModel { Minimum = -30, Maximum = 30, Value = ReadMargin(core) });
+        }
+    }
+
+    /// <summary>
+    /// Writes one margin per core to the SMU and reads them back; true when every core holds its value.
+    /// </summary>
+    public bool Apply(IReadOnlyList<int> margins)
+    {
+        this.executeBatch(margins.Select((margin, core) => MarginRequest(core, (uint)margin)).ToArray());
+        int[] readBack = margins.Select((_, core) => ReadMargin(core)).ToArray();
+        bool applied = readBack.SequenceEqual(margins);
+        this.TemporaryBadge = applied ? "已临时应用" : "未应用 ✕";
+        this.CoSessionResult = (applied ? "Applied and read back: " : "Read back differs: ") + string.Join(", ", readBack);
+        return applied;
+    }
+
+    public Task<string> ReadCoreStatusAsync(int core, CancellationToken cancellationToken) => Task.FromResult("Core " + core + ": " + ReadMargin(core));
+
+    private int ReadMargin(int core) => (int)this.executeBatch(new[] { MarginRequest(core, null) })[0].Arguments[1];
+
+    private static RyzenSmuCommandRequest MarginRequest(int core, uint? margin) => new RyzenSmuCommandRequest
+    {
+        Command = (uint)AmdPboControl.CurveOptimizerPerCore,
+        Arguments = margin.HasValue ? new[] { (uint)core, margin.Value } : new[] { (uint)core },
+    };
 
     /// <summary>
     /// Rows and cores the worker reads from the SMU; the texts and flags below are what the worker

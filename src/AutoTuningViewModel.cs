@@ -140,7 +140,19 @@ internal sealed partial class AutoTuningViewModel : ObservableModel
         this._autoStopwatch = new Stopwatch();
         this._readbackPath = new hme();
         this._coRange = 15;
-        this._autoStartStrategy = fhd.LoadSelectedAutoStartStrategy();
+        this._autoStartStrategy = Math.Max(0, Math.Min(2, fhd.LoadSelectedAutoStartStrategy()));
+        this._coreStatusReader = runner != null ? runner.ReadCoreStatusAsync : null;
+        foreach (CoreTuningViewModel core in this.Cores)
+        {
+            core.PropertyChanged += OnCoreChanged;
+        }
+        this.Cores.CollectionChanged += (_, e) =>
+        {
+            foreach (CoreTuningViewModel core in e.NewItems ?? Array.Empty<CoreTuningViewModel>())
+            {
+                core.PropertyChanged += OnCoreChanged;
+            }
+        };
         this._canApplyAtStartup = () => this._canApplyLoadedProfile && !this.HasPendingCoEdits;
         this._canToggleStartupApply = () => this.IsStartupRegistered || this.CanApplyAtStartup;
     }
@@ -396,20 +408,14 @@ internal sealed partial class AutoTuningViewModel : ObservableModel
     {
         get => this._qualificationCore;
 
-        set => this._qualificationCore = value;
+        set => SetProperty(ref this._qualificationCore, value);
     }
 
     public int QualificationMargin
     {
         get => this._qualificationMargin;
 
-        set
-        {
-            if (this._qualificationMargin != value)
-            {
-                this._qualificationMargin = value;
-            }
-        }
+        set => SetProperty(ref this._qualificationMargin, value);
     }
 
     public string FirstWriteResult
@@ -763,7 +769,8 @@ internal sealed partial class AutoTuningViewModel : ObservableModel
         if (this._diagnosticTask == null && this._coreStatusReader != null)
         {
             this._diagnosticState = "poll";
-            this._diagnosticTask = ReadCoDiagnosticAsync();
+            Task read = ReadCoDiagnosticAsync();
+            this._diagnosticTask = read.IsCompleted ? null : read;
         }
     }
 
@@ -781,6 +788,19 @@ internal sealed partial class AutoTuningViewModel : ObservableModel
         this._isDiagnosticReady = true;
         this._diagnosticTask = null;
         Refresh();
+    }
+
+    /// <summary>
+    /// A per-core edit is a new vector to apply: the worker, where there is one, applies it at once.
+    /// </summary>
+    private void OnCoreChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+    {
+        if (e.PropertyName == nameof(CoreTuningViewModel.Value))
+        {
+            SavePreparedCoBaselineWithoutPropertyNotification();
+            this._coEditsApplied = this._runner != null && this._runner.Apply(this._preparedCoBaseline);
+            Refresh();
+        }
     }
 
     private bool IsCurrentACoPreparing() => this._coSessionState is "preparing" or "bios_applying";

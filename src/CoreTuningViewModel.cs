@@ -10,7 +10,7 @@ public class CoreTuningViewModel : ObservableModel
     public int Value
     {
         get => this.value;
-        set => SetProperty(ref this.value, value);
+        set => SetProperty(ref this.value, System.Math.Max(this.Minimum, System.Math.Min(this.Maximum, value)));
     }
 
     public bool IsSelected

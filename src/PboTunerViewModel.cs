@@ -9,6 +9,7 @@
 using IxvoZa.Modules.AppFeatures.Modules.AmdPboTuner.Protocol;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 
@@ -133,15 +134,24 @@ internal sealed class PboTunerViewModel : ObservableModel
     /// </summary>
     private Action _pendingRefresh;
 
+    public PboTunerViewModel(AmdPboTuningRunner tuningRunner)
+    {
+        this._tuningRunner = tuningRunner;
+        this._refreshCommand = new RelayCommand(Refresh);
+        this.RefreshCommand = this._refreshCommand;
+        this.IsInitialLoading = true;
+        Refresh();
+    }
+
     public RelayCommand RefreshCommand { get; }
 
     public TopologyViewModel StabilityDiagnostics { get; }
 
-    public bool IsContentVisible { get; }
+    public bool IsContentVisible { get; private set; }
 
-    public bool IsProcessorUnsupported { get; }
+    public bool IsProcessorUnsupported { get; private set; }
 
-    public bool IsInitialLoading { get; }
+    public bool IsInitialLoading { get; private set; }
 
     public FrequencyRange PptRange { get; }
 
@@ -178,25 +188,25 @@ internal sealed class PboTunerViewModel : ObservableModel
 
     public bool HasBoostValue { get; }
 
-    public bool HasError { get; }
+    public bool HasError { get; private set; }
 
     public bool HasApplyMessage { get; }
 
-    public string CpuName { get; }
+    public string CpuName { get; private set; }
 
-    public string CpuSummary { get; }
+    public string CpuSummary { get; private set; }
 
     public string CodeName { get; }
 
-    public string Family { get; }
+    public string Family { get; private set; }
 
-    public string Model { get; }
+    public string Model { get; private set; }
 
     public string SmuVersion { get; }
 
-    public string PboStatus { get; }
+    public string PboStatus { get; private set; }
 
-    public string Reason { get; }
+    public string Reason { get; private set; }
 
     public double MinimumPptWatts { get; }
 
@@ -359,4 +369,33 @@ internal sealed class PboTunerViewModel : ObservableModel
     public string ApplyPreviewText { get; }
 
     public bool HasPendingApplyPlan { get; }
+
+    /// <summary>
+    /// Reads the processor (name, family and model from Windows' processor description) and the
+    /// state of the SMU worker.
+    /// </summary>
+    private void Refresh()
+    {
+        try
+        {
+            // For example "AMD64 Family 25 Model 33 Stepping 0, AuthenticAMD".
+            string[] identifier = (Environment.GetEnvironmentVariable("PROCESSOR_IDENTIFIER") ?? string.Empty).Split(' ', ',');
+            this.CpuName = Microsoft.Win32.Registry.GetValue(@"HKEY_LOCAL_MACHINE\HARDWARE\DESCRIPTION\System\CentralProcessor\0", "ProcessorNameString", null) as string;
+            this.Family = identifier.SkipWhile(x => x != "Family").Skip(1).FirstOrDefault();
+            this.Model = identifier.SkipWhile(x => x != "Model").Skip(1).FirstOrDefault();
+            this.IsProcessorUnsupported = this._tuningRunner == null || identifier.LastOrDefault() != "AuthenticAMD";
+            this.CpuSummary = "Family " + this.Family + ", model " + this.Model + ", " + (this._tuningRunner?.Cores.Count ?? 0) + " cores";
+            this.PboStatus = this._tuningRunner?.RuntimeSupport;
+            this.Reason = this.IsProcessorUnsupported ? "Curve Optimizer needs an AMD processor and its SMU worker" : null;
+            this.ErrorMessage = null;
+        }
+        catch (Exception ex)
+        {
+            this.ErrorMessage = ex.Message;
+        }
+        this.HasError = this.ErrorMessage != null;
+        this.IsContentVisible = !this.IsProcessorUnsupported && !this.HasError;
+        this.IsInitialLoading = false;
+        OnPropertyChanged(string.Empty);
+    }
 }

@@ -48,16 +48,50 @@ namespace LibreHardwareMonitor.PawnIo
     {
     }
 
+    /// <summary>
+    /// Stands in for the SMU mailbox of a Ryzen processor (no driver, no device): it keeps the
+    /// values written to it, so that what the program applies can be read back. A request with two
+    /// arguments writes the second under its command and first argument (the core selector); a
+    /// request with one argument reads that value back.
+    /// </summary>
     public class RyzenSmu
     {
+        private readonly System.Collections.Generic.Dictionary<(uint, uint), uint> values = new System.Collections.Generic.Dictionary<(uint, uint), uint>();
+
+        public RyzenSmu(int coreCount)
+        {
+            CoreCount = coreCount;
+        }
+
+        public int CoreCount { get; }
+
+        public RyzenSmuCommandResult Execute(RyzenSmuCommandRequest request)
+        {
+            lock (values)
+            {
+                (uint, uint) key = (request.Command, request.Arguments[0]);
+                if (request.Arguments.Length > 1)
+                    values[key] = request.Arguments[1];
+                values.TryGetValue(key, out uint value);
+                return new RyzenSmuCommandResult { Status = RyzenSmuCommandStatus.Ok, Response = RyzenSmuResponseStatus.Ok, Arguments = new[] { request.Arguments[0], value } };
+            }
+        }
     }
 
     public class RyzenSmuCommandRequest
     {
+        public uint Command { get; init; }
+
+        public uint[] Arguments { get; init; }
     }
 
     public class RyzenSmuCommandResult
     {
+        public RyzenSmuCommandStatus Status { get; init; }
+
+        public RyzenSmuResponseStatus Response { get; init; }
+
+        public uint[] Arguments { get; init; }
     }
 
     public enum RyzenSmuCommandStatus

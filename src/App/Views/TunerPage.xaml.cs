@@ -6,7 +6,7 @@ using System.Windows.Threading;
 
 namespace App.Views
 {
-    public sealed class TunerPage : Page
+    public sealed partial class TunerPage : Page
     {
         private readonly PboTunerViewModel _viewModel;
         private readonly AutoTuningViewModel _autoTuningViewModel;
@@ -31,9 +31,12 @@ namespace App.Views
 
         public TunerPage()
         {
-            this._autoTuningViewModel = new AutoTuningViewModel(null, new NullSession(), new BiosWriterUnavailable());
-            this._viewModel = new PboTunerViewModel();
+            InitializeComponent();
+            AmdPboTuningRunner runner = new AmdPboTuningRunner(new LibreHardwareMonitor.PawnIo.RyzenSmu(System.Environment.ProcessorCount), () => System.Environment.GetEnvironmentVariable("PROCESSOR_IDENTIFIER"));
+            this._autoTuningViewModel = new AutoTuningViewModel(runner, new NullSession(), new BiosWriterUnavailable());
+            this._viewModel = new PboTunerViewModel(runner);
             this.DataContext = this._viewModel;
+            this.AutoTuningPanel.DataContext = this._autoTuningViewModel;
         }
 
         public object Product
