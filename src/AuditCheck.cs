@@ -7,6 +7,14 @@ internal sealed class AuditCheck
     private readonly string _description;
     private readonly IReadOnlyList<EvidenceRow> _findings;
 
+    public AuditCheck(string id, string title, string description, IReadOnlyList<EvidenceRow> findings)
+    {
+        _id = id;
+        _title = title;
+        _description = description;
+        _findings = findings;
+    }
+
     public string Id => _id;
 
     public string Title => _title;

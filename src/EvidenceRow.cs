@@ -6,6 +6,18 @@ using System.Collections.Generic;
 
 internal sealed class EvidenceRow
 {
+    public EvidenceRow(string title, string value, string detail, string sources, string evidenceMetadata)
+    {
+        Title = title;
+        Value = value;
+        Detail = detail;
+        HasDetail = !string.IsNullOrWhiteSpace(detail);
+        Sources = sources;
+        EvidenceMetadata = evidenceMetadata;
+        HasEvidenceMetadata = !string.IsNullOrWhiteSpace(evidenceMetadata);
+        States = System.Array.Empty<TextLabel>();
+    }
+
     public string Title { get; }
 
     public string Value { get; }

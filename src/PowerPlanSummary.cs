@@ -8,6 +8,15 @@ internal sealed class PowerPlanSummary
     private readonly string planId;
     private readonly string recommendationKey;
 
+    public PowerPlanSummary(string planName, string planId, string contextLine)
+    {
+        this.planName = planName;
+        this.planId = planId;
+        PowerPlanTitle = planName;
+        PowerPlanDetail = planId;
+        ContextLine = contextLine;
+    }
+
     public string PowerPlanTitle { get; }
     public string PowerPlanDetail { get; }
     public string RecommendationTitle { get; }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using LibreHardwareMonitor.PawnIo;
 using Xunit;
 
@@ -51,5 +52,52 @@ public class TuningTests
             else
                 File.WriteAllText(file, saved);
         }
+    }
+
+    private const string CapturedPlan =
+        "Power Scheme GUID: 381b4222-f694-41f0-9685-ff5bb260df2e  (Balanced)\r\n" +
+        "  GUID Alias: SCHEME_BALANCED\r\n" +
+        "  Subgroup GUID: 0012ee47-9041-4b5d-9b77-535fba8b1442  (Hard disk)\r\n" +
+        "    GUID Alias: SUB_DISK\r\n" +
+        "    Power Setting GUID: 6738e2c4-e8a5-4a42-b16a-e040e769756e  (Turn off hard disk after)\r\n" +
+        "      GUID Alias: DISKIDLE\r\n" +
+        "      Minimum Possible Setting: 0x00000000\r\n" +
+        "      Maximum Possible Setting: 0xffffffff\r\n" +
+        "      Possible Settings increment: 0x00000001\r\n" +
+        "      Possible Settings units: Seconds\r\n" +
+        "    Current AC Power Setting Index: 0x000004b0\r\n" +
+        "    Current DC Power Setting Index: 0x00000258\r\n" +
+        "\r\n" +
+        "  Subgroup GUID: 2a737441-1930-4402-8d77-b2bebba308a3  (USB settings)\r\n" +
+        "    Power Setting GUID: 48e6b7a6-50f5-4782-a5d4-53bb8f07e226  (USB selective suspend setting)\r\n" +
+        "      Possible Setting Index: 000\r\n" +
+        "      Possible Setting Friendly Name: Disabled\r\n" +
+        "      Possible Setting Index: 001\r\n" +
+        "      Possible Setting Friendly Name: Enabled\r\n" +
+        "    Current AC Power Setting Index: 0x00000001\r\n" +
+        "    Current DC Power Setting Index: 0x00000000\r\n";
+
+    [Fact]
+    public async System.Threading.Tasks.Task PowerPlanAnalysis_ReadsTheActivePlanIntoSections()
+    {
+        AnalysisViewModel analysis = new AnalysisViewModel(new ReadingLoader(_ => CapturedPlan));
+        Assert.Equal("Analyze the active plan", analysis.StartAnalysisButtonText);
+
+        await analysis.StartAnalysisAsync();
+
+        Assert.Equal("Balanced", analysis.Summary.PowerPlanTitle);
+        Assert.Equal(new[] { "Hard disk", "USB settings" }, analysis.Sections.Select(x => x.Title));
+        Assert.Equal("SUB_DISK", analysis.Sections[0].Description);
+        Assert.False(analysis.Sections[1].HasDescription);
+        EvidenceRow disk = Assert.Single(analysis.Sections[0].Findings);
+        Assert.Equal(("Turn off hard disk after", "1200 Seconds", "On battery: 600 Seconds"), (disk.Title, disk.Value, disk.Detail));
+        EvidenceRow usb = Assert.Single(analysis.Sections[1].Findings);
+        Assert.Equal(("Enabled", "On battery: Disabled"), (usb.Value, usb.Detail));
+        Assert.True(analysis.HasData && analysis.IsContentVisible && analysis.IsAnalysisIdle);
+        Assert.Equal("Analyze again", analysis.StartAnalysisButtonText);
+
+        AnalysisViewModel failed = new AnalysisViewModel(new ReadingLoader(_ => "Invalid Parameters"));
+        await failed.StartAnalysisAsync();
+        Assert.Equal((true, false, false), (failed.HasError, failed.IsContentVisible, failed.HasData));
     }
 }
