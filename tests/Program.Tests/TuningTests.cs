@@ -100,4 +100,27 @@ public class TuningTests
         await failed.StartAnalysisAsync();
         Assert.Equal((true, false, false), (failed.HasError, failed.IsContentVisible, failed.HasData));
     }
+
+    [Fact]
+    public void BottleneckEstimate_NamesTheWeakerPartForTwoSetups()
+    {
+        BottleneckViewModel estimate = new BottleneckViewModel();
+        estimate.SelectedResolution = estimate.ResolutionPresets.Single(x => x.Width == 1920);
+        estimate.SelectedCpu = estimate.CpuOptions.Single(x => x.Name == "AMD Ryzen 7 5800X3D");
+        estimate.SelectedGpu = estimate.GpuOptions.Single(x => x.Name == "NVIDIA GeForce RTX 3060");
+        Assert.Equal((42, "42% GPU bottleneck"), (estimate.BottleneckPercent, estimate.BottleneckMainText));
+
+        estimate.SelectedCpu = estimate.CpuOptions.Single(x => x.Name == "Intel Core i3-10100");
+        estimate.SelectedGpu = estimate.GpuOptions.Single(x => x.Name == "NVIDIA GeForce RTX 4090");
+        estimate.SelectedResolution = estimate.ResolutionPresets.Single(x => x.Width < 0);
+        Assert.True(estimate.IsCustomResolution);
+        Assert.False(estimate.AnalyzeFinished);
+        estimate.CustomWidth = "3840";
+        estimate.CustomHeight = "2160";
+        Assert.True(estimate.AnalyzeFinished);
+        Assert.Equal((18, "18% CPU bottleneck"), (estimate.BottleneckPercent, estimate.BottleneckMainText));
+        Assert.Equal("Intel Core i3-10100 + NVIDIA GeForce RTX 4090 @ 3840 x 2160", estimate.SelectionSummary);
+
+        Assert.Equal("Intel Core i5-12400", HardwareInfoService.Find(estimate.CpuOptions, "12th Gen Intel(R) Core(TM) i5-12400").Name);
+    }
 }
