@@ -6,13 +6,48 @@ using System.Linq;
 internal sealed class BenchmarkSeries : NotifyingModel
 {
     public bool chosenFlag;
-    public Stopwatch stopwatch;
+    public Stopwatch stopwatch = new Stopwatch();
+    private string name;
+    private System.Collections.ObjectModel.ObservableCollection<double> values;
+    private int selectedClickCount = 10;
+    private int clickCountLeft;
+    private string clickText1 = "Click to start";
 
-    public string Name { get; set; }
+    public BenchmarkSeries()
+    {
+        Values = new System.Collections.ObjectModel.ObservableCollection<double>();
+        Start = new DelegateCommand(_ => Click());
+        ReloadCommand = new DelegateCommand(_ => Reload());
+        DeleteCommand = new DelegateCommand(_ => Owner?.Remove(this));
+        Rename = new DelegateCommand(x =>
+        {
+            Name = x as string ?? Name;
+            Owner?.Save();
+        });
+    }
+
+    /// <summary>
+    /// The list that keeps this series.
+    /// </summary>
+    internal SampleSource Owner { get; set; }
+
+    public string Name { get => name; set => Set(ref name, value); }
     public DateTime Date { get; set; }
     public string DateString => $"{Date}";
 
-    public System.Collections.ObjectModel.ObservableCollection<double> Values { get; set; } = new System.Collections.ObjectModel.ObservableCollection<double>();
+    /// <summary>
+    /// The seconds each run took; every change refreshes the statistics shown.
+    /// </summary>
+    public System.Collections.ObjectModel.ObservableCollection<double> Values
+    {
+        get => values;
+        set
+        {
+            values = value;
+            values.CollectionChanged += (_, _) => OnPropertyChanged(string.Empty);
+            OnPropertyChanged(string.Empty);
+        }
+    }
 
     public bool HasValues => Values.Count > 0;
     public double Average => HasValues ? Values.Average() : 0;
@@ -41,21 +76,76 @@ internal sealed class BenchmarkSeries : NotifyingModel
 
     public List<TestingArea> TestingAreas { get; } = new List<TestingArea>();
     public TestingArea ChoosenArea { get; set; }
-    public bool IsChoosen { get; set; }
+    public bool IsChoosen
+    {
+        get => chosenFlag;
+        set
+        {
+            Set(ref chosenFlag, value);
+            OnPropertyChanged(nameof(BorderOpacity));
+        }
+    }
 
-    public int SelectedClickCount { get; set; }
-    public List<int> ClickCounts { get; }
-    public int ClickCount { get; }
-    public int ClickCountLeft { get; set; }
-    public string ClickText1 { get; set; }
-    public string ClickCountLeftText { get; }
+    public int SelectedClickCount { get => selectedClickCount; set => Set(ref selectedClickCount, value); }
+    public List<int> ClickCounts { get; } = new List<int> { 10, 20, 50, 100 };
+    public int ClickCount => stopwatch.IsRunning ? selectedClickCount - clickCountLeft : 0;
+    public int ClickCountLeft
+    {
+        get => clickCountLeft;
+        set
+        {
+            Set(ref clickCountLeft, value);
+            OnPropertyChanged(nameof(ClickCount));
+            OnPropertyChanged(nameof(ClickCountLeftText));
+        }
+    }
+    public string ClickText1 { get => clickText1; set => Set(ref clickText1, value); }
+    public string ClickCountLeftText => stopwatch.IsRunning ? ClickCountLeft + " clicks left" : "";
 
     public DelegateCommand Start { get; }
     public DelegateCommand ReloadCommand { get; }
     public DelegateCommand DeleteCommand { get; }
     public DelegateCommand Rename { get; }
 
-    public double BorderOpacity { get; set; }
+    public double BorderOpacity => IsChoosen ? 1 : 0.4;
 
     public delegate void CompletedHandler();
+
+    /// <summary>
+    /// A run: the first click starts the clock, the chosen number of clicks stops it, and the time
+    /// it took is kept.
+    /// </summary>
+    private void Click()
+    {
+        if (!stopwatch.IsRunning)
+        {
+            stopwatch.Restart();
+            ClickText1 = "Click!";
+            ClickCountLeft = selectedClickCount - 1;
+        }
+        else
+        {
+            ClickCountLeft--;
+        }
+        if (ClickCountLeft <= 0)
+        {
+            stopwatch.Stop();
+            ClickText1 = "Click to start";
+            ClickCountLeft = 0;
+            Values.Add(Math.Round(stopwatch.Elapsed.TotalSeconds, 3));
+            Owner?.Save();
+        }
+    }
+
+    /// <summary>
+    /// Starts the series over: its runs are dropped.
+    /// </summary>
+    private void Reload()
+    {
+        stopwatch.Reset();
+        ClickText1 = "Click to start";
+        ClickCountLeft = 0;
+        Values.Clear();
+        Owner?.Save();
+    }
 }

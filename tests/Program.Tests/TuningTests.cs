@@ -123,4 +123,28 @@ public class TuningTests
 
         Assert.Equal("Intel Core i5-12400", HardwareInfoService.Find(estimate.CpuOptions, "12th Gen Intel(R) Core(TM) i5-12400").Name);
     }
+
+    [Fact]
+    public void SpeedTest_RunsAreTimedAndTheStatisticsStayCurrent()
+    {
+        BenchmarkSeries series = new BenchmarkSeries { SelectedClickCount = 3 };
+        List<string> changes = new List<string>();
+        series.PropertyChanged += (_, e) => changes.Add(e.PropertyName);
+
+        for (int click = 0; click < 3; click++)
+        {
+            series.Start.Execute(null);
+            Assert.Equal(click < 2 ? (2 - click) + " clicks left" : "", series.ClickCountLeftText);
+        }
+
+        Assert.Equal("1", series.CountS);
+        Assert.Contains(string.Empty, changes);
+        changes.Clear();
+        series.Values.Add(series.Values[0] + 2);
+        Assert.Equal(Math.Sqrt(2), series.StdDev, 10);
+        Assert.Contains(string.Empty, changes);
+
+        series.ReloadCommand.Execute(null);
+        Assert.False(series.HasValues);
+    }
 }

@@ -243,12 +243,12 @@ public sealed partial class AdvancedOptionsPage : global::System.Windows.Control
     /// It is not readonly, unlike the view models of the other pages, so it can be replaced after
     /// construction.
     /// </summary>
-    private global::ModelsViewModel viewModel;
+    private global::SampleSource viewModel;
 
     public AdvancedOptionsPage()
     {
         InitializeComponent();
-        viewModel = new global::ModelsViewModel();
+        viewModel = new global::SampleSource(this);
         DataContext = viewModel;
     }
 }

@@ -1,6 +1,0 @@
-namespace App.Views
-{
-    public class ThemeSelectionPage
-    {
-    }
-}
