@@ -1,3 +1,8 @@
 public enum BenchmarkState
 {
+    Offer,
+    Running,
+    Completed,
+    Canceled,
+    Error,
 }

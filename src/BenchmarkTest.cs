@@ -20,6 +20,13 @@ internal sealed class BenchmarkTest : ObservableModel
 
     private readonly string secondaryText;
 
+    public BenchmarkTest(string name = null, string secondaryText = null, ScoreEntry entry = null)
+    {
+        this.name = name;
+        this.secondaryText = secondaryText;
+        this.entry = entry ?? new ScoreEntry();
+    }
+
     public string Name
     {
         get
@@ -29,10 +36,7 @@ internal sealed class BenchmarkTest : ObservableModel
 
         set
         {
-            if (!Equals(value, name))
-            {
-                name = value;
-            }
+            SetProperty(ref name, value);
         }
     }
 
@@ -54,9 +58,10 @@ internal sealed class BenchmarkTest : ObservableModel
         // selection for comparison has a public setter.
         internal set
         {
-            if (isUploaded != value)
+            if (SetProperty(ref isUploaded, value))
             {
-                isUploaded = value;
+                OnPropertyChanged(nameof(IsPublicationActionVisible));
+                OnPropertyChanged(nameof(IsCompleted));
             }
         }
     }
@@ -70,9 +75,10 @@ internal sealed class BenchmarkTest : ObservableModel
 
         internal set
         {
-            if (isPublished != value)
+            if (SetProperty(ref isPublished, value))
             {
-                isPublished = value;
+                OnPropertyChanged(nameof(IsPublicationActionVisible));
+                OnPropertyChanged(nameof(IsCompleted));
             }
         }
     }
@@ -94,10 +100,7 @@ internal sealed class BenchmarkTest : ObservableModel
 
         internal set
         {
-            if (isSelected != value)
-            {
-                isSelected = value;
-            }
+            SetProperty(ref isSelected, value);
         }
     }
 
@@ -110,10 +113,7 @@ internal sealed class BenchmarkTest : ObservableModel
 
         set
         {
-            if (isSelectedForComparison != value)
-            {
-                isSelectedForComparison = value;
-            }
+            SetProperty(ref isSelectedForComparison, value);
         }
     }
 }

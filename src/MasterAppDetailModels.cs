@@ -973,6 +973,20 @@ internal sealed class ComparisonRow
 
     private readonly ValueFormat _format;
 
+    /// <summary>
+    /// A metric's row: the two values, the change from the first to the second in percent, green
+    /// where the second is higher.
+    /// </summary>
+    public ComparisonRow(string label, double before, double after, string unit)
+    {
+        Label = label;
+        Key = label;
+        Before = before.ToString("N0") + " " + unit;
+        After = after.ToString("N0") + " " + unit;
+        Delta = (after / before - 1).ToString("+0.0%;-0.0%");
+        DeltaBrush = after >= before ? System.Windows.Media.Brushes.SeaGreen : System.Windows.Media.Brushes.IndianRed;
+    }
+
     public string Label { get; }
 
     public string Before { get; }

@@ -31,6 +31,7 @@ internal sealed class NavigationRegistry
 		new NavigationEntry("Console commands", typeof(CommandSearchPage)),
 		new NavigationEntry("Tweak warnings", typeof(DashboardPage)),
 		new NavigationEntry("Bottleneck estimate", typeof(BottleneckPage)),
+		new NavigationEntry("System benchmark", typeof(SystemBenchmarkPage)),
 	};
 
 	public static IReadOnlyList<NavigationEntry> Entries => _entries;

@@ -35,6 +35,14 @@ internal sealed class ResultComparison
 
     private IReadOnlyList<ReportSection> sections;
 
+    public ResultComparison(Func<string, string> formatter, BenchmarkResultViewModel before, BenchmarkResultViewModel after, IReadOnlyList<ComparisonRow> rows)
+    {
+        this.formatter = formatter;
+        this.before = before;
+        this.after = after;
+        this.rows = rows;
+    }
+
     public BenchmarkResultViewModel Before => before;
 
     public BenchmarkResultViewModel After => after;

@@ -147,4 +147,28 @@ public class TuningTests
         series.ReloadCommand.Execute(null);
         Assert.False(series.HasValues);
     }
+
+    [Fact]
+    public async System.Threading.Tasks.Task SystemBenchmark_RunsAreKeptWithTheirSubmissionJournal()
+    {
+        string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+        try
+        {
+            BackendClient client = new BackendClient(new JournalStore(Path.Combine(folder, "journal.json")));
+            BenchmarkViewModel benchmark = new BenchmarkViewModel(Path.Combine(folder, "runs"), client);
+            BenchmarkReport report = await benchmark.RunAsync(TimeSpan.FromMilliseconds(50), default);
+            Assert.True(report.Score.Cpu > 0);
+            client.SetFlag(report.RunId, true, new SubmissionInfo { SubmissionId = "s1" });
+
+            BackendClient reread = new BackendClient(new JournalStore(Path.Combine(folder, "journal.json")));
+            BenchmarkTest row = Assert.Single(new BenchmarkViewModel(Path.Combine(folder, "runs"), reread).Tests);
+            Assert.Equal((true, false, true), (row.IsUploaded, row.IsPublished, row.IsPublicationActionVisible));
+            Assert.Equal(Material.Icons.MaterialIconKind.Speedometer, row.ProfileIcon);
+            Assert.Equal(("s1", App.Views.SubmissionStatus.Uploaded), (reread.GetProvider(report.RunId).SubmissionId, reread.GetProvider(report.RunId).Status));
+        }
+        finally
+        {
+            Directory.Delete(folder, true);
+        }
+    }
 }

@@ -2,5 +2,8 @@ namespace App.Views
 {
     public enum SubmissionStatus
     {
+        None,
+        Uploaded,
+        Published,
     }
 }
