@@ -32,6 +32,7 @@ internal sealed class NavigationRegistry
 		new NavigationEntry("Tweak warnings", typeof(DashboardPage)),
 		new NavigationEntry("Bottleneck estimate", typeof(BottleneckPage)),
 		new NavigationEntry("System benchmark", typeof(SystemBenchmarkPage)),
+		new NavigationEntry("First-run wizard", typeof(SetupPage)),
 	};
 
 	public static IReadOnlyList<NavigationEntry> Entries => _entries;

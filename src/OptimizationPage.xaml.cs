@@ -2,10 +2,11 @@
  * Holds the state a profile wizard view binds to: pages that can be toggled, the profile name,
  * visibility for the buttons, the main area and the animation, and a status line made of text,
  * brush and opacity. The apply and move-to-optimization-page commands are get-only, so they are
- * fixed once the object is built. Every settable property only stores its value in a private
- * field.
+ * fixed once the object is built. Every settable property stores its value in a private field
+ * and raises a change.
  */
 using System.Collections.ObjectModel;
+using System.Linq;
 using System.Windows;
 using System.Windows.Media;
 
@@ -24,19 +25,32 @@ internal sealed class ProfileWizardViewModel : NotifyingModel
     public string ProfileName
     {
         get { return _profileNameText; }
-        set
-        {
-            _profileNameText = value;
-        }
+        set => Set(ref _profileNameText, value);
     }
     public Visibility ButtonsVisibility
     {
         get { return _buttonsVisibility; }
-        set
-        {
-            _buttonsVisibility = value;
-        }
+        set => Set(ref _buttonsVisibility, value);
     }
+    /// <summary>
+    /// The wizard for a saved profile (or a new one where there is none): it keeps the profile's
+    /// name and chosen pages as the applied optimization and moves on to the optimization page.
+    /// </summary>
+    public ProfileWizardViewModel(ItemViewModel item)
+    {
+        _item = item;
+        _profileNameText = item?.Name;
+        Pages = new ObservableCollection<ToggleItem>();
+        _mainVisibility = Visibility.Visible;
+        _animationVisibility = Visibility.Collapsed;
+        ApplyCommand = new DelegateCommand(_ => Apply());
+        MoveToOptimizationPage = new DelegateCommand(_ =>
+        {
+            ComparisonWizard.Update(x => x.Started = true);
+            PageNavigator.Instance.Navigate(typeof(App.Views.OptimizationPage));
+        });
+    }
+
     public DelegateCommand ApplyCommand { get; }
     public DelegateCommand MoveToOptimizationPage { get; }
     private string _statusText;
@@ -52,51 +66,43 @@ internal sealed class ProfileWizardViewModel : NotifyingModel
     public string StatusText
     {
         get => _statusText;
-        set
-        {
-            _statusText = value;
-        }
+        set => Set(ref _statusText, value);
     }
 
     public SolidColorBrush StatusColor
     {
         get => _statusColor;
-        set
-        {
-            _statusColor = value;
-        }
+        set => Set(ref _statusColor, value);
     }
 
     public double StatusOpacity
     {
         get => _statusOpacity;
-        set
-        {
-            _statusOpacity = value;
-        }
+        set => Set(ref _statusOpacity, value);
     }
     public double AnimationOpacity
     {
         get => _animationOpacity;
-        set
-        {
-            _animationOpacity = value;
-        }
+        set => Set(ref _animationOpacity, value);
     }
     public Visibility AnimationVisibility
     {
         get => _animationVisibility;
-        set
-        {
-            _animationVisibility = value;
-        }
+        set => Set(ref _animationVisibility, value);
     }
     public Visibility MainVisibility
     {
         get => _mainVisibility;
-        set
-        {
-            _mainVisibility = value;
-        }
+        set => Set(ref _mainVisibility, value);
+    }
+
+    private void Apply()
+    {
+        ComparisonWizard.Update(x => x.Applied = true);
+        string file = System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData), "Program", "optimization-profile.json");
+        System.IO.File.WriteAllText(file, Newtonsoft.Json.JsonConvert.SerializeObject(new { name = ProfileName, pages = Pages.Where(x => x.ToApply).Select(x => x.Name) }));
+        StatusText = "Profile " + ProfileName + " applied";
+        StatusColor = Brushes.SeaGreen;
+        StatusOpacity = 1;
     }
 }

@@ -218,6 +218,11 @@ public sealed partial class SetupPage : global::System.Windows.Controls.Page
     public SetupPage()
     {
         InitializeComponent();
+        global::ComparisonWizard wizard = new global::ComparisonWizard();
+        global::ProfileWizardViewModel profile = new global::ProfileWizardViewModel(null);
+        profile.PropertyChanged += (_, _) => wizard.Reload();
+        DataContext = wizard;
+        StepPanel.DataContext = profile;
     }
 }
 
