@@ -30,6 +30,9 @@ internal sealed class NavigationRegistry
 		new NavigationEntry("Game launch options", typeof(GamePage)),
 		new NavigationEntry("Console commands", typeof(CommandSearchPage)),
 		new NavigationEntry("Tweak warnings", typeof(DashboardPage)),
+		new NavigationEntry("Bottleneck estimate", typeof(BottleneckPage)),
+		new NavigationEntry("System benchmark", typeof(SystemBenchmarkPage)),
+		new NavigationEntry("First-run wizard", typeof(SetupPage)),
 	};
 
 	public static IReadOnlyList<NavigationEntry> Entries => _entries;

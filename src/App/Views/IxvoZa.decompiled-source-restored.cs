@@ -218,6 +218,11 @@ public sealed partial class SetupPage : global::System.Windows.Controls.Page
     public SetupPage()
     {
         InitializeComponent();
+        global::ComparisonWizard wizard = new global::ComparisonWizard();
+        global::ProfileWizardViewModel profile = new global::ProfileWizardViewModel(null);
+        profile.PropertyChanged += (_, _) => wizard.Reload();
+        DataContext = wizard;
+        StepPanel.DataContext = profile;
     }
 }
 
@@ -243,12 +248,12 @@ public sealed partial class AdvancedOptionsPage : global::System.Windows.Control
     /// It is not readonly, unlike the view models of the other pages, so it can be replaced after
     /// construction.
     /// </summary>
-    private global::ModelsViewModel viewModel;
+    private global::SampleSource viewModel;
 
     public AdvancedOptionsPage()
     {
         InitializeComponent();
-        viewModel = new global::ModelsViewModel();
+        viewModel = new global::SampleSource(this);
         DataContext = viewModel;
     }
 }
