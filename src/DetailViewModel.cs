@@ -166,6 +166,10 @@ public sealed class DetailViewModel : ObservableModel
             }
             blockExecutionPreset = value;
             OnPropertyChanged();
+            if (value)
+            {
+                LoggingPreset = false;
+            }
         }
     }
 
@@ -183,6 +187,10 @@ public sealed class DetailViewModel : ObservableModel
             }
             loggingPreset = value;
             OnPropertyChanged();
+            if (value)
+            {
+                BlockExecutionPreset = false;
+            }
         }
     }
 
@@ -226,10 +234,9 @@ public sealed class DetailViewModel : ObservableModel
     }
 
     /// <summary>
-    /// A get-only auto-property, so it is fixed during construction and never raises property
-    /// change.
+    /// Read fresh from the original entry on each call, with the rule of ProcessOptionsViewModel.
     /// </summary>
-    public bool IsCriticalExecutable { get; }
+    public bool IsCriticalExecutable => ProcessOptionsViewModel.IsCritical(originalEntry);
 
     public bool IsDirty
     {

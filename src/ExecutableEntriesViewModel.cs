@@ -29,41 +29,86 @@ public sealed class ExecutableEntriesViewModel : NotifyingModel
 	/// </summary>
 	private System.EventHandler<App.Views.ImageFileExecutionOptions> entryHandler;
 
+	/// <summary>
+	/// The handler is told of each entry that is selected (null when the selection is cleared).
+	/// </summary>
+	public ExecutableEntriesViewModel(System.EventHandler<App.Views.ImageFileExecutionOptions> entryHandler)
+	{
+		this.entryHandler = entryHandler;
+		this.entries = new System.Collections.ObjectModel.ObservableCollection<App.Views.ImageFileExecutionOptions>();
+		this.defaultExecutables = new System.Collections.ObjectModel.ObservableCollection<string>
+		{
+			"AcroRd32.exe", "AcroRd32Info.exe", "clview.exe", "cscript.exe", "DllNXOptions", "excel.exe", "ExtExport.exe",
+			"groove.exe", "IEInstal.exe", "ielowutil.exe", "iexplore.exe", "msaccess.exe", "mscorsvw.exe", "msfeedssync.exe",
+			"mshta.exe", "MsMpEng.exe", "mspub.exe", "MsSense.exe", "NisSrv.exe", "onenote.exe", "outlook.exe",
+			"PresentationHost.exe", "powerpnt.exe", "SecurityHealthService.exe", "svchost.exe", "SystemSettings.exe",
+			"winword.exe", "wordpad.exe", "wscript.exe",
+		};
+		this.entriesView = System.Windows.Data.CollectionViewSource.GetDefaultView(this.entries);
+		this.entriesView.Filter = item => this.IsShown((App.Views.ImageFileExecutionOptions)item);
+		this.toggleHideDefaultExecutablesCommand = new DelegateCommand(_ => this.HideDefaultExecutables = !this.HideDefaultExecutables);
+	}
+
+	private bool IsShown(App.Views.ImageFileExecutionOptions entry)
+	{
+		string name = entry.ExecutableName ?? string.Empty;
+		return (string.IsNullOrWhiteSpace(this.searchText) || name.IndexOf(this.searchText.Trim(), System.StringComparison.OrdinalIgnoreCase) >= 0)
+			&& !(this.hideDefaultExecutables && System.Linq.Enumerable.Contains(this.defaultExecutables, name, System.StringComparer.OrdinalIgnoreCase));
+	}
+
 	public System.ComponentModel.ICollectionView EntriesView
 	{
-		get;
+		get => this.entriesView;
 	}
 
 	public System.Collections.ObjectModel.ObservableCollection<App.Views.ImageFileExecutionOptions> Entries
 	{
-		get;
+		get => this.entries;
 	}
 
 	public System.Collections.ObjectModel.ObservableCollection<string> DefaultExecutables
 	{
-		get;
+		get => this.defaultExecutables;
 	}
 
 	public string SearchText
 	{
-		get;
-		set;
+		get => this.searchText;
+		set
+		{
+			if (this.Set(ref this.searchText, value))
+			{
+				this.entriesView.Refresh();
+			}
+		}
 	}
 
 	public App.Views.ImageFileExecutionOptions SelectedEntry
 	{
-		get;
-		set;
+		get => this.selectedEntry;
+		set
+		{
+			if (this.Set(ref this.selectedEntry, value))
+			{
+				this.entryHandler?.Invoke(this, value);
+			}
+		}
 	}
 
 	public bool HideDefaultExecutables
 	{
-		get;
-		set;
+		get => this.hideDefaultExecutables;
+		set
+		{
+			if (this.Set(ref this.hideDefaultExecutables, value))
+			{
+				this.entriesView.Refresh();
+			}
+		}
 	}
 
 	public DelegateCommand ToggleHideDefaultExecutablesCommand
 	{
-		get;
+		get => this.toggleHideDefaultExecutablesCommand;
 	}
 }

@@ -17,5 +17,7 @@ public sealed class FlagOption : NotifyingModel
 
     public string Description { get; }
 
-    public bool IsChecked { get; set; }
+    private bool isChecked;
+
+    public bool IsChecked { get => isChecked; set => Set(ref isChecked, value); }
 }

@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Linq;
 using App.Views;
 
 public sealed partial class ProcessOptionsViewModel : NotifyingModel
@@ -41,6 +43,100 @@ public sealed partial class ProcessOptionsViewModel : NotifyingModel
   private readonly ObservableCollection<PriorityOption> pagePriorityOptions;
 
   private bool isDirty;
+
+  /// <summary>
+  /// The values Windows reads under PerfOptions (CpuPriorityClass, IoPriority, PagePriority), by the
+  /// value of the priority table's row where the two differ.
+  /// </summary>
+  private static readonly Dictionary<int, int> cpuPriorityClasses = new Dictionary<int, int> { [0x80] = 3, [0x8000] = 6, [0x20] = 2, [0x4000] = 5, [0x40] = 1 };
+  private static readonly Dictionary<int, int> ioPriorities = new Dictionary<int, int> { [1] = 3, [3] = 1 };
+  private static readonly Dictionary<int, int> pagePriorities = new Dictionary<int, int> { [0] = 1 };
+
+  public ProcessOptionsViewModel()
+  {
+    PriorityOptionsBase tables = new PriorityTables();
+    this.cpuPriorityOptions = new ObservableCollection<PriorityOption>(tables.CpuPriorityOptions.Select(row => new PriorityOption(row)));
+    this.ioPriorityOptions = new ObservableCollection<PriorityOption>(tables.IoPriorityOptions.Select(row => new PriorityOption(row)));
+    this.pagePriorityOptions = new ObservableCollection<PriorityOption>(tables.PagePriorityOptions.Select(row => new PriorityOption(row)));
+    this.globalFlagOptions = new ObservableCollection<FlagOption>
+    {
+      new FlagOption("Stop on exception", 0x1, "FLG_STOP_ON_EXCEPTION"),
+      new FlagOption("Show loader snaps", 0x2, "FLG_SHOW_LDR_SNAPS"),
+      new FlagOption("Enable heap tail checking", 0x10, "FLG_HEAP_ENABLE_TAIL_CHECK"),
+      new FlagOption("Enable heap free checking", 0x20, "FLG_HEAP_ENABLE_FREE_CHECK"),
+      new FlagOption("Enable heap parameter checking", 0x40, "FLG_HEAP_VALIDATE_PARAMETERS"),
+      new FlagOption("Enable heap validation on call", 0x80, "FLG_HEAP_VALIDATE_ALL"),
+      new FlagOption("Enable application verifier", 0x100, "FLG_APPLICATION_VERIFIER"),
+      new FlagOption("Enable silent process exit monitoring", 0x200, "FLG_MONITOR_SILENT_PROCESS_EXIT"),
+      new FlagOption("Enable heap tagging", 0x800, "FLG_HEAP_ENABLE_TAGGING"),
+      new FlagOption("Create user mode stack trace database", 0x1000, "FLG_USER_STACK_TRACE_DB"),
+      new FlagOption("Disable heap coalesce on free", 0x200000, "FLG_HEAP_DISABLE_COALESCING"),
+      new FlagOption("Enable page heap", 0x2000000, "FLG_HEAP_PAGE_ALLOCS"),
+    };
+  }
+
+  /// <summary>
+  /// Shows an entry: original is the one the store holds, editable a second copy of it that the
+  /// editor changes in place (its Mitigations, SilentExit and PerfOptions are edited directly).
+  /// </summary>
+  internal void Load(ImageFileExecutionOptions original, ImageFileExecutionOptions editable, bool isNew)
+  {
+    this.hasEntry = false;
+    this.originalEntry = original;
+    this.EditableEntry = editable;
+    this.IsNewEntry = isNew;
+    this.Mitigations = null;
+    this.BlockExecutionPreset = editable?.Mitigations?.AuditOnly == false;
+    this.LoggingPreset = editable?.Mitigations?.AuditOnly == true;
+    this.Mitigations = editable?.Mitigations;
+    this.SilentExit = editable?.SilentExit;
+    this.RegistryPath = editable == null ? string.Empty : ImageFileExecutionOptionsStore.RegistryPath(editable.ExecutableName, editable.IsFromWow6432Node);
+    this.PerfOptions = null;
+    PerfSettings perf = editable?.PerfOptions;
+    this.SelectedCpuPriority = this.cpuPriorityOptions.FirstOrDefault(option => PerfValue(option, cpuPriorityClasses) == perf?.CpuPriority);
+    this.SelectedIoPriority = this.ioPriorityOptions.FirstOrDefault(option => PerfValue(option, ioPriorities) == perf?.IoPriority);
+    this.SelectedPagePriority = this.pagePriorityOptions.FirstOrDefault(option => PerfValue(option, pagePriorities) == perf?.PagePriority);
+    this.PerfOptions = perf;
+    this.GlobalFlagText = editable?.GlobalFlag is ulong flags ? "0x" + flags.ToString("X8") : string.Empty;
+    this.hasEntry = editable != null;
+    this.IsDirty = false;
+    if (editable != null)
+    {
+      editable.PropertyChanged += (sender, e) =>
+      {
+        this.IsDirty = true;
+        this.UpdateDebuggerValidation();
+      };
+    }
+    this.UpdateDebuggerValidation();
+    this.OnPropertyChanged(null);
+  }
+
+  private static string PerfValue(PriorityOption option, Dictionary<int, int> windowsValues)
+  {
+    return (windowsValues.TryGetValue(option.Value, out int value) ? value : option.Value).ToString(System.Globalization.CultureInfo.InvariantCulture);
+  }
+
+  /// <summary>GlobalFlag text in hexadecimal, with or without 0x; null when blank or not a number.</summary>
+  internal static ulong? ParseGlobalFlag(string text)
+  {
+    text = (text ?? string.Empty).Trim();
+    if (text.StartsWith("0x", StringComparison.OrdinalIgnoreCase))
+    {
+      text = text.Substring(2);
+    }
+    return ulong.TryParse(text, System.Globalization.NumberStyles.HexNumber, System.Globalization.CultureInfo.InvariantCulture, out ulong parsed) ? parsed : null;
+  }
+
+  private sealed class PriorityTables : PriorityOptionsBase
+  {
+    protected override string GetDefaultPriorityKey() => "PerfOptions";
+
+    protected override void LoadPriorityOptions()
+    {
+    }
+  }
+
   public ObservableCollection<FlagOption> GlobalFlagOptions
   {
     get { return this.globalFlagOptions; }
@@ -77,18 +173,18 @@ public sealed partial class ProcessOptionsViewModel : NotifyingModel
     }
   }
 
-  public MitigationOptions Mitigations { get; }
+  public MitigationOptions Mitigations { get; private set; }
 
-  public SilentExitOptions SilentExit { get; }
+  public SilentExitOptions SilentExit { get; private set; }
 
-  public PerfSettings PerfOptions { get; }
+  public PerfSettings PerfOptions { get; private set; }
 
   public bool HasEntry
   {
     get { return this.hasEntry; }
   }
 
-  public string RegistryPath { get; }
+  public string RegistryPath { get; private set; } = string.Empty;
 
   public bool IsNewEntry
   {
@@ -111,6 +207,7 @@ public sealed partial class ProcessOptionsViewModel : NotifyingModel
         this.UpdateGlobalFlagChecksAndHighlights(default);
         if (this.IsLoaded)
         {
+          this.editableEntry.GlobalFlag = ParseGlobalFlag(value);
           this.IsDirty = true;
           this.UpdateDebuggerValidation();
         }
@@ -118,7 +215,7 @@ public sealed partial class ProcessOptionsViewModel : NotifyingModel
     }
   }
 
-  public bool HasDebugger { get; }
+  public bool HasDebugger => !string.IsNullOrWhiteSpace(this.editableEntry?.Debugger);
 
   public bool BlockExecutionPreset
   {
@@ -197,22 +294,26 @@ public sealed partial class ProcessOptionsViewModel : NotifyingModel
   {
     get
     {
-      ImageFileExecutionOptions entry = this.originalEntry;
-      if (entry != null && !string.IsNullOrWhiteSpace(entry.ExecutableName))
+      return IsCritical(this.originalEntry);
+    }
+  }
+
+  internal static bool IsCritical(ImageFileExecutionOptions entry)
+  {
+    if (entry != null && !string.IsNullOrWhiteSpace(entry.ExecutableName))
+    {
+      string text = entry.ExecutableName.Replace("/", "\\");
+      string[] executables = ProcessOptionsViewModel.criticalExecutables;
+      foreach (string text2 in executables)
       {
-        string text = entry.ExecutableName.Replace("/", "\\");
-        string[] executables = ProcessOptionsViewModel.criticalExecutables;
-        foreach (string text2 in executables)
+        if (text2.Equals(text, StringComparison.OrdinalIgnoreCase) || System.IO.Path.GetFileName(text2).Equals(System.IO.Path.GetFileName(text), StringComparison.OrdinalIgnoreCase))
         {
-          if (text2.Equals(text, StringComparison.OrdinalIgnoreCase) || System.IO.Path.GetFileName(text2).Equals(System.IO.Path.GetFileName(text), StringComparison.OrdinalIgnoreCase))
-          {
-            return true;
-          }
+          return true;
         }
       }
-
-      return false;
     }
+
+    return false;
   }
 
   public bool IsDirty
@@ -238,7 +339,7 @@ public sealed partial class ProcessOptionsViewModel : NotifyingModel
     }
   }
 
-  public bool OriginalWowFlag { get; }
+  public bool OriginalWowFlag => this.originalEntry?.IsFromWow6432Node == true;
 
   public PriorityOption SelectedCpuPriority
   {
@@ -297,15 +398,7 @@ public sealed partial class ProcessOptionsViewModel : NotifyingModel
   /// </summary>
   private void UpdateGlobalFlagChecksAndHighlights(ulong? flags)
   {
-    if (flags == null)
-    {
-      string text = (this.globalFlagText ?? string.Empty).Trim();
-      if (text.StartsWith("0x", StringComparison.OrdinalIgnoreCase))
-      {
-        text = text.Substring(2);
-      }
-      flags = ulong.TryParse(text, System.Globalization.NumberStyles.HexNumber, System.Globalization.CultureInfo.InvariantCulture, out ulong parsed) ? parsed : 0UL;
-    }
+    flags ??= ParseGlobalFlag(this.globalFlagText) ?? 0UL;
     foreach (FlagOption option in this.globalFlagOptions)
     {
       option.IsChecked = (flags.Value & option.Mask) != 0;
@@ -314,6 +407,8 @@ public sealed partial class ProcessOptionsViewModel : NotifyingModel
 
   /// <summary>
   /// A debugger must name a program that exists; its path may be quoted and followed by arguments.
+  /// A quoted path ends at its closing quote, or at the end when it has none; an unquoted path may
+  /// hold spaces, so each part up to a space is tried in turn, as Windows does when it starts it.
   /// </summary>
   private void UpdateDebuggerValidation()
   {
@@ -323,15 +418,30 @@ public sealed partial class ProcessOptionsViewModel : NotifyingModel
       this.DebuggerValidationMessage = null;
       return;
     }
-    string path = debugger.StartsWith("\"", StringComparison.Ordinal)
-      ? debugger.Substring(1, Math.Max(0, debugger.IndexOf('"', 1) - 1))
-      : debugger.Split(' ')[0];
-    this.DebuggerValidationMessage = System.IO.File.Exists(path) ? null : "The debugger " + path + " does not exist.";
+    bool exists;
+    if (debugger.StartsWith("\"", StringComparison.Ordinal))
+    {
+      int end = debugger.IndexOf('"', 1);
+      exists = System.IO.File.Exists(end < 0 ? debugger.Substring(1) : debugger.Substring(1, end - 1));
+    }
+    else
+    {
+      exists = System.IO.File.Exists(debugger);
+      for (int space = debugger.IndexOf(' '); space >= 0 && !exists; space = debugger.IndexOf(' ', space + 1))
+      {
+        exists = System.IO.File.Exists(debugger.Substring(0, space));
+      }
+    }
+    this.DebuggerValidationMessage = exists ? null : "The debugger " + debugger + " does not exist.";
   }
 
   private void UpdateAuditStateFromPresets()
   {
     this.ShowAuditOnly = this.loggingPreset && !this.blockExecutionPreset;
+    if (this.Mitigations != null)
+    {
+      this.Mitigations.AuditOnly = this.ShowAuditOnly;
+    }
     this.RequestWriteback();
   }
 
@@ -339,7 +449,7 @@ public sealed partial class ProcessOptionsViewModel : NotifyingModel
   {
     if (this.PerfOptions != null)
     {
-      this.PerfOptions.CpuPriority = registryValue ?? this.selectedCpuPriority?.RegistryValue;
+      this.PerfOptions.CpuPriority = registryValue ?? (this.selectedCpuPriority == null ? null : PerfValue(this.selectedCpuPriority, cpuPriorityClasses));
     }
   }
 
@@ -347,7 +457,7 @@ public sealed partial class ProcessOptionsViewModel : NotifyingModel
   {
     if (this.PerfOptions != null)
     {
-      this.PerfOptions.IoPriority = registryValue ?? this.selectedIoPriority?.RegistryValue;
+      this.PerfOptions.IoPriority = registryValue ?? (this.selectedIoPriority == null ? null : PerfValue(this.selectedIoPriority, ioPriorities));
     }
   }
 
@@ -355,7 +465,7 @@ public sealed partial class ProcessOptionsViewModel : NotifyingModel
   {
     if (this.PerfOptions != null)
     {
-      this.PerfOptions.PagePriority = registryValue ?? this.selectedPagePriority?.RegistryValue;
+      this.PerfOptions.PagePriority = registryValue ?? (this.selectedPagePriority == null ? null : PerfValue(this.selectedPagePriority, pagePriorities));
     }
   }
 

@@ -1,0 +1,134 @@
+using System.IO;
+using System.Linq;
+using App.Views;
+using Xunit;
+
+public class LaunchOptionsTests
+{
+    private static ImageFileExecutionOptions Entry(string name) => new ImageFileExecutionOptions
+    {
+        ExecutableName = name,
+        Mitigations = new MitigationOptions(),
+        SilentExit = new SilentExitOptions(),
+        PerfOptions = new PerfSettings(),
+    };
+
+    private static ProcessOptionsViewModel Editor(ImageFileExecutionOptions entry)
+    {
+        ProcessOptionsViewModel editor = new ProcessOptionsViewModel();
+        editor.Load(entry, entry, false);
+        return editor;
+    }
+
+    [Fact]
+    public void CriticalPrograms_AreMatchedByPathOrFileNameIgnoringCase()
+    {
+        // The match by file name alone needs Windows' path separator, so only paths are tried here.
+        Assert.True(Editor(Entry("c:/windows/system32/LSASS.EXE")).IsCriticalExecutable);
+        Assert.True(Editor(Entry("C:\\Windows\\SysWOW64\\svchost.exe")).IsCriticalExecutable);
+        Assert.False(Editor(Entry("notepad.exe")).IsCriticalExecutable);
+        Assert.False(Editor(null).IsCriticalExecutable);
+    }
+
+    [Fact]
+    public void BlockAndLoggingPresets_ExcludeEachOtherAndSetTheAuditMode()
+    {
+        ImageFileExecutionOptions entry = Entry("game.exe");
+        ProcessOptionsViewModel editor = Editor(entry);
+        Assert.True(editor.BlockExecutionPreset);
+        Assert.False(editor.IsDirty);
+
+        editor.LoggingPreset = true;
+        Assert.False(editor.BlockExecutionPreset);
+        Assert.True(editor.ShowAuditOnly);
+        Assert.True(entry.Mitigations.AuditOnly);
+        Assert.True(editor.IsDirty);
+
+        editor.BlockExecutionPreset = true;
+        Assert.False(editor.LoggingPreset);
+        Assert.False(entry.Mitigations.AuditOnly);
+
+        Assert.True(Editor(entry).BlockExecutionPreset);
+        entry.Mitigations.AuditOnly = true;
+        ProcessOptionsViewModel audited = Editor(entry);
+        Assert.True(audited.LoggingPreset);
+        Assert.False(audited.BlockExecutionPreset);
+    }
+
+    [Fact]
+    public void GlobalFlagText_IsReadAsHexadecimalWithOrWithoutPrefix()
+    {
+        ImageFileExecutionOptions entry = Entry("game.exe");
+        entry.GlobalFlag = 0x202;
+        ProcessOptionsViewModel editor = Editor(entry);
+        Assert.Equal("0x00000202", editor.GlobalFlagText);
+        Assert.Equal(new ulong[] { 0x2, 0x200 }, editor.GlobalFlagOptions.Where(option => option.IsChecked).Select(option => option.Mask));
+
+        editor.GlobalFlagText = "2000000";
+        Assert.Equal(0x2000000UL, entry.GlobalFlag);
+        Assert.Equal(new ulong[] { 0x2000000 }, editor.GlobalFlagOptions.Where(option => option.IsChecked).Select(option => option.Mask));
+
+        editor.GlobalFlagText = " 0X10 ";
+        Assert.Equal(0x10UL, entry.GlobalFlag);
+
+        editor.GlobalFlagText = "zz";
+        Assert.Null(entry.GlobalFlag);
+        Assert.DoesNotContain(editor.GlobalFlagOptions, option => option.IsChecked);
+    }
+
+    [Fact]
+    public void DebuggerCheck_FindsPathsWithSpacesQuotedOrNot()
+    {
+        string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName(), "My Tools");
+        Directory.CreateDirectory(folder);
+        string debugger = Path.Combine(folder, "debugger.exe");
+        File.WriteAllText(debugger, "");
+        try
+        {
+            ImageFileExecutionOptions entry = Entry("game.exe");
+            entry.Debugger = debugger + " -p 1";
+            ProcessOptionsViewModel editor = Editor(entry);
+            Assert.True(editor.HasDebugger);
+            Assert.Null(editor.DebuggerValidationMessage);
+
+            entry.Debugger = "\"" + debugger + "\" -p 1";
+            Assert.Null(editor.DebuggerValidationMessage);
+
+            entry.Debugger = "\"" + debugger;
+            Assert.Null(editor.DebuggerValidationMessage);
+
+            entry.Debugger = Path.Combine(folder, "missing.exe") + " -p";
+            Assert.NotNull(editor.DebuggerValidationMessage);
+            Assert.True(editor.IsDirty);
+        }
+        finally
+        {
+            Directory.Delete(Path.GetDirectoryName(folder), true);
+        }
+    }
+
+    [Fact]
+    public void PerfOptions_TakeTheValuesWindowsReadsForTheChosenPriority()
+    {
+        ImageFileExecutionOptions entry = Entry("game.exe");
+        entry.PerfOptions.CpuPriority = "6";
+        entry.PerfOptions.IoPriority = "1";
+        entry.PerfOptions.PagePriority = "5";
+        ProcessOptionsViewModel editor = Editor(entry);
+        Assert.Equal("Above Normal", editor.SelectedCpuPriority.DisplayName);
+        Assert.Equal("Low", editor.SelectedIoPriority.DisplayName);
+        Assert.Equal("High", editor.SelectedPagePriority.DisplayName);
+
+        PriorityOption Option(System.Collections.Generic.IEnumerable<PriorityOption> options, string name) => options.Single(option => option.DisplayName == name);
+        editor.SelectedCpuPriority = Option(editor.CpuPriorityOptions, "High");
+        editor.SelectedIoPriority = Option(editor.IoPriorityOptions, "High");
+        editor.SelectedPagePriority = Option(editor.PagePriorityOptions, "Very low");
+        Assert.Equal(("3", "3", "1"), (entry.PerfOptions.CpuPriority, entry.PerfOptions.IoPriority, entry.PerfOptions.PagePriority));
+
+        editor.SelectedCpuPriority = Option(editor.CpuPriorityOptions, "Low");
+        editor.SelectedIoPriority = Option(editor.IoPriorityOptions, "Very low");
+        editor.SelectedPagePriority = Option(editor.PagePriorityOptions, "Normal");
+        Assert.Equal(("1", "0", "3"), (entry.PerfOptions.CpuPriority, entry.PerfOptions.IoPriority, entry.PerfOptions.PagePriority));
+        Assert.True(editor.IsDirty);
+    }
+}
