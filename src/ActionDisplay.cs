@@ -5,7 +5,7 @@
 /// timeout.
 /// </summary>
 [ResourceAttributeBase]
-internal sealed class ActionDisplay
+public sealed class ActionDisplay : ObservableModel
 {
 	private string exeName;
 
@@ -64,15 +64,15 @@ internal sealed class ActionDisplay
 	[SerializedName("ProcessPath", Order = 1)]
 	public string ProcessPath
 	{
-		get;
-		set;
+		get => processPath;
+		set => SetProperty(ref processPath, value);
 	}
 
 	[SerializedName("CloseProcess", Order = 2)]
 	public bool CloseProcess
 	{
-		get;
-		set;
+		get => closeProcess;
+		set => SetProperty(ref closeProcess, value);
 	}
 
 	[SerializedName("ChangePriority", Order = 3)]
@@ -120,8 +120,8 @@ internal sealed class ActionDisplay
 	[SerializedName("StartProcess", Order = 9)]
 	public bool StartProcess
 	{
-		get;
-		set;
+		get => startProcess;
+		set => SetProperty(ref startProcess, value);
 	}
 
 	[SerializedName("UseManualInput", Order = 10)]
@@ -162,14 +162,14 @@ internal sealed class ActionDisplay
 	[SerializedName("StartMinimized", Order = 15)]
 	public bool StartMinimized
 	{
-		get;
-		set;
+		get => startMinimized;
+		set => SetProperty(ref startMinimized, value);
 	}
 
 	[SerializedName("StartArguments", Order = 16)]
 	public string StartArguments
 	{
-		get;
-		set;
+		get => startArguments;
+		set => SetProperty(ref startArguments, value);
 	}
 }

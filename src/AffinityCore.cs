@@ -33,7 +33,9 @@ public sealed class AffinityCore : ObservableModel
 
     public string DisplayLabelDetailed { get; }
 
-    public bool IsSelected { get; set; }
+    private bool isSelected;
+
+    public bool IsSelected { get => isSelected; set => SetProperty(ref isSelected, value); }
 
     public bool IsChosen { get; set; }
 }

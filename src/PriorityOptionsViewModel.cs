@@ -1,6 +1,10 @@
 using System.Collections.ObjectModel;
+using System.Linq;
 
-internal sealed class PriorityOptionsViewModel : ObservableModel
+/// <summary>
+/// The priority tables of PriorityOptionsBase as lists to pick from, each starting on its Normal row.
+/// </summary>
+internal sealed class PriorityOptionsViewModel : PriorityOptionsBase
 {
 	private RegistryValueOption selectedCpuPriority;
 
@@ -14,13 +18,21 @@ internal sealed class PriorityOptionsViewModel : ObservableModel
 
 	private readonly ObservableCollection<RegistryValueOption> pagePriorityOptions;
 
-	public ObservableCollection<RegistryValueOption> CpuPriorityOptions => cpuPriorityOptions;
+	public PriorityOptionsViewModel()
+	{
+		cpuPriorityOptions = base.CpuPriorityOptions;
+		ioPriorityOptions = base.IoPriorityOptions;
+		pagePriorityOptions = base.PagePriorityOptions;
+		LoadPriorityOptions();
+	}
 
-	public ObservableCollection<RegistryValueOption> IoPriorityOptions => ioPriorityOptions;
+	public new ObservableCollection<RegistryValueOption> CpuPriorityOptions => cpuPriorityOptions;
 
-	public ObservableCollection<RegistryValueOption> PagePriorityOptions => pagePriorityOptions;
+	public new ObservableCollection<RegistryValueOption> IoPriorityOptions => ioPriorityOptions;
 
-	public RegistryValueOption SelectedCpuPriority
+	public new ObservableCollection<RegistryValueOption> PagePriorityOptions => pagePriorityOptions;
+
+	public new RegistryValueOption SelectedCpuPriority
 	{
 		get
 		{
@@ -32,7 +44,7 @@ internal sealed class PriorityOptionsViewModel : ObservableModel
 		}
 	}
 
-	public RegistryValueOption SelectedIoPriority
+	public new RegistryValueOption SelectedIoPriority
 	{
 		get
 		{
@@ -44,7 +56,7 @@ internal sealed class PriorityOptionsViewModel : ObservableModel
 		}
 	}
 
-	public RegistryValueOption SelectedPagePriority
+	public new RegistryValueOption SelectedPagePriority
 	{
 		get
 		{
@@ -54,5 +66,15 @@ internal sealed class PriorityOptionsViewModel : ObservableModel
 		{
 			SetProperty(value, ref selectedPagePriority, "SelectedPagePriority");
 		}
+	}
+
+	protected override string GetDefaultPriorityKey() => "Normal";
+
+	protected override void LoadPriorityOptions()
+	{
+		string key = GetDefaultPriorityKey();
+		SelectedCpuPriority = cpuPriorityOptions.FirstOrDefault(option => option.DisplayName == key);
+		SelectedIoPriority = ioPriorityOptions.FirstOrDefault(option => option.DisplayName == key);
+		SelectedPagePriority = pagePriorityOptions.FirstOrDefault(option => option.DisplayName == key);
 	}
 }

@@ -18,6 +18,20 @@ internal sealed class ProcessEntry : NotifyingModel
 
 	private readonly DelegateCommand addCommand;
 
+	private bool isAdded;
+
+	public ProcessEntry(string processPath, string exeName, string name, string foundIn, ProcessKind processType, Action<ProcessEntry> addAction)
+	{
+		ProcessPath = processPath;
+		ExeName = exeName;
+		Name = name;
+		FoundIn = foundIn;
+		this.processType = processType;
+		processTypeDisplay = Describe(processType);
+		this.addAction = addAction;
+		addCommand = new DelegateCommand(_ => this.addAction(this), _ => !IsAdded);
+	}
+
 	public string ProcessPath { get; set; }
 
 	public string ExeName { get; set; }
@@ -32,7 +46,18 @@ internal sealed class ProcessEntry : NotifyingModel
 
 	public BitmapSource Icon { get; set; }
 
-	public bool IsAdded { get; set; }
+	public bool IsAdded
+	{
+		get => isAdded;
+		set => Set(ref isAdded, value);
+	}
 
 	public DelegateCommand AddCommand => addCommand;
+
+	internal static string Describe(ProcessKind kind) => kind switch
+	{
+		ProcessKind.Registered => "UWP App",
+		ProcessKind.System => "System Process",
+		_ => "Standard App"
+	};
 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
+using Newtonsoft.Json;
 using System.Windows;
 using System.Windows.Media;
 
@@ -26,7 +27,7 @@ namespace App.Views
         private PriorityOption selectedCpuPriority;
         private PriorityOption selectedIoPriority;
         private PriorityOption selectedPagePriority;
-        private CpuCoreMode affinityPreset;
+        private AffinityPresetOption affinityPreset;
         private bool affinityLoaded;
         private int affinityDelaySeconds;
         private string exePath;
@@ -46,8 +47,8 @@ namespace App.Views
         private readonly ObservableCollection<AffinityCore> affinityCores;
         private bool hasHybridCores;
         private readonly ObservableCollection<PowerScheme> powerSchemes;
-        private readonly ObservableCollection<StartExitAction> onStartActions;
-        private readonly ObservableCollection<StartExitAction> onExitActions;
+        private readonly ObservableCollection<ActionDisplay> onStartActions;
+        private readonly ObservableCollection<ActionDisplay> onExitActions;
         private readonly ObservableCollection<ProcessSuggestion> actionProcessSuggestions;
         private readonly DelegateCommand addStartActionCommand;
         private readonly DelegateCommand addExitActionCommand;
@@ -78,6 +79,9 @@ namespace App.Views
         {
             this.target = settings;
             this.owner = owner;
+            this.ExeName = settings.ExeName;
+            this.DisplayName = System.IO.Path.GetFileNameWithoutExtension(settings.ExeName);
+            this.Name = settings.Name ?? this.DisplayName;
             this.cpuOptions = ((cpuOptions != null) ? cpuOptions : new PriorityOption[0]);
             this.ioOptions = ((ioOptions != null) ? ioOptions : new PriorityOption[0]);
             this.pageOptions = ((pageOptions != null) ? pageOptions : new PriorityOption[0]);
@@ -89,21 +93,21 @@ namespace App.Views
             this.priorityPresets = new ObservableCollection<PriorityPreset>();
             this.affinityCores = new ObservableCollection<AffinityCore>();
             this.powerSchemes = new ObservableCollection<PowerScheme>();
-            this.onStartActions = new ObservableCollection<StartExitAction>();
-            this.onExitActions = new ObservableCollection<StartExitAction>();
+            this.onStartActions = new ObservableCollection<ActionDisplay>();
+            this.onExitActions = new ObservableCollection<ActionDisplay>();
             this.actionProcessSuggestions = new ObservableCollection<ProcessSuggestion>();
             this.addStartActionCommand = new DelegateCommand(_ => this.AddAction(isStart: true));
             this.addExitActionCommand = new DelegateCommand(_ => this.AddAction(isStart: false));
             this.removeStartActionCommand = new DelegateCommand(delegate (object parameter)
                 {
-                    if (parameter is StartExitAction action)
+                    if (parameter is ActionDisplay action)
                     {
                         this.RemoveAction(action, isStart: true);
                     }
                 });
             this.removeExitActionCommand = new DelegateCommand(delegate (object parameter)
                 {
-                    if (parameter is StartExitAction action)
+                    if (parameter is ActionDisplay action)
                     {
                         this.RemoveAction(action, isStart: false);
                     }
@@ -179,7 +183,9 @@ namespace App.Views
                 if (this.exePath != value)
                 {
                     this.exePath = value;
+                    this.target.Path = value;
                     this.OnPropertyChanged();
+                    this.owner.MarkModified();
                 }
             }
         }
@@ -208,6 +214,8 @@ namespace App.Views
                 if (this.disableFullscreenOptimizations != value)
                 {
                     this.disableFullscreenOptimizations = value;
+                    this.target.DisableFullscreenOptimizations = value;
+                    this.OnPropertyChanged();
                     if (this.Enabled)
                     {
                         this.UpdateStatus();
@@ -228,6 +236,8 @@ namespace App.Views
                 if (this.highDpiAware != value)
                 {
                     this.highDpiAware = value;
+                    this.target.HighDpiAware = value;
+                    this.OnPropertyChanged();
                     if (this.Enabled)
                     {
                         this.UpdateStatus();
@@ -248,14 +258,18 @@ namespace App.Views
                 if (this.processType != value)
                 {
                     this.processType = value;
+                    this.target.Kind = value;
                     this.OnPropertyChanged();
+                    this.OnPropertyChanged(nameof(this.ProcessTypeDisplay));
+                    this.OnPropertyChanged(nameof(this.IsSystemProcess));
+                    this.owner.MarkModified();
                 }
             }
         }
 
-        public string ProcessTypeDisplay { get; }
+        public string ProcessTypeDisplay => ProcessEntry.Describe(this.processType);
 
-        public bool IsSystemProcess { get; }
+        public bool IsSystemProcess => this.processType == ProcessKind.System;
 
         public bool Enabled
         {
@@ -268,6 +282,7 @@ namespace App.Views
                 if (this.enabled != value)
                 {
                     this.enabled = value;
+                    this.target.Enabled = value;
                     this.UpdateEnabledStyle();
                     if (this.Enabled)
                     {
@@ -289,6 +304,8 @@ namespace App.Views
                 if (this.clearRamCache != value)
                 {
                     this.clearRamCache = value;
+                    this.target.ClearRamCache = value;
+                    this.OnPropertyChanged();
                     this.owner.MarkModified();
                 }
             }
@@ -337,6 +354,8 @@ namespace App.Views
                 if (!object.Equals(this.selectedCpuPriority, value))
                 {
                     this.selectedCpuPriority = value;
+                    this.target.CpuPriority = value?.RegistryValue;
+                    this.OnPropertyChanged();
                     this.owner.MarkModified();
                     if (!this.isLoading && this.Enabled)
                     {
@@ -357,6 +376,8 @@ namespace App.Views
                 if (!object.Equals(this.selectedIoPriority, value))
                 {
                     this.selectedIoPriority = value;
+                    this.target.IoPriority = value?.RegistryValue;
+                    this.OnPropertyChanged();
                     this.owner.MarkModified();
                     if (!this.isLoading && this.Enabled)
                     {
@@ -377,6 +398,8 @@ namespace App.Views
                 if (!object.Equals(this.selectedPagePriority, value))
                 {
                     this.selectedPagePriority = value;
+                    this.target.PagePriority = value?.RegistryValue;
+                    this.OnPropertyChanged();
                     this.owner.MarkModified();
                     if (!this.isLoading && this.Enabled)
                     {
@@ -431,9 +454,13 @@ namespace App.Views
                     this.selectedPriorityPreset = value;
                     if (value != null)
                     {
+                        this.SelectedCpuPriority = this.cpuPriorityOptions.FirstOrDefault(option => option.DisplayName == value.CpuPriority);
+                        this.SelectedIoPriority = this.ioPriorityOptions.FirstOrDefault(option => option.DisplayName == value.IoPriority);
+                        this.SelectedPagePriority = this.pagePriorityOptions.FirstOrDefault(option => option.DisplayName == value.PagePriority);
                         this.UpdatePriorityState();
                         this.owner.MarkModified();
                     }
+                    this.OnPropertyChanged();
                 }
             }
         }
@@ -449,6 +476,8 @@ namespace App.Views
                 if (!object.Equals(this.powerPlanOnStart, value))
                 {
                     this.powerPlanOnStart = value;
+                    this.target.PowerPlanOnStart = value?.Guid;
+                    this.OnPropertyChanged();
                     this.owner.MarkModified();
                 }
             }
@@ -465,12 +494,14 @@ namespace App.Views
                 if (!object.Equals(this.powerPlanOnExit, value))
                 {
                     this.powerPlanOnExit = value;
+                    this.target.PowerPlanOnExit = value?.Guid;
+                    this.OnPropertyChanged();
                     this.owner.MarkModified();
                 }
             }
         }
 
-        public ObservableCollection<StartExitAction> OnStartActions
+        public ObservableCollection<ActionDisplay> OnStartActions
         {
             get
             {
@@ -478,7 +509,7 @@ namespace App.Views
             }
         }
 
-        public ObservableCollection<StartExitAction> OnExitActions
+        public ObservableCollection<ActionDisplay> OnExitActions
         {
             get
             {
@@ -486,10 +517,17 @@ namespace App.Views
             }
         }
 
+        /// <summary>
+        /// The running programs, read when an action row first shows them.
+        /// </summary>
         public ObservableCollection<ProcessSuggestion> ActionProcessSuggestions
         {
             get
             {
+                if (this.actionProcessSuggestions.Count == 0)
+                {
+                    this.RefreshActionSuggestions(triggerRender: false);
+                }
                 return this.actionProcessSuggestions;
             }
         }
@@ -614,15 +652,15 @@ namespace App.Views
             }
         }
 
-        public IEnumerable<CpuCoreMode> AvailableAffinityPresets
+        public IEnumerable<AffinityPresetOption> AvailableAffinityPresets
         {
             get
             {
-                return Enum.GetValues(typeof(CpuCoreMode)).Cast<CpuCoreMode>();
+                return AffinityPresetOption.ForTopology(this.HasHybridCores).Concat(new[] { AffinityPresetOption.Custom });
             }
         }
 
-        public CpuCoreMode AffinityPreset
+        public AffinityPresetOption AffinityPreset
         {
             get
             {
@@ -633,6 +671,11 @@ namespace App.Views
                 if ((value != this.affinityPreset))
                 {
                     this.affinityPreset = value;
+                    if (value != null)
+                    {
+                        this.SelectCores(AffinityPresetOption.SelectCores(value, this.affinityCores).ToList());
+                    }
+                    this.OnPropertyChanged();
                 }
             }
         }
@@ -645,9 +688,12 @@ namespace App.Views
             }
             set
             {
+                value = Math.Max(0, value);
                 if (this.affinityDelaySeconds != value)
                 {
                     this.affinityDelaySeconds = value;
+                    this.target.AffinityDelaySeconds = value;
+                    this.OnPropertyChanged();
                     this.owner.MarkModified();
                 }
             }
@@ -704,6 +750,7 @@ namespace App.Views
                 if ((value != this.statusText))
                 {
                     this.statusText = value;
+                    this.OnPropertyChanged();
                 }
             }
         }
@@ -719,6 +766,7 @@ namespace App.Views
                 if ((value != this.statusColor))
                 {
                     this.statusColor = value;
+                    this.OnPropertyChanged();
                 }
             }
         }
@@ -734,6 +782,7 @@ namespace App.Views
                 if ((value != this.statusColor2))
                 {
                     this.statusColor2 = value;
+                    this.OnPropertyChanged();
                 }
             }
         }
@@ -749,6 +798,7 @@ namespace App.Views
                 if ((value != this.statusOpacity))
                 {
                     this.statusOpacity = value;
+                    this.OnPropertyChanged();
                 }
             }
         }
@@ -770,16 +820,27 @@ namespace App.Views
                 {
                     this.pagePriorityOptions.Add(option);
                 }
-                this.selectedCpuPriority = this.cpuPriorityOptions.FirstOrDefault();
-                this.selectedIoPriority = this.ioPriorityOptions.FirstOrDefault();
-                this.selectedPagePriority = this.pagePriorityOptions.FirstOrDefault();
-                this.exePath = this.target.ExeName;
+                foreach (PriorityPreset preset in PriorityPreset.All)
+                {
+                    this.priorityPresets.Add(preset);
+                }
+                foreach (PowerScheme scheme in this.settingsDefaults.GetPowerSchemes())
+                {
+                    this.powerSchemes.Add(scheme);
+                }
+                this.selectedCpuPriority = this.cpuPriorityOptions.FirstOrDefault(option => option.RegistryValue == this.target.CpuPriority);
+                this.selectedIoPriority = this.ioPriorityOptions.FirstOrDefault(option => option.RegistryValue == this.target.IoPriority);
+                this.selectedPagePriority = this.pagePriorityOptions.FirstOrDefault(option => option.RegistryValue == this.target.PagePriority);
+                this.exePath = this.target.Path;
+                this.gameName = this.target.GameName;
+                this.processType = this.target.Kind;
                 this.enabled = this.target.Enabled;
                 this.clearRamCache = this.target.ClearRamCache;
+                this.disableFullscreenOptimizations = this.target.DisableFullscreenOptimizations;
+                this.highDpiAware = this.target.HighDpiAware;
                 this.affinityDelaySeconds = this.target.AffinityDelaySeconds;
-                Enum.TryParse(this.target.AffinityPreset, true, out this.affinityPreset);
-                this.powerPlanOnStart = this.powerSchemes.FirstOrDefault(scheme => scheme.Name == this.target.PowerPlanOnStart);
-                this.powerPlanOnExit = this.powerSchemes.FirstOrDefault(scheme => scheme.Name == this.target.PowerPlanOnExit);
+                this.powerPlanOnStart = this.powerSchemes.FirstOrDefault(scheme => scheme.Guid == this.target.PowerPlanOnStart);
+                this.powerPlanOnExit = this.powerSchemes.FirstOrDefault(scheme => scheme.Guid == this.target.PowerPlanOnExit);
                 this.clipboard = new ClipboardService();
                 this.UpdateEnabledStyle();
             }
@@ -794,10 +855,44 @@ namespace App.Views
             this.affinityCores.Clear();
             for (int index = 0; index < Environment.ProcessorCount; index++)
             {
-                this.affinityCores.Add(new AffinityCore(index, index, 0, false));
+                AffinityCore core = new AffinityCore(index, index, 0, false);
+                core.IsSelected = this.target.SelectedCores != null && this.target.SelectedCores.Contains(index);
+                core.PropertyChanged += (sender, e) => this.OnCoreChanged();
+                this.affinityCores.Add(core);
             }
             this.HasHybridCores = this.affinityCores.Any(core => core.IsECore);
+            this.affinityPreset = this.AvailableAffinityPresets.FirstOrDefault(preset => preset.Name == this.target.AffinityPreset);
             this.affinityLoaded = true;
+        }
+
+        /// <summary>
+        /// A core picked by hand turns the preset into Custom.
+        /// </summary>
+        private void OnCoreChanged()
+        {
+            if (this.isApplyingPreset)
+            {
+                return;
+            }
+            this.affinityPreset = AffinityPresetOption.Custom;
+            this.OnPropertyChanged(nameof(this.AffinityPreset));
+            this.SelectCores(this.affinityCores.Where(core => core.IsSelected).ToList());
+        }
+
+        /// <summary>
+        /// Marks the chosen cores and keeps them, with the preset, in the rule.
+        /// </summary>
+        private void SelectCores(ICollection<AffinityCore> chosen)
+        {
+            this.isApplyingPreset = true;
+            foreach (AffinityCore core in this.affinityCores)
+            {
+                core.IsSelected = chosen.Contains(core);
+            }
+            this.isApplyingPreset = false;
+            this.target.AffinityPreset = this.affinityPreset?.Name;
+            this.target.SelectedCores = chosen.Select(core => core.Index).ToList();
+            this.owner.MarkModified();
         }
 
         private void UpdatePriorityState()
@@ -815,20 +910,49 @@ namespace App.Views
         {
             this.onStartActions.Clear();
             this.onExitActions.Clear();
-            this.RefreshActionSuggestions(triggerRender: false);
+            foreach (ActionDisplay action in this.target.StartActions ?? new List<ActionDisplay>())
+            {
+                this.AddActionRow(action, isStart: true);
+            }
+            foreach (ActionDisplay action in this.target.ExitActions ?? new List<ActionDisplay>())
+            {
+                this.AddActionRow(action, isStart: false);
+            }
+        }
+
+        /// <summary>
+        /// Shows an action as a row of the editor; an edit in the row is kept with the rule.
+        /// </summary>
+        private void AddActionRow(ActionDisplay action, bool isStart)
+        {
+            action.PropertyChanged += (sender, e) => this.owner.MarkModified();
+            (isStart ? this.onStartActions : this.onExitActions).Add(action);
+        }
+
+        private void SaveActions(bool isStart)
+        {
+            if (isStart)
+            {
+                this.target.StartActions = this.onStartActions.ToList();
+            }
+            else
+            {
+                this.target.ExitActions = this.onExitActions.ToList();
+            }
+            this.owner.MarkModified();
         }
 
         private void AddAction(bool isStart)
         {
-            (isStart ? this.onStartActions : this.onExitActions).Add(new StartExitAction());
-            this.owner.MarkModified();
+            this.AddActionRow(new ActionDisplay { StartProcess = true }, isStart);
+            this.SaveActions(isStart);
         }
 
-        private void RemoveAction(StartExitAction action, bool isStart)
+        private void RemoveAction(ActionDisplay action, bool isStart)
         {
             if ((isStart ? this.onStartActions : this.onExitActions).Remove(action))
             {
-                this.owner.MarkModified();
+                this.SaveActions(isStart);
             }
         }
 
@@ -863,7 +987,7 @@ namespace App.Views
             this.CopyAffinity();
             this.CopyActions(isStart: true);
             this.CopyActions(isStart: false);
-            this.clipboard.Put("all-settings", new object[] { this.PowerPlanOnStart, this.PowerPlanOnExit, this.DisableFullscreenOptimizations, this.HighDpiAware, this.ClearRamCache });
+            this.clipboard.Put("all-settings", new object[] { this.PowerPlanOnStart?.Guid, this.PowerPlanOnExit?.Guid, this.DisableFullscreenOptimizations, this.HighDpiAware, this.ClearRamCache });
             this.OnPropertyChanged(nameof(this.HasAllSettingsClipboard));
         }
 
@@ -877,8 +1001,8 @@ namespace App.Views
             this.PasteAffinity();
             this.PasteActions(isStart: true);
             this.PasteActions(isStart: false);
-            this.PowerPlanOnStart = (PowerScheme)settings[0];
-            this.PowerPlanOnExit = (PowerScheme)settings[1];
+            this.PowerPlanOnStart = this.powerSchemes.FirstOrDefault(scheme => scheme.Guid == (string)settings[0]);
+            this.PowerPlanOnExit = this.powerSchemes.FirstOrDefault(scheme => scheme.Guid == (string)settings[1]);
             this.DisableFullscreenOptimizations = (bool)settings[2];
             this.HighDpiAware = (bool)settings[3];
             this.ClearRamCache = (bool)settings[4];
@@ -902,57 +1026,56 @@ namespace App.Views
 
         private void CopyAffinity()
         {
-            this.clipboard.Put("affinity", (this.AffinityPreset, this.AffinityDelaySeconds));
+            this.clipboard.Put("affinity", (this.AffinityPreset, this.affinityCores.Where(core => core.IsSelected).Select(core => core.Index).ToArray(), this.AffinityDelaySeconds));
             this.OnPropertyChanged(nameof(this.HasAffinityClipboard));
         }
 
         private void PasteAffinity()
         {
-            if (this.clipboard.TryGet("affinity", out (CpuCoreMode Preset, int DelaySeconds) affinity))
+            if (this.clipboard.TryGet("affinity", out (AffinityPresetOption Preset, int[] Cores, int DelaySeconds) affinity))
             {
-                this.AffinityPreset = affinity.Preset;
+                this.affinityPreset = affinity.Preset;
+                this.OnPropertyChanged(nameof(this.AffinityPreset));
+                this.SelectCores(this.affinityCores.Where(core => affinity.Cores.Contains(core.Index)).ToList());
                 this.AffinityDelaySeconds = affinity.DelaySeconds;
             }
         }
 
         private void CopyActions(bool isStart)
         {
-            this.clipboard.Put(isStart ? "start-actions" : "exit-actions", (isStart ? this.onStartActions : this.onExitActions).Select(action => new StartExitAction { Path = action.Path, Arguments = action.Arguments }).ToList());
+            this.clipboard.Put(isStart ? "start-actions" : "exit-actions", JsonConvert.SerializeObject(isStart ? this.onStartActions : this.onExitActions));
             this.OnPropertyChanged(isStart ? nameof(this.HasStartActionsClipboard) : nameof(this.HasExitActionsClipboard));
         }
 
         private void PasteActions(bool isStart)
         {
-            if (!this.clipboard.TryGet(isStart ? "start-actions" : "exit-actions", out List<StartExitAction> actions))
+            if (!this.clipboard.TryGet(isStart ? "start-actions" : "exit-actions", out string actions))
             {
                 return;
             }
-            ObservableCollection<StartExitAction> target = isStart ? this.onStartActions : this.onExitActions;
-            target.Clear();
-            foreach (StartExitAction action in actions)
+            (isStart ? this.onStartActions : this.onExitActions).Clear();
+            foreach (ActionDisplay action in JsonConvert.DeserializeObject<List<ActionDisplay>>(actions))
             {
-                target.Add(new StartExitAction { Path = action.Path, Arguments = action.Arguments });
+                this.AddActionRow(action, isStart);
             }
-            this.owner.MarkModified();
+            this.SaveActions(isStart);
         }
 
         private void UpdateStatus()
         {
             this.StatusText = string.Join(", ", new[] { this.SelectedCpuPriority?.DisplayName, this.SelectedIoPriority?.DisplayName, this.SelectedPagePriority?.DisplayName }.Where(text => !string.IsNullOrEmpty(text)));
             this.StatusOpacity = 1.0;
-            this.OnPropertyChanged(nameof(this.StatusText));
-            this.OnPropertyChanged(nameof(this.StatusOpacity));
         }
 
         private void UpdateEnabledStyle()
         {
             this.StatusOpacity = this.enabled ? 1.0 : 0.5;
             this.OnPropertyChanged(nameof(this.Enabled));
-            this.OnPropertyChanged(nameof(this.StatusOpacity));
         }
 
         private void OnGameNameChanged()
         {
+            this.target.GameName = this.gameName;
             this.OnPropertyChanged(nameof(this.GameName));
             this.OnPropertyChanged(nameof(this.Title));
             this.owner.MarkModified();

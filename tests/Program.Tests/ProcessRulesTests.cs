@@ -1,0 +1,178 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using App.Views;
+using Xunit;
+
+public class ProcessRulesTests : IDisposable
+{
+    private readonly string folder = Path.Combine(Path.GetTempPath(), "process-rules-" + Guid.NewGuid().ToString("N"));
+
+    public void Dispose()
+    {
+        if (Directory.Exists(folder))
+            Directory.Delete(folder, true);
+    }
+
+    private static void WaitFor(Func<bool> condition)
+    {
+        for (int i = 0; i < 100 && !condition(); i++)
+            Thread.Sleep(100);
+        Assert.True(condition());
+    }
+
+    [Fact]
+    public void RuleList_OpeningThePanelListsRunningProgramsAndAnAddedRuleIsKeptUntilDeleted()
+    {
+        ProcessMonitorViewModel list = new ProcessMonitorViewModel(folder);
+        Assert.False(list.HasProcesses);
+
+        list.IsAddProcessVisible = true;
+        string self = Process.GetCurrentProcess().ProcessName;
+        WaitFor(() => list.RunningProcesses.ToList().Any(row => row.Name == self));
+        ProcessEntry row = list.RunningProcesses.First(entry => entry.Name == self);
+        row.AddCommand.Execute(null);
+
+        Assert.True(row.IsAdded);
+        Assert.False(row.AddCommand.CanExecute(null));
+        Assert.Equal(row.ExeName, Assert.Single(list.Processes).ExeName);
+        Assert.Same(list.Processes[0], list.SelectedProcess);
+        Assert.True(list.SelectedProcess.Enabled);
+
+        ProcessMonitorViewModel reopened = new ProcessMonitorViewModel(folder);
+        Assert.Equal(row.ExeName, Assert.Single(reopened.Processes).ExeName);
+        Assert.Equal(self, reopened.Processes[0].Name);
+
+        reopened.DeleteProcessCommand.Execute(reopened.Processes[0]);
+        Assert.Empty(reopened.Processes);
+        Assert.Null(reopened.SelectedProcess);
+        Assert.Empty(new ProcessMonitorViewModel(folder).Processes);
+    }
+
+    [Fact]
+    public void RuleList_AddModeOpensThePanelAndAManualNameBecomesOneRule()
+    {
+        ProcessMonitorViewModel list = new ProcessMonitorViewModel(folder);
+
+        list.SetAddModeCommand.Execute("Manual");
+        Assert.Equal(GameSource.Manual, list.AddMode);
+        Assert.True(list.IsAddProcessVisible);
+
+        list.ManualExeNameOrPath = " game ";
+        list.AddManualCommand.Execute(null);
+        list.ManualExeNameOrPath = "GAME.exe";
+        list.AddManualCommand.Execute(null);
+
+        Assert.Equal("game.exe", Assert.Single(list.Processes).ExeName);
+        Assert.Equal("game.exe", list.SelectedProcess.Title);
+        Assert.Equal(string.Empty, list.ManualExeNameOrPath);
+    }
+
+    [Fact]
+    public void RuleEditor_EditsAreWrittenIntoTheRuleAndReadBack()
+    {
+        ProcessMonitorViewModel list = new ProcessMonitorViewModel(folder);
+        list.ManualExeNameOrPath = "game";
+        list.AddManualCommand.Execute(null);
+        ProcessViewModel editor = list.SelectedProcess;
+
+        editor.SelectedPriorityPreset = PriorityPreset.All.First(preset => preset.Title == "Performance");
+        editor.AffinityPreset = AffinityPresetOption.Custom;
+        editor.AffinityCores[0].IsSelected = true;
+        editor.AffinityDelaySeconds = -5;
+        editor.GameName = "Game";
+        editor.ClearRamCache = true;
+        editor.AddStartActionCommand.Execute(null);
+        editor.OnStartActions[0].ProcessPath = "overlay.exe";
+
+        Assert.Equal(0, editor.AffinityDelaySeconds);
+        Assert.Equal("High", editor.SelectedCpuPriority.DisplayName);
+        Assert.Equal(0x80, editor.SelectedCpuPriority.Value);
+
+        ProcessViewModel reread = new ProcessMonitorViewModel(folder).Processes.Single();
+        Assert.Equal("Game.exe", reread.Title);
+        Assert.Equal("0x00000080", reread.SelectedCpuPriority.RegistryValue);
+        Assert.Equal("1", reread.SelectedIoPriority.RegistryValue);
+        Assert.Equal("5", reread.SelectedPagePriority.RegistryValue);
+        Assert.Same(AffinityPresetOption.Custom, reread.AffinityPreset);
+        Assert.Equal(new[] { 0 }, reread.AffinityCores.Where(core => core.IsSelected).Select(core => core.Index));
+        Assert.True(reread.ClearRamCache);
+        Assert.Equal("overlay.exe", Assert.Single(reread.OnStartActions).ProcessPath);
+        Assert.True(reread.OnStartActions[0].StartProcess);
+    }
+
+    [Fact]
+    public void RuleEditor_PasteCopiesPrioritiesAffinityAndActionsFromAnotherRule()
+    {
+        ProcessMonitorViewModel list = new ProcessMonitorViewModel(folder);
+        list.ManualExeNameOrPath = "first";
+        list.AddManualCommand.Execute(null);
+        list.ManualExeNameOrPath = "second";
+        list.AddManualCommand.Execute(null);
+        ProcessViewModel first = list.Processes[0];
+        ProcessViewModel second = list.Processes[1];
+        first.SelectedPriorityPreset = PriorityPreset.All.First(preset => preset.Title == "Background");
+        first.AffinityPreset = AffinityPresetOption.AllCores;
+        first.AffinityDelaySeconds = 3;
+        first.AddExitActionCommand.Execute(null);
+        first.OnExitActions[0].ProcessPath = "launcher.exe";
+
+        first.CopyAllSettingsCommand.Execute(null);
+        second.PasteAllSettingsCommand.Execute(null);
+        second.OnExitActions[0].ProcessPath = "other.exe";
+
+        Assert.Same(first.SelectedIoPriority, second.SelectedIoPriority);
+        Assert.Same(AffinityPresetOption.AllCores, second.AffinityPreset);
+        Assert.All(second.AffinityCores, core => Assert.True(core.IsSelected));
+        Assert.Equal(3, second.AffinityDelaySeconds);
+        Assert.Equal("launcher.exe", first.OnExitActions[0].ProcessPath);
+        Assert.Equal("other.exe", new ProcessMonitorViewModel(folder).Processes[1].OnExitActions[0].ProcessPath);
+    }
+
+    [Fact]
+    public void PriorityTables_StartOnNormalAndEveryPresetNamesARowOfEachTable()
+    {
+        PriorityOptionsViewModel tables = new PriorityOptionsViewModel();
+
+        Assert.Equal("0x00000020", tables.SelectedCpuPriority.RegistryValue);
+        Assert.Equal("2", tables.SelectedIoPriority.RegistryValue);
+        Assert.Equal("3", tables.SelectedPagePriority.RegistryValue);
+        Assert.Equal(0x4000, new PriorityOption(tables.CpuPriorityOptions.First(option => option.DisplayName == "Below Normal")).Value);
+        Assert.All(PriorityPreset.All, preset =>
+        {
+            Assert.Contains(tables.CpuPriorityOptions, option => option.DisplayName == preset.CpuPriority);
+            Assert.Contains(tables.IoPriorityOptions, option => option.DisplayName == preset.IoPriority);
+            Assert.Contains(tables.PagePriorityOptions, option => option.DisplayName == preset.PagePriority);
+        });
+    }
+
+    [Fact]
+    public void ProcessWatcher_AProgramStartedWithAnEnabledRuleGetsItsAffinity()
+    {
+        if (OperatingSystem.IsWindows() || !File.Exists("/bin/sleep"))
+            return;
+
+        ProcessMonitorViewModel list = new ProcessMonitorViewModel(folder);
+        list.ManualExeNameOrPath = "sleep";
+        list.AddManualCommand.Execute(null);
+        list.SelectedProcess.AffinityPreset = AffinityPresetOption.Custom;
+        list.SelectedProcess.AffinityCores[0].IsSelected = true;
+        Thread.Sleep(1500);
+
+        using Process sleep = Process.Start("/bin/sleep", "10");
+        try
+        {
+            WaitFor(() =>
+            {
+                sleep.Refresh();
+                return sleep.ProcessorAffinity == (IntPtr)1;
+            });
+        }
+        finally
+        {
+            sleep.Kill();
+        }
+    }
+}
