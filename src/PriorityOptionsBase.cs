@@ -15,9 +15,9 @@ internal abstract class PriorityOptionsBase : ObservableModel
 
     public ObservableCollection<RegistryValueOption> IoPriorityOptions { get; } = new()
     {
-        new RegistryValueOption("High", "1"),
+        new RegistryValueOption("High", "3"),
         new RegistryValueOption("Normal", "2"),
-        new RegistryValueOption("Low", "3"),
+        new RegistryValueOption("Low", "1"),
         new RegistryValueOption("Very low", "0"),
     };
 

@@ -45,11 +45,10 @@ public sealed partial class ProcessOptionsViewModel : NotifyingModel
   private bool isDirty;
 
   /// <summary>
-  /// The values Windows reads under PerfOptions (CpuPriorityClass, IoPriority, PagePriority), by the
+  /// The values Windows reads under PerfOptions (CpuPriorityClass, PagePriority), by the
   /// value of the priority table's row where the two differ.
   /// </summary>
   private static readonly Dictionary<int, int> cpuPriorityClasses = new Dictionary<int, int> { [0x80] = 3, [0x8000] = 6, [0x20] = 2, [0x4000] = 5, [0x40] = 1 };
-  private static readonly Dictionary<int, int> ioPriorities = new Dictionary<int, int> { [1] = 3, [3] = 1 };
   private static readonly Dictionary<int, int> pagePriorities = new Dictionary<int, int> { [0] = 1 };
 
   public ProcessOptionsViewModel()
@@ -94,7 +93,7 @@ public sealed partial class ProcessOptionsViewModel : NotifyingModel
     this.PerfOptions = null;
     PerfSettings perf = editable?.PerfOptions;
     this.SelectedCpuPriority = this.cpuPriorityOptions.FirstOrDefault(option => PerfValue(option, cpuPriorityClasses) == perf?.CpuPriority);
-    this.SelectedIoPriority = this.ioPriorityOptions.FirstOrDefault(option => PerfValue(option, ioPriorities) == perf?.IoPriority);
+    this.SelectedIoPriority = this.ioPriorityOptions.FirstOrDefault(option => option.RegistryValue == perf?.IoPriority);
     this.SelectedPagePriority = this.pagePriorityOptions.FirstOrDefault(option => PerfValue(option, pagePriorities) == perf?.PagePriority);
     this.PerfOptions = perf;
     this.GlobalFlagText = editable?.GlobalFlag is ulong flags ? "0x" + flags.ToString("X8") : string.Empty;
@@ -457,7 +456,7 @@ public sealed partial class ProcessOptionsViewModel : NotifyingModel
   {
     if (this.PerfOptions != null)
     {
-      this.PerfOptions.IoPriority = registryValue ?? (this.selectedIoPriority == null ? null : PerfValue(this.selectedIoPriority, ioPriorities));
+      this.PerfOptions.IoPriority = registryValue ?? (this.selectedIoPriority == null ? null : this.selectedIoPriority.RegistryValue);
     }
   }
 

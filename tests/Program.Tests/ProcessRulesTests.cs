@@ -94,7 +94,7 @@ public class ProcessRulesTests : IDisposable
         ProcessViewModel reread = new ProcessMonitorViewModel(folder).Processes.Single();
         Assert.Equal("Game.exe", reread.Title);
         Assert.Equal("0x00000080", reread.SelectedCpuPriority.RegistryValue);
-        Assert.Equal("1", reread.SelectedIoPriority.RegistryValue);
+        Assert.Equal("3", reread.SelectedIoPriority.RegistryValue);
         Assert.Equal("5", reread.SelectedPagePriority.RegistryValue);
         Assert.Same(AffinityPresetOption.Custom, reread.AffinityPreset);
         Assert.Equal(new[] { 0 }, reread.AffinityCores.Where(core => core.IsSelected).Select(core => core.Index));
