@@ -4,12 +4,17 @@ using PIManagerX.Audio;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Linq;
 using System.Text;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Markup;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
+using Microsoft.Win32;
 
 internal sealed class InstalledAppRow : ObservableModel
 {
@@ -35,6 +40,82 @@ internal sealed class InstalledAppRow : ObservableModel
     private readonly ObservableCollection<CategoryGroup> groups;
     private readonly RelayCommand terminateAllProcessesCommand;
 
+    /// <summary>
+    /// The app of an uninstall key, with its folders and links, and the services and processes
+    /// whose files lie in its install folder.
+    /// </summary>
+    public InstalledAppRow(RegistryKey key, IReadOnlyList<ServiceRowViewModel> services, IReadOnlyList<(int Id, string Name, string Path, long Memory)> processes)
+    {
+        Key = key.Name.Substring(key.Name.LastIndexOf('\\') + 1);
+        RegistryPath = key.Name;
+        DisplayName = key.GetValue("DisplayName") as string;
+        Publisher = key.GetValue("Publisher") as string;
+        Version = key.GetValue("DisplayVersion") as string;
+        InstallLocation = (key.GetValue("InstallLocation") as string)?.Trim().Trim('"');
+        UninstallSource = key.GetValue("UninstallString") as string;
+        CanUninstall = !string.IsNullOrEmpty(UninstallSource);
+        Groups = groups = new ObservableCollection<CategoryGroup>();
+        AddGroup("Folders", new PathDetailsViewModel("Install location", InstallLocation, PathTargetKind.File), new PathDetailsViewModel("Registry key", RegistryPath, PathTargetKind.None));
+        AddGroup("Links", new[] { ("About", "URLInfoAbout"), ("Help", "HelpLink"), ("Updates", "URLUpdateInfo") }
+            .Select(link => new PathDetailsViewModel(link.Item1, key.GetValue(link.Item2) as string, PathTargetKind.Url)).ToArray());
+        AddGroup("Services", services.Where(service => AppListViewModel.IsInFolder(service.ExecutablePath, InstallLocation))
+            .Select(service => new PathDetailsViewModel(service.DisplayName, service.ExecutablePath, PathTargetKind.File)).ToArray());
+        ShowProcesses(processes);
+        PublisherVisibility = string.IsNullOrEmpty(Publisher) ? Visibility.Collapsed : Visibility.Visible;
+        VersionVisibility = string.IsNullOrEmpty(Version) ? Visibility.Collapsed : Visibility.Visible;
+        InstallLocationVisibility = string.IsNullOrEmpty(InstallLocation) ? Visibility.Collapsed : Visibility.Visible;
+        RegistryPathVisibility = Visibility.Visible;
+        OpenInstallLocationCommand = new RelayCommand(() => PathDetailsViewModel.Open(InstallLocation, PathTargetKind.File));
+        TerminateAllProcessesCommand = terminateAllProcessesCommand = new RelayCommand(_ => TerminateAllProcesses(), _ => !IsTerminating);
+    }
+
+    /// <summary>
+    /// A group of the details, where it has an item with a path.
+    /// </summary>
+    private void AddGroup(string title, params PathDetailsViewModel[] items)
+    {
+        if (items.Any(item => !string.IsNullOrEmpty(item.PathText)))
+        {
+            groups.Add(new CategoryGroup(title, items.Where(item => !string.IsNullOrEmpty(item.PathText))));
+        }
+    }
+
+    private void ShowProcesses(IReadOnlyList<(int Id, string Name, string Path, long Memory)> processes)
+    {
+        List<(int Id, string Name, string Path, long Memory)> own = processes.Where(process => AppListViewModel.IsInFolder(process.Path, InstallLocation)).ToList();
+        groups.Remove(groups.FirstOrDefault(group => group.Title == "Processes"));
+        AddGroup("Processes", own.Select(process => new PathDetailsViewModel($"{process.Name} ({process.Id})", process.Path, PathTargetKind.File)).ToArray());
+        MemoryText = own.Count > 0 ? $"{own.Sum(process => process.Memory) / 1048576.0:0.#} MB" : "";
+        OnPropertyChanged(nameof(MemoryText));
+        HasRunningProcesses = own.Count > 0;
+    }
+
+    /// <summary>
+    /// Ends every process whose file lies in the install folder, then shows those that are left.
+    /// </summary>
+    private async void TerminateAllProcesses()
+    {
+        IsTerminating = true;
+        List<(int Id, string Name, string Path, long Memory)> left = await Task.Run(() =>
+        {
+            foreach ((int Id, string Name, string Path, long Memory) process in AppListViewModel.ReadProcesses().Where(process => AppListViewModel.IsInFolder(process.Path, InstallLocation)))
+            {
+                try
+                {
+                    using Process running = Process.GetProcessById(process.Id);
+                    running.Kill();
+                    running.WaitForExit(5000);
+                }
+                catch (Exception e) when (e is ArgumentException or InvalidOperationException or Win32Exception)
+                {
+                }
+            }
+            return AppListViewModel.ReadProcesses();
+        });
+        ShowProcesses(left);
+        IsTerminating = false;
+    }
+
     public string Key { get; }
 
     public string RowSignature { get; }
@@ -51,7 +132,7 @@ internal sealed class InstalledAppRow : ObservableModel
 
     public string RegistryPath { get; }
 
-    public string MemoryText { get; }
+    public string MemoryText { get; private set; }
 
     public string CpuCyclesText { get; }
 
@@ -91,11 +172,21 @@ internal sealed class InstalledAppRow : ObservableModel
 
     public RelayCommand TerminateAllProcessesCommand { get; }
 
-    public bool HasRunningProcesses { get; }
+    public bool HasRunningProcesses
+    {
+        get => hasRunningProcesses;
+        private set
+        {
+            if (SetProperty(ref hasRunningProcesses, value))
+            {
+                OnPropertyChanged(nameof(TerminateAllProcessesVisibility));
+            }
+        }
+    }
 
-    public Visibility TerminateAllProcessesVisibility { get; }
+    public Visibility TerminateAllProcessesVisibility => HasRunningProcesses ? Visibility.Visible : Visibility.Collapsed;
 
-    public bool IsTerminating { get; private set; }
+    public bool IsTerminating { get => isTerminating; private set => SetProperty(ref isTerminating, value); }
 
     public string StatusLabel { get; }
 

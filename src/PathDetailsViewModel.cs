@@ -3,6 +3,8 @@
  * Text, path, open target and command notify through SetProperty, while DetailsText and
  * PathVisibility are get-only and stay fixed once the object is built.
  */
+using System.Diagnostics;
+using System.IO;
 using System.Windows;
 
 internal sealed class PathDetailsViewModel : ObservableModel
@@ -12,6 +14,32 @@ internal sealed class PathDetailsViewModel : ObservableModel
     private string openPath;
     private PathTargetKind openTargetKind;
     private RelayCommand openCommand;
+
+    public PathDetailsViewModel(string text, string path, PathTargetKind kind)
+    {
+        Text = text;
+        PathText = path;
+        OpenPath = path;
+        OpenTargetKind = string.IsNullOrEmpty(path) ? PathTargetKind.None : kind;
+        DetailsText = string.IsNullOrEmpty(path) ? text : text + ": " + path;
+        PathVisibility = string.IsNullOrEmpty(path) ? Visibility.Collapsed : Visibility.Visible;
+        OpenCommand = new RelayCommand(() => Open(OpenPath, OpenTargetKind));
+    }
+
+    /// <summary>
+    /// Shows a file in its folder, opens a folder, or opens an address in the browser.
+    /// </summary>
+    internal static void Open(string path, PathTargetKind kind)
+    {
+        if (kind == PathTargetKind.File && File.Exists(path))
+        {
+            Process.Start("explorer.exe", $"/select,\"{path}\"");
+        }
+        else if (kind == PathTargetKind.Url || (kind == PathTargetKind.File && Directory.Exists(path)))
+        {
+            Process.Start(new ProcessStartInfo(path) { UseShellExecute = true });
+        }
+    }
 
     public string Text
     {
@@ -48,8 +76,8 @@ internal sealed class PathDetailsViewModel : ObservableModel
     }
 
     /// <summary>
-    /// Computed on each read from OpenTargetKind. Only File and Url make it Visible, and every
-    /// other kind collapses it.
+    /// Computed on each read from OpenTargetKind. Only File and Url make it Visible, and None (a
+    /// detail with nothing to open) collapses it.
     /// </summary>
     public Visibility OpenVisibility =>
         OpenTargetKind is PathTargetKind.File or

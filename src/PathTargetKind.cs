@@ -1,5 +1,6 @@
 public enum PathTargetKind
 {
+    None,
     File,
     Url,
 }

@@ -1,10 +1,10 @@
 using System.Collections.ObjectModel;
 
-public sealed class ServiceDisplaySettings : ObservableModel
+internal sealed class ServiceDisplaySettings : ObservableModel
 {
 	private bool showDisplayName;
 
-	private ObservableCollection<ContentProvider> singleServiceInfoViews = new ObservableCollection<ContentProvider>();
+	private ObservableCollection<ServiceRowViewModel> singleServiceInfoViews = new ObservableCollection<ServiceRowViewModel>();
 
 	public bool ShowDisplayName
 	{
@@ -18,7 +18,7 @@ public sealed class ServiceDisplaySettings : ObservableModel
 		}
 	}
 
-	public ObservableCollection<ContentProvider> SingleServiceInfoViews
+	public ObservableCollection<ServiceRowViewModel> SingleServiceInfoViews
 	{
 		get
 		{

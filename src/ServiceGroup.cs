@@ -9,7 +9,15 @@ internal sealed class ServiceGroup
 
 	private List<string> services;
 
-	private ObservableCollection<ContentProvider> serviceViews;
+	private ObservableCollection<ServiceRowViewModel> serviceViews;
+
+	public ServiceGroup(string name, string description)
+	{
+		this.name = name;
+		this.description = description;
+		services = new List<string>();
+		serviceViews = new ObservableCollection<ServiceRowViewModel>();
+	}
 
 	public string Name
 	{
@@ -34,4 +42,8 @@ internal sealed class ServiceGroup
 			services = value;
 		}
 	}
+
+	public string Description => description;
+
+	public ObservableCollection<ServiceRowViewModel> ServiceViews => serviceViews;
 }

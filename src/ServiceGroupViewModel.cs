@@ -5,7 +5,7 @@ using System.Collections.Generic;
 
 internal sealed class ServiceGroupViewModel : NotifyingModel
 {
-	public List<GameInstaller> ServicesViewGroupModels { get; set; }
+	public List<ServiceGroup> ServicesViewGroupModels { get; set; }
 
 	public string HeaderText { get; set; }
 

@@ -1,7 +1,10 @@
 using System;
+using System.Diagnostics;
+using System.ServiceProcess;
 using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Media.Imaging;
+using Microsoft.Win32;
 
 internal sealed partial class ServiceRowViewModel : ObservableModel, IDisposable
 {
@@ -18,6 +21,102 @@ internal sealed partial class ServiceRowViewModel : ObservableModel, IDisposable
 	private readonly bool isReadOnly;
 
 	private bool disposed;
+
+	private readonly ServiceStartMode startMode;
+
+	public ServiceRowViewModel(ServiceStatusSource source, ServiceController controller, ServiceDisplaySettings settings, string description)
+	{
+		statusSource = source;
+		Controller = controller;
+		ServiceName = controller.ServiceName;
+		DisplayName = controller.DisplayName;
+		Key = ServiceName;
+		DeleteTweakKey = "delete:" + ServiceName;
+		ServiceViewName = settings.ShowDisplayName ? DisplayName : ServiceName;
+		Description = description;
+		ExecutablePath = source.ExecutablePath;
+		StatusText = controller.Status.ToString();
+		startMode = controller.StartType;
+		StartupTypeText = startMode.ToString();
+		ProcessId = source.ProcessId;
+		CpuCycles = source.CycleCount;
+		MemoryBytes = source.MemoryBytes;
+		CpuCyclesText = $"{CpuCycles / 1e9:0.##} G cycles";
+		MemoryText = $"{MemoryBytes / 1048576.0:0.#} MB";
+		CpuCyclesVisibility = Shown(CpuCycles > 0);
+		MemoryVisibility = Shown(MemoryBytes > 0);
+		IsSharedHost = (controller.ServiceType & ServiceType.Win32ShareProcess) != 0;
+		SharedHostText = IsSharedHost ? $"Shares process {ProcessId} with other services" : null;
+		IsSystemService = AppListViewModel.IsInFolder(ExecutablePath, ServicesViewModel.WindowsFolder);
+		registryPath = @"HKEY_LOCAL_MACHINE\SYSTEM\CurrentControlSet\Services\" + ServiceName;
+		isReadOnly = startMode is ServiceStartMode.Boot or ServiceStartMode.System;
+		CanToggle = !isReadOnly;
+		CanDelete = !IsSystemService;
+		ToggleToolTip = CanToggle ? "On: the service may start; off: it is disabled" : "A boot or system driver keeps its start mode";
+		DeleteToolTip = CanDelete ? "Deletes the service" : "A service of Windows is not deleted";
+		DeleteButtonText = "Delete";
+		DescriptionVisibility = Shown(!string.IsNullOrEmpty(Description));
+		ExecutablePathVisibility = Shown(!string.IsNullOrEmpty(ExecutablePath));
+		ProcessIdVisibility = Shown(ProcessId > 0);
+		SharedHostVisibility = Shown(IsSharedHost);
+		IsDisabled = startMode == ServiceStartMode.Disabled;
+		IsEnabledSwitch = !IsDisabled;
+		toggleCommand = new RelayCommand(_ => Toggle(), _ => CanToggle);
+		deleteCommand = new RelayCommand(_ => Delete(), _ => CanDelete);
+		OpenRegistryLocationCommand = new RelayCommand(OpenRegistryLocation);
+		OpenFileLocationCommand = new RelayCommand(() => PathDetailsViewModel.Open(ExecutablePath, PathTargetKind.File));
+		_ = LoadIconAsync();
+	}
+
+	internal ServiceController Controller { get; }
+
+	public RelayCommand ToggleCommand => toggleCommand;
+
+	public RelayCommand DeleteCommand => deleteCommand;
+
+	private static Visibility Shown(bool shown) => shown ? Visibility.Visible : Visibility.Collapsed;
+
+	/// <summary>
+	/// The switch was flipped: off disables the service, on gives back its start mode (Manual where it
+	/// was disabled). Where sc.exe refuses, the switch goes back.
+	/// </summary>
+	private void Toggle()
+	{
+		ServiceStartMode mode = !IsEnabledSwitch ? ServiceStartMode.Disabled : startMode == ServiceStartMode.Disabled ? ServiceStartMode.Manual : startMode;
+		string start = mode switch { ServiceStartMode.Automatic => "auto", ServiceStartMode.Manual => "demand", _ => "disabled" };
+		if (RunSc($"config \"{ServiceName}\" start= {start}"))
+		{
+			IsDisabled = !IsEnabledSwitch;
+			return;
+		}
+		IsEnabledSwitch = !IsEnabledSwitch;
+		OnPropertyChanged(nameof(IsEnabledSwitch));
+	}
+
+	private void Delete()
+	{
+		if (RunSc($"delete \"{ServiceName}\""))
+		{
+			ToDelete = true;
+			OnPropertyChanged(nameof(ToDelete));
+		}
+	}
+
+	private static bool RunSc(string arguments)
+	{
+		using Process sc = Process.Start(new ProcessStartInfo("sc.exe", arguments) { UseShellExecute = false, CreateNoWindow = true });
+		sc.WaitForExit();
+		return sc.ExitCode == 0;
+	}
+
+	/// <summary>
+	/// Opens Registry Editor at the service's key (the key that it shows first is its LastKey).
+	/// </summary>
+	private void OpenRegistryLocation()
+	{
+		Registry.SetValue(@"HKEY_CURRENT_USER\Software\Microsoft\Windows\CurrentVersion\Applets\Regedit", "LastKey", @"Computer\" + registryPath);
+		Process.Start(new ProcessStartInfo("regedit.exe", "-m") { UseShellExecute = true });
+	}
 
 	public void Dispose() => disposed = true;
 

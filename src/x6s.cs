@@ -11,10 +11,14 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Diagnostics;
 using System.Linq;
 using System.ServiceProcess;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows;
+using Microsoft.Win32;
 
 /// <summary>
 /// Range of a query as two DateTime values. Neither has an initializer, so an unset one stays
@@ -225,8 +229,91 @@ internal sealed class AppListViewModel : ObservableModel
     readonly ObservableCollection<InstalledAppRow> apps;
     readonly ObservableCollection<ServiceRowViewModel> services;
 
+    public AppListViewModel()
+    {
+        apps = new ObservableCollection<InstalledAppRow>();
+        services = new ObservableCollection<ServiceRowViewModel>();
+        knownKeys = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+        scanLock = new SemaphoreSlim(1, 1);
+        _ = LoadAsync();
+    }
+
     public ObservableCollection<InstalledAppRow> Apps => apps;
     public ObservableCollection<ServiceRowViewModel> Services => services;
+
+    /// <summary>
+    /// Whether a file lies in a folder or below it, names compared without case; an empty folder
+    /// holds nothing.
+    /// </summary>
+    internal static bool IsInFolder(string path, string folder)
+    {
+        folder = folder?.Trim().Trim('"').TrimEnd('\\');
+        return !string.IsNullOrEmpty(folder) && path != null && path.StartsWith(folder + "\\", StringComparison.OrdinalIgnoreCase);
+    }
+
+    /// <summary>
+    /// The running processes with their file and working set; those that deny access are left out.
+    /// </summary>
+    internal static List<(int Id, string Name, string Path, long Memory)> ReadProcesses()
+    {
+        List<(int Id, string Name, string Path, long Memory)> processes = new List<(int, string, string, long)>();
+        foreach (Process process in Process.GetProcesses())
+        {
+            using (process)
+            {
+                try
+                {
+                    processes.Add((process.Id, process.ProcessName, process.MainModule?.FileName, process.WorkingSet64));
+                }
+                catch (Exception e) when (e is Win32Exception or InvalidOperationException)
+                {
+                }
+            }
+        }
+        return processes;
+    }
+
+    /// <summary>
+    /// Lists the installed apps of the uninstall keys (the machine's, its 32-bit one and the
+    /// user's; the system components that Windows hides are left out), each with the services and
+    /// processes whose files lie in its install folder; Services holds the services of all apps.
+    /// </summary>
+    private async Task LoadAsync()
+    {
+        await scanLock.WaitAsync();
+        try
+        {
+            (List<InstalledAppRow> rows, List<ServiceRowViewModel> matched) = await Task.Run(() =>
+            {
+                List<ServiceRowViewModel> serviceList = ServicesViewModel.ReadServices(new ServiceDisplaySettings());
+                List<(int Id, string Name, string Path, long Memory)> processes = ReadProcesses();
+                List<InstalledAppRow> found = new List<InstalledAppRow>();
+                const string uninstallPath = @"Software\Microsoft\Windows\CurrentVersion\Uninstall";
+                foreach ((RegistryKey hive, string path) in new[] { (Registry.LocalMachine, uninstallPath), (Registry.LocalMachine, @"Software\WOW6432Node\Microsoft\Windows\CurrentVersion\Uninstall"), (Registry.CurrentUser, uninstallPath) })
+                {
+                    using RegistryKey uninstall = hive.OpenSubKey(path);
+                    foreach (string name in uninstall?.GetSubKeyNames() ?? Array.Empty<string>())
+                    {
+                        using RegistryKey key = uninstall.OpenSubKey(name);
+                        if (key?.GetValue("DisplayName") is string && key.GetValue("SystemComponent") as int? != 1 && knownKeys.Add(name))
+                        {
+                            found.Add(new InstalledAppRow(key, serviceList, processes));
+                        }
+                    }
+                }
+                return (found.OrderBy(row => row.DisplayName, StringComparer.CurrentCultureIgnoreCase).ToList(),
+                    serviceList.Where(service => found.Any(row => IsInFolder(service.ExecutablePath, row.InstallLocation))).ToList());
+            });
+            rows.ForEach(apps.Add);
+            serviceRows = matched;
+            matched.ForEach(services.Add);
+            isLoaded = isServicesLoaded = true;
+        }
+        finally
+        {
+            scanLock.Release();
+        }
+    }
     /// <summary>
     /// AnimationOpacity is fixed at 1, and 1 &lt; 0.85 is false, so AnimationVisibility always
     /// evaluates to Collapsed.

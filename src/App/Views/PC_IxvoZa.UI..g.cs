@@ -199,9 +199,12 @@ public sealed class LogOutputControl : global::System.Windows.Controls.UserContr
 {
     internal global::System.Windows.Controls.TextBox logTextBox;
 }
-public sealed class ItemListControl : global::System.Windows.Controls.UserControl
+public sealed partial class ItemListControl : global::System.Windows.Controls.UserControl
 {
-    internal global::System.Windows.Controls.ItemsControl itemsHost;
+    public ItemListControl()
+    {
+        InitializeComponent();
+    }
 }
 public sealed class PinSetupPage : global::System.Windows.Controls.Page
 {

@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Controls;
+using System.Windows.Data;
 
 namespace App.Views
 {
@@ -13,6 +14,12 @@ namespace App.Views
             InitializeComponent();
             _viewModel = LazyViewModel.Value;
             DataContext = _viewModel;
+        }
+
+        private void FilterBox_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            CollectionViewSource.GetDefaultView(_viewModel.Apps).Filter = item
+                => ((InstalledAppRow)item).DisplayName.Contains(FilterBox.Text.Trim(), StringComparison.OrdinalIgnoreCase);
         }
     }
 }
