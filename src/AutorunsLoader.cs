@@ -2,7 +2,9 @@
  * Holds static state shared by every caller in the process for loading startup entries and junk
  * file records. That state is a single view model slot with its own lock object, cached lists of
  * junk files and directories, the tasks that produce those lists, and one flag per cleanup area.
- * The nested AutorunsViewModel exposes startup entries through a list collection view. LogRecord
+ * It reads the startup entries (Run keys, startup folders, logon and boot tasks) and their
+ * StartupApproved state. The nested AutorunsViewModel exposes startup entries through a list
+ * collection view, grouped by where they are kept. LogRecord
  * describes one entry, and its setters skip writes that leave a value unchanged.
  */
 using System;

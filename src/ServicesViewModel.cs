@@ -99,7 +99,7 @@ internal sealed class ServicesViewModel : ObservableModel
         {
             rows = await Task.Run(() => ReadServices(settings));
         }
-        catch (Exception e) when (e is Win32Exception or InvalidOperationException or ManagementException or PlatformNotSupportedException)
+        catch (Exception e) when (e is Win32Exception or InvalidOperationException or ManagementException or System.Runtime.InteropServices.COMException or UnauthorizedAccessException or PlatformNotSupportedException)
         {
             DescText = e.Message;
             return new List<ServiceRowViewModel>();

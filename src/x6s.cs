@@ -2,7 +2,8 @@
  * Holds plain data records and WPF view-model state: most classes are field-backed property bags
  * that other code fills and reads. Several are tagged with SerializedName attributes that give
  * each property a key spelled differently from its C# name. Apart from raising change
- * notifications, the types hold no logic beyond field defaults and a few derived properties.
+ * notifications, the types hold no logic beyond field defaults and a few derived properties,
+ * save AppListViewModel, which lists the installed apps with their services and processes.
  * BiosSetting2,
  * AppListViewModel and AppFeatureCollection derive from ObservableModel, but their shown setters
  * only assign. ServiceWatcher and AppFeatureHost keep static state shared by every user of the
