@@ -33,6 +33,7 @@ internal sealed class NavigationRegistry
 		new NavigationEntry("Bottleneck estimate", typeof(BottleneckPage)),
 		new NavigationEntry("System benchmark", typeof(SystemBenchmarkPage)),
 		new NavigationEntry("First-run wizard", typeof(SetupPage)),
+		new NavigationEntry("Startup entries", typeof(AutorunsPage)),
 	};
 
 	public static IReadOnlyList<NavigationEntry> Entries => _entries;
