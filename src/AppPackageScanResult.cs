@@ -11,6 +11,11 @@ public sealed class AppPackageScanResult
     public IReadOnlyList<AppXPackage> Packages { get; init; }
 
     /// <summary>
+    /// Why there are no packages, when the catalog could not be read.
+    /// </summary>
+    public string Message { get => message; init => message = value; }
+
+    /// <summary>
     /// False both for a null list and for an empty one; true only when there is at least one
     /// package.
     /// </summary>

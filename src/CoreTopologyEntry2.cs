@@ -2,6 +2,15 @@ public sealed class CoreTopologyEntry2 : ObservableModel
 {
     private bool isSelected;
 
+    /// <summary>
+    /// The logical processor of the given index.
+    /// </summary>
+    public CoreTopologyEntry2(int index)
+    {
+        Index = index;
+        TopologyLabel = "CPU " + index;
+    }
+
     public int Index { get; }
 
     public int Core { get; }

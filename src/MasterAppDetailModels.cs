@@ -876,6 +876,10 @@ public sealed class InstallResult
 
     private IReadOnlyDictionary<string, string> _details;
 
+    public string Name { get => _name; set => _name = value; }
+
+    public string Message { get => _message; set => _message = value; }
+
     public bool RequiresReboot { get; set; }
 }
 

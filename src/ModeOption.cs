@@ -10,9 +10,18 @@ public sealed class ModeOption : NotifyingModel
     private readonly App.Views.InterruptMode mode;
     private readonly string displayName;
 
-    public App.Views.InterruptMode Mode { get; }
+    public ModeOption(App.Views.InterruptMode mode, string displayName)
+    {
+        this.mode = mode;
+        this.displayName = displayName;
+    }
 
-    public string DisplayName { get; }
+    public App.Views.InterruptMode Mode => mode;
 
-    public bool IsEnabled { get; set; }
+    public string DisplayName => displayName;
+
+    /// <summary>
+    /// True while this mode is the one chosen.
+    /// </summary>
+    public bool IsEnabled { get => isEnabled; set => Set(ref isEnabled, value); }
 }

@@ -54,16 +54,28 @@ public sealed class DevicePolicy
 
     private bool isEnabled = true;
 
+    public DeviceInfo Device
+    {
+        get => device;
+        set => device = value;
+    }
+
     public App.Views.InterruptMode DesiredMode
     {
-        get;
-        set;
+        get => desiredMode;
+        set => desiredMode = value;
+    }
+
+    public string DesiredAffinityMask
+    {
+        get => desiredAffinityMask;
+        set => desiredAffinityMask = value;
     }
 
     public int DesiredPriority
     {
-        get;
-        set;
+        get => desiredPriority;
+        set => desiredPriority = value;
     }
 }
 
@@ -116,8 +128,8 @@ public sealed partial class DeviceInfo
 
     public App.Views.InterruptMode CurrentMode
     {
-        get;
-        set;
+        get => currentMode;
+        set => currentMode = value;
     }
 
     public string CurrentAffinityMask

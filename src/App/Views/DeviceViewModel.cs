@@ -290,6 +290,7 @@ namespace App.Views
                 {
                     this.desiredMode = value;
                     this.OnPropertyChanged();
+                    this.RefreshModified();
                 }
             }
         }
@@ -302,6 +303,7 @@ namespace App.Views
                 {
                     this.desiredAffinityMask = value;
                     this.OnPropertyChanged();
+                    this.RefreshModified();
                 }
             }
         }
@@ -314,6 +316,7 @@ namespace App.Views
                 {
                     this.desiredPriority = value;
                     this.OnPropertyChanged();
+                    this.RefreshModified();
                 }
             }
         }
@@ -337,6 +340,13 @@ namespace App.Views
         public string AffinitySummary { get; }
 
         public string PrioritySummary { get; }
+
+        private void RefreshModified()
+        {
+            this.IsModified = !object.Equals(this.desiredMode, this.currentMode)
+                || !string.Equals(this.desiredAffinityMask, this.currentAffinityMask, StringComparison.OrdinalIgnoreCase)
+                || this.desiredPriority != this.currentPriority;
+        }
 
         private readonly struct DeviceFlags
         {

@@ -365,20 +365,25 @@ public sealed class VirtualizingWrapPanel : global::System.Windows.Controls.Virt
 
     private global::System.Windows.Controls.ScrollViewer scrollOwner;
 }
-public sealed class DeviceSettingsPage : global::System.Windows.Controls.Page
+public sealed partial class DeviceSettingsPage : global::System.Windows.Controls.Page
 {
     private readonly global::DeviceSettingsViewModel2 viewModel;
 
     private bool isLoaded;
 
-    internal global::System.Windows.Controls.Button saveButton;
-
-    internal global::System.Windows.Controls.Button resetButton;
-
     public DeviceSettingsPage()
     {
+        InitializeComponent();
         viewModel = new global::DeviceSettingsViewModel2();
         DataContext = viewModel;
+        Loaded += (_, _) =>
+        {
+            if (!isLoaded)
+            {
+                isLoaded = true;
+                viewModel.LoadCommand.Execute(null);
+            }
+        };
     }
 }
 public sealed class GlowButtonControl : global::System.Windows.Controls.UserControl

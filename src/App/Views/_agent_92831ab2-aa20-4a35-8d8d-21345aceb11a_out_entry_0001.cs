@@ -167,7 +167,7 @@ namespace App.Views
     {
         private readonly global::System.Func<string, string> localize;
 
-        private readonly global::System.Collections.ObjectModel.ObservableCollection<TweakModeItem> modeOptions;
+        private readonly global::System.Collections.ObjectModel.ObservableCollection<ModeOption> modeOptions;
 
         private readonly global::System.Collections.ObjectModel.ObservableCollection<CoreTopologyEntry2> cores;
 
@@ -179,7 +179,7 @@ namespace App.Views
 
         private int selectionIndex = -1;
 
-        private dje_z8UJHU88354P9U9AG23UF667ZG88G9G2UXNVV7RGNSZ5VNKJ3ATVTS_ejd desiredMode;
+        private InterruptMode desiredMode;
 
         private string desiredAffinityMask;
 
@@ -211,7 +211,7 @@ namespace App.Views
 
         private string iconKey;
 
-        private dje_z8UJHU88354P9U9AG23UF667ZG88G9G2UXNVV7RGNSZ5VNKJ3ATVTS_ejd currentMode;
+        private InterruptMode currentMode;
 
         private string currentAffinityMask;
 
@@ -222,6 +222,8 @@ namespace App.Views
         private bool supportsMsiX;
 
         private bool supportsLegacy;
+
+        private bool updatingCores;
 
         private static readonly global::System.Collections.Generic.HashSet<string> vendorPrefixes = new global::System.Collections.Generic.HashSet<string>(global::System.StringComparer.OrdinalIgnoreCase)
         {
@@ -285,22 +287,40 @@ namespace App.Views
             get;
         }
 
-        public dje_z8UJHU88354P9U9AG23UF667ZG88G9G2UXNVV7RGNSZ5VNKJ3ATVTS_ejd CurrentMode
+        public InterruptMode CurrentMode
         {
-            get;
-            private set;
+            get
+            {
+                return this.currentMode;
+            }
+            private set
+            {
+                this.currentMode = value;
+            }
         }
 
         public string CurrentAffinityMask
         {
-            get;
-            private set;
+            get
+            {
+                return this.currentAffinityMask;
+            }
+            private set
+            {
+                this.currentAffinityMask = value;
+            }
         }
 
         public int CurrentPriority
         {
-            get;
-            private set;
+            get
+            {
+                return this.currentPriority;
+            }
+            private set
+            {
+                this.currentPriority = value;
+            }
         }
 
         public bool SupportsMsi
@@ -337,7 +357,7 @@ namespace App.Views
             }
         }
 
-        public global::System.Collections.ObjectModel.ObservableCollection<TweakModeItem> ModeOptions
+        public global::System.Collections.ObjectModel.ObservableCollection<ModeOption> ModeOptions
         {
             get
             {
@@ -410,7 +430,7 @@ namespace App.Views
             private set;
         }
 
-        public dje_z8UJHU88354P9U9AG23UF667ZG88G9G2UXNVV7RGNSZ5VNKJ3ATVTS_ejd DesiredMode
+        public InterruptMode DesiredMode
         {
             get
             {
@@ -421,6 +441,10 @@ namespace App.Views
                 if (this.desiredMode != value)
                 {
                     this.desiredMode = value;
+                    foreach (ModeOption option in this.modeOptions)
+                    {
+                        option.IsEnabled = option.Mode == value;
+                    }
                     this.cvg("DesiredMode");
                     this.RefreshModified();
                 }
@@ -438,6 +462,7 @@ namespace App.Views
                 if (this.desiredAffinityMask != value)
                 {
                     this.desiredAffinityMask = value;
+                    this.SelectCores(value);
                     this.cvg("DesiredAffinityMask");
                     this.RefreshModified();
                     this.cvg("AffinitySummary");
@@ -471,17 +496,26 @@ namespace App.Views
 
         public string StatusText
         {
-            get;
+            get
+            {
+                return DeviceInterruptEditor.DescribeMode(this.CurrentMode) + ", " + this.CurrentAffinitySummary + ", priority " + DeviceInterruptEditor.FormatPriority(this.CurrentPriority) + (this.IsModified ? " (changed)" : string.Empty);
+            }
         }
 
         public string CurrentAffinitySummary
         {
-            get;
+            get
+            {
+                return DeviceInterruptEditor.FormatMask(this.CurrentAffinityMask);
+            }
         }
 
         public string AffinitySummary
         {
-            get;
+            get
+            {
+                return DeviceInterruptEditor.FormatMask(this.DesiredAffinityMask);
+            }
         }
 
         public string PrioritySummary
@@ -503,6 +537,139 @@ namespace App.Views
                 || !string.Equals(this.desiredAffinityMask, this.currentAffinityMask, global::System.StringComparison.OrdinalIgnoreCase)
                 || this.desiredPriority != this.currentPriority;
             this.cvg("IsModified");
+            this.cvg("StatusText");
+        }
+
+        /// <summary>
+        /// An editor for one device as the store reads it: the desired values start as the current
+        /// ones. A memory device or a restricted id allows no change; the vendor whose driver sets
+        /// its own interrupt mode, or a device without MSI support, allows no mode change.
+        /// </summary>
+        public DeviceInterruptEditor(DeviceInfo device, global::System.Func<string, string> localize)
+        {
+            this.localize = localize;
+            this.DeviceId = device.DeviceId;
+            this.DeviceInstancePath = device.DeviceInstancePath ?? string.Empty;
+            this.Name = device.Name;
+            this.Vendor = device.Vendor;
+            this.DeviceClass = device.DeviceClass;
+            this.IconKey = device.IconKey;
+            this.SupportsMsi = device.SupportsMsi;
+            this.SupportsMsiX = device.SupportsMsiX;
+            this.SupportsLegacy = device.SupportsLegacy;
+            this.RequiresReboot = device.RequiresReboot;
+            this.registryPaths = new global::System.Collections.ObjectModel.ObservableCollection<string>(device.RegistryPaths ?? new string[0]);
+            this.registryValues = new global::System.Collections.Generic.Dictionary<string, string>(device.RegistryValues ?? new global::System.Collections.Generic.Dictionary<string, string>());
+            this.PrimaryRegistryPath = this.registryPaths.Count > 0 ? this.registryPaths[0] : null;
+            this.modeOptions = new global::System.Collections.ObjectModel.ObservableCollection<ModeOption>();
+            foreach (InterruptMode mode in new[] { InterruptMode.ExtendedMsi, InterruptMode.MessageSignaled, InterruptMode.Legacy })
+            {
+                ModeOption option = new ModeOption(mode, localize(DeviceInterruptEditor.DescribeMode(mode)));
+                option.PropertyChanged += (sender, e) =>
+                {
+                    if (option.IsEnabled)
+                    {
+                        this.DesiredMode = option.Mode;
+                    }
+                };
+                this.modeOptions.Add(option);
+            }
+            this.priorityOptions = new global::System.Collections.ObjectModel.ObservableCollection<PriorityOption>();
+            for (int priority = 0; priority <= 3; priority++)
+            {
+                this.priorityOptions.Add(new PriorityOption(new RegistryValueOption(localize(DeviceInterruptEditor.FormatPriority(priority)), priority.ToString(global::System.Globalization.CultureInfo.InvariantCulture))));
+            }
+            this.cores = new global::System.Collections.ObjectModel.ObservableCollection<CoreTopologyEntry2>();
+            for (int index = 0; index < device.LogicalProcessorCount; index++)
+            {
+                CoreTopologyEntry2 core = new CoreTopologyEntry2(index);
+                core.PropertyChanged += (sender, e) => this.OnCoreChanged();
+                this.cores.Add(core);
+            }
+            this.currentMode = device.CurrentMode;
+            this.currentAffinityMask = device.CurrentAffinityMask ?? string.Empty;
+            this.currentPriority = device.CurrentPriority;
+            this.DesiredMode = this.currentMode;
+            this.DesiredAffinityMask = this.currentAffinityMask;
+            this.DesiredPriority = this.currentPriority;
+            foreach (ModeOption option in this.modeOptions)
+            {
+                option.IsEnabled = option.Mode == this.desiredMode;
+            }
+            bool restricted = memoryClassNames.Contains(this.DeviceClass ?? string.Empty)
+                || global::System.Linq.Enumerable.Any(restrictedDeviceIds, id => this.DeviceInstancePath.StartsWith(id, global::System.StringComparison.OrdinalIgnoreCase));
+            bool ownMode = global::System.Linq.Enumerable.Any(vendorPrefixes, prefix => this.DeviceInstancePath.StartsWith(prefix, global::System.StringComparison.OrdinalIgnoreCase));
+            this.IsModeChangeAllowed = !restricted && !ownMode && this.SupportsMsi;
+            this.IsAffinityEditable = !restricted;
+            this.IsPriorityEditable = !restricted;
+            this.RestrictionReason = restricted ? localize("This device's interrupts can't be changed.")
+                : ownMode ? localize("This vendor's driver sets the interrupt mode itself.")
+                : !this.SupportsMsi ? localize("The device has no MSI support.") : null;
+            this.RefreshModified();
+        }
+
+        /// <summary>
+        /// The desired values as a policy for the store to write.
+        /// </summary>
+        public DevicePolicy ToPolicy()
+        {
+            return new DevicePolicy
+            {
+                Device = new DeviceInfo { DeviceInstancePath = this.DeviceInstancePath, Name = this.Name },
+                DesiredMode = this.DesiredMode,
+                DesiredAffinityMask = this.DesiredAffinityMask,
+                DesiredPriority = this.DesiredPriority,
+            };
+        }
+
+        /// <summary>
+        /// The mode's name as its Description gives it (MSI-X, MSI, Legacy, ...).
+        /// </summary>
+        internal static string DescribeMode(InterruptMode mode)
+        {
+            global::System.Reflection.FieldInfo field = typeof(InterruptMode).GetField(mode.ToString());
+            global::System.ComponentModel.DescriptionAttribute description = field == null ? null : (global::System.ComponentModel.DescriptionAttribute)global::System.Attribute.GetCustomAttribute(field, typeof(global::System.ComponentModel.DescriptionAttribute));
+            return description == null ? mode.ToString() : description.Description;
+        }
+
+        /// <summary>
+        /// "All processors" for an empty mask, else the processors whose bits the hex mask sets.
+        /// </summary>
+        internal static string FormatMask(string mask)
+        {
+            ulong bits = DeviceInterruptEditor.ParseMask(mask);
+            return bits == 0 ? "All processors" : "Processors " + string.Join(", ", global::System.Linq.Enumerable.Where(global::System.Linq.Enumerable.Range(0, 64), i => ((bits >> i) & 1) == 1));
+        }
+
+        private static ulong ParseMask(string mask)
+        {
+            string hex = (mask ?? string.Empty).Trim();
+            hex = hex.StartsWith("0x", global::System.StringComparison.OrdinalIgnoreCase) ? hex.Substring(2) : hex;
+            return ulong.TryParse(hex, global::System.Globalization.NumberStyles.HexNumber, global::System.Globalization.CultureInfo.InvariantCulture, out ulong bits) ? bits : 0;
+        }
+
+        private void SelectCores(string mask)
+        {
+            ulong bits = DeviceInterruptEditor.ParseMask(mask);
+            this.updatingCores = true;
+            foreach (CoreTopologyEntry2 core in this.cores)
+            {
+                core.IsSelected = ((bits >> core.Index) & 1) == 1;
+            }
+            this.updatingCores = false;
+        }
+
+        private void OnCoreChanged()
+        {
+            if (!this.updatingCores)
+            {
+                ulong bits = 0;
+                foreach (CoreTopologyEntry2 core in this.cores)
+                {
+                    bits |= core.IsSelected ? 1UL << core.Index : 0;
+                }
+                this.DesiredAffinityMask = bits == 0 ? string.Empty : "0x" + bits.ToString("X");
+            }
         }
 
         /// <summary>
