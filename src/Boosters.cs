@@ -114,6 +114,21 @@ public sealed class PackageService
     private readonly IDocumentStore _documentStore;
     private readonly IRemoteCatalog _remoteCatalog;
     private readonly IRemoteClient _remoteClient;
+
+    public PackageService(IDeviceLink deviceLink)
+    {
+        _deviceLink = deviceLink;
+    }
+
+    /// <summary>
+    /// Whether the firmware can be reached, and why not.
+    /// </summary>
+    public Task<HardwareResult> DetectAsync(CancellationToken cancellationToken) => _deviceLink.GetInfo(cancellationToken);
+
+    /// <summary>
+    /// Hands the changes file to the firmware; null once written, else why not.
+    /// </summary>
+    public async Task<string> WriteAsync(FileJournal journal, CancellationToken cancellationToken) => (await _deviceLink.SendCommand(journal, cancellationToken)).ErrorMessage;
 }
 
 sealed class ServiceFlags

@@ -16,11 +16,14 @@ using System.IO;
 using System.Runtime.CompilerServices;
 using System.Security.Cryptography;
 using System.Text.Json;
+using System.Linq;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Media;
 using App.Views;
 using Microsoft.Win32;
+using Newtonsoft.Json;
 
 public sealed partial class DeviceSettingsViewModel : ObservableModel {
     /// <summary>
@@ -100,114 +103,127 @@ public sealed partial class DeviceSettingsViewModel : ObservableModel {
     private readonly RelayCommand goCategoryBackCommand;
     private string searchQuery;
     /// <summary>
-    /// Get-only auto-properties like this can be assigned only in a constructor or initializer, so
-    /// the bound reference cannot be swapped later.
+    /// The folder of the firmware settings file and of its backups.
     /// </summary>
-    public ObservableCollection<BiosSetting2> Settings {
-        get;
+    private readonly string folder;
+
+    public DeviceSettingsViewModel() : this(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Program", "firmware"),
+        new TextBase("This machine offers the program no firmware setup interface: firmware settings can't be read from or written to the BIOS here."))
+    {
     }
-    public ObservableCollection<BackupRecord> Backups {
-        get;
+
+    /// <summary>
+    /// The screen over the BIOS link given and the settings file of the folder given
+    /// (settings.json, a SettingsContainer: the firmware's settings as their export holds them).
+    /// </summary>
+    public DeviceSettingsViewModel(string folder, IDeviceLink deviceLink) {
+        this.folder = folder;
+        packageService = new PackageService(deviceLink);
+        cancellationSource = new CancellationTokenSource();
+        pendingChanges = new Dictionary<string, string>();
+        allSettings = new List<BiosSetting2>();
+        categoryHistory = new List<string>();
+        nodeLookup = new Dictionary<string, SettingsTreeNode>();
+        nodeChildren = new Dictionary<string, List<string>>();
+        nodeAncestors = new Dictionary<string, List<string>>();
+        settings = new ObservableCollection<BiosSetting2>();
+        backups = new ObservableCollection<BackupRecord>();
+        navigationRoots = new ObservableCollection<SettingsTreeNode>();
+        currentCategoryItems = new ObservableCollection<SettingsTreeNode>();
+        selectedNodeBreadcrumbs = new ObservableCollection<NavigationItem2>();
+        detectCommand = new RelayCommand(async _ => await RunAsync(DetectAsync), _ => !IsBusy);
+        refreshProfileCommand = new RelayCommand(_ => RefreshProfile(), _ => !IsBusy);
+        applyChangesCommand = new RelayCommand(async _ => await RunAsync(ApplyChangesAsync), _ => !IsBusy && HasPendingChanges);
+        restoreBackupCommand = new RelayCommand(backup => RestoreBackup(backup as BackupRecord ?? Backups.FirstOrDefault()), _ => !IsBusy && Backups.Count > 0);
+        refreshBackupsCommand = new RelayCommand(_ => RefreshBackups());
+        copyProfileDiagnosticsCommand = new RelayCommand(_ => {
+            Clipboard.SetText(BuildDiagnostics());
+            StatusMessage = "Diagnostics copied to the clipboard.";
+        });
+        openCategoryCommand = new RelayCommand(node => {
+            if (CurrentCategoryContext != null)
+                categoryHistory.Add(CurrentCategoryContext.Id);
+            ShowCategory(node as SettingsTreeNode);
+        }, node => node is SettingsTreeNode);
+        goCategoryBackCommand = new RelayCommand(_ => {
+            string id = categoryHistory.LastOrDefault();
+            if (id != null)
+                categoryHistory.RemoveAt(categoryHistory.Count - 1);
+            ShowCategory(id == null ? null : nodeLookup.GetValueOrDefault(id));
+        }, _ => CanGoCategoryBack);
     }
-    public ObservableCollection<SettingsTreeNode> NavigationRoots {
-        get;
-    }
-    public ObservableCollection<SettingsTreeNode> CurrentCategoryItems {
-        get;
-    }
-    public ObservableCollection<NavigationItem2> SelectedNodeBreadcrumbs {
-        get;
-    }
-    public RelayCommand DetectCommand {
-        get;
-    }
-    public RelayCommand RefreshProfileCommand {
-        get;
-    }
-    public RelayCommand ApplyChangesCommand {
-        get;
-    }
-    public RelayCommand RestoreBackupCommand {
-        get;
-    }
-    public RelayCommand RefreshBackupsCommand {
-        get;
-    }
-    public RelayCommand CopyProfileDiagnosticsCommand {
-        get;
-    }
-    public RelayCommand OpenCategoryCommand {
-        get;
-    }
-    public RelayCommand GoCategoryBackCommand {
-        get;
-    }
-    public double AnimationOpacity {
-        get;
-    }
-    public Visibility AnimationVisibility {
-        get;
-    }
-    public double MainOpacity {
-        get;
-    }
+    /// <summary>
+    /// Each collection and command is created once by the constructor, so the bound reference
+    /// cannot be swapped later.
+    /// </summary>
+    public ObservableCollection<BiosSetting2> Settings => settings;
+    public ObservableCollection<BackupRecord> Backups => backups;
+    public ObservableCollection<SettingsTreeNode> NavigationRoots => navigationRoots;
+    public ObservableCollection<SettingsTreeNode> CurrentCategoryItems => currentCategoryItems;
+    public ObservableCollection<NavigationItem2> SelectedNodeBreadcrumbs => selectedNodeBreadcrumbs;
+    public RelayCommand DetectCommand => detectCommand;
+    public RelayCommand RefreshProfileCommand => refreshProfileCommand;
+    public RelayCommand ApplyChangesCommand => applyChangesCommand;
+    public RelayCommand RestoreBackupCommand => restoreBackupCommand;
+    public RelayCommand RefreshBackupsCommand => refreshBackupsCommand;
+    public RelayCommand CopyProfileDiagnosticsCommand => copyProfileDiagnosticsCommand;
+    public RelayCommand OpenCategoryCommand => openCategoryCommand;
+    public RelayCommand GoCategoryBackCommand => goCategoryBackCommand;
+    public double AnimationOpacity => IsBusy ? 1 : 0;
+    public Visibility AnimationVisibility => IsBusy ? Visibility.Visible : Visibility.Collapsed;
+    public double MainOpacity => IsBusy ? 0.5 : 1;
     /// <summary>
     /// The private setter means only this class can change the busy flag; the view can read it but
     /// never write it.
     /// </summary>
     public bool IsBusy {
-        get;
-        private set;
+        get => isLoading;
+        private set {
+            SetProperty(ref isLoading, value);
+            OnPropertyChanged(nameof(AnimationOpacity));
+            OnPropertyChanged(nameof(AnimationVisibility));
+            OnPropertyChanged(nameof(MainOpacity));
+        }
     }
     public bool IsSupported {
         get;
         private set;
     }
     public string SupportReason {
-        get;
-        private set;
+        get => supportReason;
+        private set => SetProperty(ref supportReason, value);
     }
     public string StatusMessage {
-        get;
-        private set;
+        get => statusMessage;
+        private set => SetProperty(ref statusMessage, value);
     }
     public string LastBackupPath {
-        get;
-        private set;
+        get => lastBackupPath;
+        private set => SetProperty(ref lastBackupPath, value);
     }
     /// <summary>
     /// A public setter lets a two-way WPF binding write the chosen mode straight back into the view
     /// model.
     /// </summary>
     public StartupMode SelectedWorkMode {
-        get;
-        set;
+        get => selectedWorkMode;
+        set {
+            SetProperty(ref selectedWorkMode, value);
+            OnPropertyChanged(nameof(IsCurrentPcMode));
+            OnPropertyChanged(nameof(IsEditorMode));
+        }
     }
-    public bool IsCurrentPcMode {
-        get;
-    }
-    public bool IsEditorMode {
-        get;
-    }
+    public bool IsCurrentPcMode => SelectedWorkMode == StartupMode.CurrentPc;
+    public bool IsEditorMode => SelectedWorkMode == StartupMode.Editor;
     public SettingsDisplayMode SelectedSettingsDisplayMode {
         get;
         set;
     }
-    public bool IsDetectStateVisible {
-        get;
-    }
-    public bool HasProfileLoadError {
-        get;
-    }
-    public bool IsProfileFailureVisible {
-        get;
-    }
-    public bool IsWorkspaceVisible {
-        get;
-    }
-    public bool HasFirmwareSchema {
-        get;
-    }
+    public bool IsDetectStateVisible => isInitialized && !IsSupported;
+    public bool HasProfileLoadError => ProfileErrorMessage != null;
+    public bool IsProfileFailureVisible => HasProfileLoadError;
+    public bool IsWorkspaceVisible => allSettings.Count > 0;
+    public bool HasFirmwareSchema => formSchema != null;
     public bool IsFirmwareNavigation {
         get;
     }
@@ -217,12 +233,15 @@ public sealed partial class DeviceSettingsViewModel : ObservableModel {
     }
     public string MotherboardSummary {
         get;
+        private set;
     }
     public string BiosVersionSummary {
         get;
+        private set;
     }
     public string ProfileErrorMessage {
         get;
+        private set;
     }
     public string ProfileErrorCode {
         get;
@@ -233,37 +252,244 @@ public sealed partial class DeviceSettingsViewModel : ObservableModel {
     public bool ShowDriverFailureFix {
         get;
     }
-    public bool HasPendingChanges {
-        get;
-    }
+    public bool HasPendingChanges => pendingChanges.Count > 0;
     /// <summary>
     /// Exposed through IReadOnlyDictionary, so callers holding this type can read pending edits but
     /// get no Add or Remove members.
     /// </summary>
-    public IReadOnlyDictionary<string, string> PendingChanges {
-        get;
-    }
+    public IReadOnlyDictionary<string, string> PendingChanges => pendingChanges;
     public SettingsTreeNode CurrentCategoryContext {
-        get;
-        private set;
+        get => currentCategoryContext;
+        private set => SetProperty(ref currentCategoryContext, value);
     }
-    public string CurrentCategoryTitle {
-        get;
-    }
-    public bool CanGoCategoryBack {
-        get;
-    }
+    public string CurrentCategoryTitle => CurrentCategoryContext?.Title ?? "All settings";
+    public bool CanGoCategoryBack => CurrentCategoryContext != null;
     public SettingsTreeNode SelectedNode {
-        get;
-        private set;
+        get => selectedNode;
+        private set => SetProperty(ref selectedNode, value);
     }
     /// <summary>
     /// Public setter, so a bound search box can write the query into the view model as the user
     /// types.
     /// </summary>
     public string SearchQuery {
-        get;
-        set;
+        get => searchQuery;
+        set {
+            SetProperty(ref searchQuery, value);
+            ShowSettings();
+        }
+    }
+
+    private string SettingsFile => Path.Combine(folder, "settings.json");
+
+    private string BackupFolder => Path.Combine(folder, "backups");
+
+    private async Task RunAsync(Func<Task> work) {
+        IsBusy = true;
+        try {
+            await work();
+        }
+        catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException || ex is System.Management.ManagementException || ex is PlatformNotSupportedException) {
+            StatusMessage = ex.Message;
+        }
+        finally {
+            IsBusy = false;
+        }
+    }
+
+    /// <summary>
+    /// Asks the BIOS link whether the firmware can be reached, reads the board and BIOS through
+    /// WMI, then loads the settings.
+    /// </summary>
+    private async Task DetectAsync() {
+        hardwareResult = await packageService.DetectAsync(cancellationSource.Token);
+        IsSupported = hardwareResult.IsSupported;
+        SupportReason = hardwareResult.Reason;
+        MotherboardSummary = ReadWmi("Win32_BaseBoard", "Manufacturer", "Product");
+        BiosVersionSummary = ReadWmi("Win32_BIOS", "Manufacturer", "SMBIOSBIOSVersion", "ReleaseDate");
+        isInitialized = true;
+        OnPropertyChanged(nameof(IsSupported));
+        OnPropertyChanged(nameof(IsDetectStateVisible));
+        OnPropertyChanged(nameof(MotherboardSummary));
+        OnPropertyChanged(nameof(BiosVersionSummary));
+        RefreshProfile();
+        StatusMessage = IsSupported ? StatusMessage : SupportReason;
+    }
+
+    private static string ReadWmi(string wmiClass, params string[] properties) {
+        using System.Management.ManagementObjectSearcher searcher = new System.Management.ManagementObjectSearcher("SELECT " + string.Join(", ", properties) + " FROM " + wmiClass);
+        return string.Join(" ", searcher.Get().Cast<System.Management.ManagementBaseObject>().SelectMany(item => properties.Select(name => Convert.ToString(item[name]))));
+    }
+
+    /// <summary>
+    /// Reads the settings file; edits start empty and the category tree is built again.
+    /// </summary>
+    private void RefreshProfile() {
+        refreshVersion++;
+        pendingChanges.Clear();
+        allSettings.Clear();
+        ProfileErrorMessage = null;
+        try {
+            loadedSettings = JsonConvert.DeserializeObject<SettingsContainer>(File.ReadAllText(SettingsFile));
+            allSettings.AddRange(loadedSettings?.Settings ?? new List<BiosSetting2>());
+        }
+        catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException || ex is Newtonsoft.Json.JsonException) {
+            ProfileErrorMessage = "No firmware settings could be read from " + SettingsFile + ": " + ex.Message;
+        }
+        foreach (BiosSetting2 setting in allSettings)
+            setting.PropertyChanged += OnSettingChanged;
+        BuildTree();
+        categoryHistory.Clear();
+        ShowCategory(null);
+        RefreshBackups();
+        StatusMessage = ProfileErrorMessage ?? allSettings.Count + " firmware settings loaded.";
+        OnPropertyChanged(nameof(ProfileErrorMessage));
+        OnPropertyChanged(nameof(HasProfileLoadError));
+        OnPropertyChanged(nameof(IsProfileFailureVisible));
+        OnPropertyChanged(nameof(IsWorkspaceVisible));
+        OnPropertyChanged(nameof(HasPendingChanges));
+    }
+
+    /// <summary>
+    /// A setting's new value is an edit while it differs from the current one.
+    /// </summary>
+    private void OnSettingChanged(object sender, PropertyChangedEventArgs e) {
+        BiosSetting2 setting = (BiosSetting2)sender;
+        if (e.PropertyName != nameof(BiosSetting2.PendingValue))
+            return;
+        bool changed = setting.PendingValue != null && setting.PendingValue != setting.CurrentValue;
+        if (changed)
+            pendingChanges[setting.Key] = setting.PendingValue;
+        else
+            pendingChanges.Remove(setting.Key);
+        setting.IsPendingChange = changed;
+        setting.ChangeStatusText = changed ? setting.CurrentValue + " -> " + setting.PendingValue : null;
+        foreach (SettingsTreeNode node in nodeLookup.Values)
+            node.ChangedCount = allSettings.Count(s => s.IsPendingChange && InCategory(s, node.Id));
+        OnPropertyChanged(nameof(HasPendingChanges));
+    }
+
+    /// <summary>
+    /// Backs up the settings file, then hands the edits (changes.json) to the BIOS link; they stay
+    /// pending unless it writes them.
+    /// </summary>
+    private async Task ApplyChangesAsync() {
+        Directory.CreateDirectory(BackupFolder);
+        string stamp = DateTime.UtcNow.ToString("yyyyMMdd-HHmmssfff");
+        BackupRecord backup = new BackupRecord {
+            BackupPath = Path.Combine(BackupFolder, stamp + ".json"),
+            MetadataPath = Path.Combine(BackupFolder, stamp + ".meta.json"),
+            SourceExportPath = SettingsFile,
+            CreatedUtc = DateTime.UtcNow,
+        };
+        File.Copy(SettingsFile, backup.BackupPath);
+        File.WriteAllText(backup.MetadataPath, JsonConvert.SerializeObject(backup, Formatting.Indented));
+        LastBackupPath = backup.BackupPath;
+        RefreshBackups();
+        string changes = Path.Combine(folder, "changes.json");
+        File.WriteAllText(changes, JsonConvert.SerializeObject(pendingChanges, Formatting.Indented));
+        string error = await packageService.WriteAsync(new FileJournal(changes, "changes"), cancellationSource.Token);
+        if (error == null)
+            RefreshProfile();
+        StatusMessage = error == null ? "Changes written; restart the PC to use them. Backup: " + backup.BackupPath : "Backup kept at " + backup.BackupPath + "; the changes were not written: " + error;
+    }
+
+    /// <summary>
+    /// The backups of the backup folder, newest first.
+    /// </summary>
+    private void RefreshBackups() {
+        backups.Clear();
+        if (!Directory.Exists(BackupFolder))
+            return;
+        foreach (string metadata in Directory.GetFiles(BackupFolder, "*.meta.json").OrderDescending())
+            backups.Add(JsonConvert.DeserializeObject<BackupRecord>(File.ReadAllText(metadata)));
+    }
+
+    /// <summary>
+    /// Each setting whose value the backup holds otherwise becomes an edit back to that value.
+    /// </summary>
+    private void RestoreBackup(BackupRecord backup) {
+        SettingsContainer saved = JsonConvert.DeserializeObject<SettingsContainer>(File.ReadAllText(backup.BackupPath));
+        int restored = 0;
+        foreach (BiosSetting2 old in saved.Settings ?? new List<BiosSetting2>()) {
+            BiosSetting2 setting = allSettings.FirstOrDefault(s => s.Key == old.Key);
+            if (setting != null && setting.CurrentValue != old.CurrentValue) {
+                setting.PendingValue = old.CurrentValue;
+                restored++;
+            }
+        }
+        StatusMessage = restored + " settings differ from the backup of " + backup.CreatedUtc.ToLocalTime() + "; apply to write them back.";
+    }
+
+    internal string BuildDiagnostics() => string.Join(Environment.NewLine, new[] {
+            "Firmware: " + (IsSupported ? "reachable" : "not reachable: " + SupportReason),
+            "Motherboard: " + MotherboardSummary,
+            "BIOS: " + BiosVersionSummary,
+            "Settings file: " + SettingsFile + " (" + (ProfileErrorMessage ?? allSettings.Count + " settings") + ")",
+            "Pending changes: " + pendingChanges.Count,
+        }.Concat(pendingChanges.Select(change => "  " + change.Key + " = " + change.Value)).Append("Last backup: " + LastBackupPath));
+
+    /// <summary>
+    /// A setting's category: its CategoryPath ("A/B"), else its form set and form titles.
+    /// </summary>
+    private static string CategoryOf(BiosSetting2 setting) => string.Join("/", (string.IsNullOrEmpty(setting.CategoryPath) ? setting.FormSetTitle + "/" + setting.FormTitle : setting.CategoryPath)
+        .Split('/', StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries));
+
+    private static bool InCategory(BiosSetting2 setting, string id) {
+        string category = CategoryOf(setting);
+        return category == id || category.StartsWith(id + "/", StringComparison.Ordinal);
+    }
+
+    /// <summary>
+    /// One node a category path level, indexed by id with its children and ancestors.
+    /// </summary>
+    private void BuildTree() {
+        nodeLookup.Clear();
+        nodeChildren.Clear();
+        nodeAncestors.Clear();
+        navigationRoots.Clear();
+        foreach (BiosSetting2 setting in allSettings) {
+            string parent = string.Empty;
+            foreach (string title in CategoryOf(setting).Split('/', StringSplitOptions.RemoveEmptyEntries)) {
+                string id = parent.Length == 0 ? title : parent + "/" + title;
+                if (!nodeLookup.TryGetValue(id, out SettingsTreeNode node)) {
+                    nodeAncestors[id] = parent.Length == 0 ? new List<string>() : new List<string>(nodeAncestors[parent]) { parent };
+                    node = new SettingsTreeNode { Id = id, ParentId = parent, Title = title, FullPath = id, Level = nodeAncestors[id].Count };
+                    nodeLookup[id] = node;
+                    if (!nodeChildren.TryGetValue(parent, out List<string> children))
+                        nodeChildren[parent] = children = new List<string>();
+                    children.Add(id);
+                    (parent.Length == 0 ? navigationRoots : nodeLookup[parent].Children).Add(node);
+                }
+                node.SettingsCount++;
+                parent = id;
+            }
+        }
+    }
+
+    /// <summary>
+    /// Shows a category (null: all) with its sub-categories, its path and the settings under it.
+    /// </summary>
+    private void ShowCategory(SettingsTreeNode node) {
+        CurrentCategoryContext = node;
+        SelectedNode = node;
+        currentCategoryItems.Clear();
+        foreach (SettingsTreeNode child in node?.Children ?? navigationRoots)
+            currentCategoryItems.Add(child);
+        selectedNodeBreadcrumbs.Clear();
+        if (node != null)
+            foreach (string id in nodeAncestors[node.Id].Append(node.Id))
+                selectedNodeBreadcrumbs.Add(new NavigationItem2 { Id = id, Title = nodeLookup[id].Title });
+        OnPropertyChanged(nameof(CurrentCategoryTitle));
+        OnPropertyChanged(nameof(CanGoCategoryBack));
+        ShowSettings();
+    }
+
+    private void ShowSettings() {
+        settings.Clear();
+        foreach (BiosSetting2 setting in allSettings.Where(s => (CurrentCategoryContext == null || InCategory(s, CurrentCategoryContext.Id))
+            && (string.IsNullOrEmpty(SearchQuery) || (s.DisplayName ?? s.Key ?? string.Empty).Contains(SearchQuery, StringComparison.OrdinalIgnoreCase))))
+            settings.Add(setting);
     }
     /// <summary>
     /// One entry per setting key, carrying the titles of the form set and the form it sits under.

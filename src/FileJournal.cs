@@ -11,4 +11,17 @@ public sealed class FileJournal
     private string title;
 
     private string description;
+
+    public FileJournal()
+    {
+    }
+
+    /// <summary>
+    /// The journal of the file at the given path.
+    /// </summary>
+    public FileJournal(string path, string name)
+    {
+        this.path = path;
+        this.name = name;
+    }
 }

@@ -113,6 +113,11 @@ public sealed partial class TextBase : IDeviceLink
 {
     private readonly string _text;
 
+    public TextBase(string text)
+    {
+        _text = text;
+    }
+
     public Task<HardwareResult> GetInfo(CancellationToken cancellationToken) => Task.FromResult(new HardwareResult { IsSupported = false, Reason = _text });
 
     public Task<OperationError> SendCommand(FileJournal journal, CancellationToken cancellationToken) => Task.FromResult(new OperationError { ErrorMessage = _text });

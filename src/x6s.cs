@@ -46,8 +46,9 @@ public sealed class EntitlementQuery
 
 /// <summary>
 /// One firmware setting row carrying several values side by side: the shown, current, pending and
-/// default values, plus matching and schema metadata. Setters only assign and raise no change
-/// notification, so a view bound to this row sees new values only when it reads them again.
+/// default values, plus matching and schema metadata. The pending value and its status raise change
+/// notification; the other setters only assign, so a view sees their new values only when it reads
+/// them again.
 /// </summary>
 public sealed class BiosSetting2 : ObservableModel
 {
@@ -133,15 +134,15 @@ public sealed class BiosSetting2 : ObservableModel
     public string StableId { get => stableId; set => stableId = value; }
     public string BiosShownValue { get => biosShownValue; set => biosShownValue = value; }
     public string CurrentValue { get => currentValue; set => currentValue = value; }
-    public string PendingValue { get => pendingValue; set => pendingValue = value; }
+    public string PendingValue { get => pendingValue; set => SetProperty(ref pendingValue, value); }
     public bool HasKnownCurrentValue { get => hasKnownCurrentValue; set => hasKnownCurrentValue = value; }
     public string CurrentValueSource { get => currentValueSource; set => currentValueSource = value; }
     public string BiosDefaultValue { get => biosDefaultValue; set => biosDefaultValue = value; }
     public bool HasKnownBiosDefault { get => hasKnownBiosDefault; set => hasKnownBiosDefault = value; }
     public string OffsetRaw { get => offsetRaw; set => offsetRaw = value; }
     public string WidthRaw { get => widthRaw; set => widthRaw = value; }
-    public bool IsPendingChange { get => isPendingChange; set => isPendingChange = value; }
-    public string ChangeStatusText { get => changeStatusText; set => changeStatusText = value; }
+    public bool IsPendingChange { get => isPendingChange; set => SetProperty(ref isPendingChange, value); }
+    public string ChangeStatusText { get => changeStatusText; set => SetProperty(ref changeStatusText, value); }
     public List<string> AllowedValues { get => allowedValues; set => allowedValues = value; }
     public Dictionary<string, string> ValueDisplayToRawMap { get => valueDisplayToRawMap; set => valueDisplayToRawMap = value; }
     public Dictionary<string, string> ValueRawToDisplayMap { get => valueRawToDisplayMap; set => valueRawToDisplayMap = value; }

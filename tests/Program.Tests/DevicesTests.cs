@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using App.Views;
 using Xunit;
 
@@ -57,5 +59,49 @@ public class DevicesTests
     {
         Assert.Equal(InterruptMode.Auto, new DevicePolicy().DesiredMode);
         Assert.Equal(InterruptMode.Unknown, new DeviceInfo().CurrentMode);
+    }
+
+    [Fact]
+    public void FirmwareSettings_EditsBackUpAndRestoreThroughTheSettingsFile()
+    {
+        string folder = Path.Combine(Path.GetTempPath(), "firmware-" + System.Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(folder);
+        File.WriteAllText(Path.Combine(folder, "settings.json"), @"{""Settings"": [
+            {""Key"": ""svm"", ""DisplayName"": ""SVM Mode"", ""CurrentValue"": ""Disabled"", ""CategoryPath"": ""Advanced/CPU Configuration""},
+            {""Key"": ""c6"", ""DisplayName"": ""Global C-state Control"", ""CurrentValue"": ""Auto"", ""CategoryPath"": ""Advanced/AMD CBS""},
+            {""Key"": ""boot"", ""DisplayName"": ""Fast Boot"", ""CurrentValue"": ""Enabled"", ""FormSetTitle"": ""Boot"", ""FormTitle"": """"}]}");
+        DeviceSettingsViewModel screen = new DeviceSettingsViewModel(folder, new TextBase("no firmware here"));
+        screen.RefreshProfileCommand.Execute(null);
+
+        Assert.Equal(new[] { "Advanced", "Boot" }, screen.NavigationRoots.Select(n => n.Title));
+        Assert.Equal(2, screen.NavigationRoots[0].SettingsCount);
+        screen.OpenCategoryCommand.Execute(screen.NavigationRoots[0]);
+        screen.OpenCategoryCommand.Execute(screen.CurrentCategoryItems.Single(n => n.Title == "CPU Configuration"));
+        Assert.Equal(new[] { "svm" }, screen.Settings.Select(s => s.Key));
+        Assert.Equal(new[] { "Advanced", "CPU Configuration" }, screen.SelectedNodeBreadcrumbs.Select(b => b.Title));
+        screen.GoCategoryBackCommand.Execute(null);
+        Assert.Equal("Advanced", screen.CurrentCategoryTitle);
+
+        BiosSetting2 svm = screen.Settings.Single(s => s.Key == "svm");
+        svm.PendingValue = "Enabled";
+        svm.PendingValue = "Disabled";
+        Assert.False(screen.HasPendingChanges);
+        svm.PendingValue = "Enabled";
+        Assert.Equal("Enabled", screen.PendingChanges["svm"]);
+        Assert.Equal(1, screen.NavigationRoots[0].ChangedCount);
+
+        screen.ApplyChangesCommand.Execute(null);
+        Assert.Contains("no firmware here", screen.StatusMessage);
+        Assert.True(screen.HasPendingChanges);
+        BackupRecord backup = Assert.Single(screen.Backups);
+        Assert.Equal(File.ReadAllText(Path.Combine(folder, "settings.json")), File.ReadAllText(backup.BackupPath));
+        Assert.Contains("svm = Enabled", screen.BuildDiagnostics());
+
+        File.WriteAllText(Path.Combine(folder, "settings.json"), File.ReadAllText(backup.BackupPath).Replace(@"""Disabled""", @"""Enabled"""));
+        screen.RefreshProfileCommand.Execute(null);
+        Assert.False(screen.HasPendingChanges);
+        screen.RestoreBackupCommand.Execute(screen.Backups[0]);
+        Assert.Equal(new Dictionary<string, string> { ["svm"] = "Disabled" }, screen.PendingChanges);
+        Directory.Delete(folder, true);
     }
 }

@@ -24,6 +24,7 @@ namespace App.Views
       InitializeComponent();
       _viewModel = new DeviceSettingsViewModel();
       DataContext = _viewModel;
+      Loaded += (_, _) => _viewModel.DetectCommand.Execute(null);
     }
 
     void System.Windows.Markup.IStyleConnector.Connect(int connectionId, object target)
