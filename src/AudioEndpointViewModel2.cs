@@ -61,6 +61,34 @@ internal sealed class AudioEndpointViewModel2 : ObservableModel {
     private readonly System.Collections.ObjectModel.ObservableCollection<LocalizedLabel> endpointModes;
 
     /// <summary>
+    /// The row of one endpoint as the endpoint manager reports it; making it current is asked of
+    /// the owner through the callback.
+    /// </summary>
+    public AudioEndpointViewModel2(PIManagerX.Audio.AudioEndpointInfo endpointInfo, System.Action<AudioEndpointViewModel2> makeCurrentRequested) {
+        this.endpointInfo = endpointInfo;
+        this.makeCurrentRequested = makeCurrentRequested;
+        Id = endpointId = endpointInfo.Id;
+        FriendlyName = endpointInfo.FriendlyName;
+        Flow = endpointInfo.Flow;
+        FlowText = Flow == PIManagerX.Audio.AudioDataFlow.Capture ? "Input" : "Output";
+        StateText = Status = endpointInfo.State.ToString();
+        IsDisabledForFilter = endpointInfo.State != PIManagerX.Audio.AudioEndpointState.Active;
+        IsRegularDefault = endpointInfo.DefaultRoles.HasFlag(PIManagerX.Audio.AudioDefaultRole.Console);
+        DefaultRolesText = DefaultRolesDisplayText = endpointInfo.DefaultRoles.ToString();
+        CanMakeCurrent = CanSetDefault = !IsRegularDefault && !IsDisabledForFilter;
+        VolumePercent = savedVolume = endpointInfo.VolumeScalar * 100;
+        VolumePercentText = System.Math.Round(VolumePercent) + " %";
+        Muted = muted = endpointInfo.Muted;
+        SystemEffectsEnabled = systemEffectsEnabled = endpointInfo.SystemEffectsEnabled;
+        EndpointEnabled = endpointEnabled = !IsDisabledForFilter;
+        MakeCurrentCommand = makeCurrentCommand = new RelayCommand(_ => this.makeCurrentRequested(this), _ => CanMakeCurrent);
+        Formats = formats = new System.Collections.ObjectModel.ObservableCollection<AudioFormatDisplay>();
+        Effects = effects = new System.Collections.ObjectModel.ObservableCollection<StreamToggle>();
+        EffectsOptions = effectsOptions = new System.Collections.ObjectModel.ObservableCollection<DisplayItem>();
+        EndpointModes = endpointModes = new System.Collections.ObjectModel.ObservableCollection<LocalizedLabel>();
+    }
+
+    /// <summary>
     /// Identity and descriptive strings for the endpoint. As get-only auto-properties, they can be
     /// set only in a constructor.
     /// </summary>
@@ -103,7 +131,7 @@ internal sealed class AudioEndpointViewModel2 : ObservableModel {
     /// Visibility values and the matching Can and Is flags are separate get-only properties;
     /// nothing here converts one into the other.
     /// </summary>
-    public System.Windows.Visibility MakeCurrentVisibility { get; }
+    public System.Windows.Visibility MakeCurrentVisibility => CanMakeCurrent ? System.Windows.Visibility.Visible : System.Windows.Visibility.Collapsed;
     public string DefaultRolesText { get; }
     public string DefaultRolesDisplayText { get; }
     public string DeviceFormatText { get; }

@@ -481,6 +481,23 @@ public sealed class ChoiceSetting : ObservableModel
     private SettingDefinition settingItem;
     private DriverSetting settingMeta;
 
+    /// <summary>
+    /// A driver setting's row: its values (none for a setting typed in as a number), the value now
+    /// set and the driver's default.
+    /// </summary>
+    public ChoiceSetting(DriverSetting meta, List<IKeyValueStore> values, IKeyValueStore currentValue, IKeyValueStore defaultValue)
+    {
+        SettingMeta = meta;
+        GroupName = meta.GroupName;
+        Description = meta.UserFriendlyName;
+        Values = values;
+        IsNumericInputSetting = values.Count == 0;
+        CurrentValue = currentValue;
+        DefaultValue = defaultValue;
+        NumericInputText = currentValue.ReadText();
+        IsEdited = currentValue.ReadText() != defaultValue.ReadText();
+    }
+
     public bool IsEdited { get; set; }
 
     public string GroupName { get; set; }
@@ -491,9 +508,9 @@ public sealed class ChoiceSetting : ObservableModel
 
     public bool IsNumericInputSetting { get; private set; }
 
-    public Visibility NumericTextBoxVisibility { get; }
+    public Visibility NumericTextBoxVisibility => IsNumericInputSetting ? Visibility.Visible : Visibility.Collapsed;
 
-    public Visibility NumericComboBoxVisibility { get; }
+    public Visibility NumericComboBoxVisibility => IsNumericInputSetting ? Visibility.Collapsed : Visibility.Visible;
 
     public IReadOnlyList<uint> AllowedNumericValues { get; }
 

@@ -1,6 +1,7 @@
 using App.Views;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Collections.ObjectModel;
 using System.Windows;
 using System.Windows.Input;
@@ -565,35 +566,98 @@ internal sealed class AudioEndpointViewModel : ObservableModel
     private bool hideUnavailable = true;
     private bool subscribed;
     private string errorText = "";
-    private readonly ObservableCollection<azn> outputEndpoints = new();
-    private readonly ObservableCollection<azn> inputEndpoints = new();
+    private readonly ObservableCollection<AudioEndpointViewModel2> outputEndpoints = new();
+    private readonly ObservableCollection<AudioEndpointViewModel2> inputEndpoints = new();
     private readonly ICommand refreshCommand;
     private readonly ICommand defaultCommand;
     private readonly ICommand optimalCommand;
     private readonly ICommand maximumCommand;
-    public ObservableCollection<azn> OutputEndpoints { get; }
-    public ObservableCollection<azn> InputEndpoints { get; }
-    public IEnumerable<azn> VisibleOutputEndpoints { get; }
-    public IEnumerable<azn> VisibleInputEndpoints { get; }
-    public ICommand RefreshCommand { get; }
-    public ICommand DefaultCommand { get; }
-    public ICommand OptimalCommand { get; }
-    public ICommand MaximumCommand { get; }
+
+    /// <summary>
+    /// The endpoints of the shared endpoint watcher; a change it reports refreshes the lists.
+    /// Default turns the system effects on, optimal turns them off, maximum also sets the volume to
+    /// 100 %; each unmutes.
+    /// </summary>
+    public AudioEndpointViewModel()
+    {
+        refreshCommand = new RelayCommand(_ => Refresh());
+        defaultCommand = new RelayCommand(_ => ApplyPreset(true, null));
+        optimalCommand = new RelayCommand(_ => ApplyPreset(false, null));
+        maximumCommand = new RelayCommand(_ => ApplyPreset(false, 1f));
+    }
+
+    public ObservableCollection<AudioEndpointViewModel2> OutputEndpoints => outputEndpoints;
+    public ObservableCollection<AudioEndpointViewModel2> InputEndpoints => inputEndpoints;
+    public IEnumerable<AudioEndpointViewModel2> VisibleOutputEndpoints => outputEndpoints.Where(e => !hideUnavailable || !e.IsDisabledForFilter).ToList();
+    public IEnumerable<AudioEndpointViewModel2> VisibleInputEndpoints => inputEndpoints.Where(e => !hideUnavailable || !e.IsDisabledForFilter).ToList();
+    public ICommand RefreshCommand => refreshCommand;
+    public ICommand DefaultCommand => defaultCommand;
+    public ICommand OptimalCommand => optimalCommand;
+    public ICommand MaximumCommand => maximumCommand;
     public bool HideUnavailableEndpoints
     {
-        get; set;
+        get => hideUnavailable;
+        set
+        {
+            SetProperty(ref hideUnavailable, value);
+            OnPropertyChanged(nameof(VisibleOutputEndpoints));
+            OnPropertyChanged(nameof(VisibleInputEndpoints));
+        }
     }
     public string HideUnavailableStatusText { get; }
     public SolidColorBrush HideUnavailableStatusColor { get; }
     public Style HideUnavailableCheckBoxStyle { get; }
     public bool IsLoading { get; private set; }
-    public Visibility LoadingVisibility { get; }
-    public Visibility EndpointListsVisibility { get; }
+    public Visibility LoadingVisibility => IsLoading ? Visibility.Visible : Visibility.Collapsed;
+    public Visibility EndpointListsVisibility => IsLoading ? Visibility.Collapsed : Visibility.Visible;
     public bool IsRefreshing { get; private set; }
-    public Visibility OutputEmptyVisibility { get; }
-    public Visibility InputEmptyVisibility { get; }
-    public string ErrorText { get; private set; } = "";
-    public Visibility ErrorVisibility { get; }
+    public Visibility OutputEmptyVisibility => outputEndpoints.Count == 0 ? Visibility.Visible : Visibility.Collapsed;
+    public Visibility InputEmptyVisibility => inputEndpoints.Count == 0 ? Visibility.Visible : Visibility.Collapsed;
+    public string ErrorText { get => errorText; private set => SetProperty(ref errorText, value); }
+    public Visibility ErrorVisibility => string.IsNullOrEmpty(ErrorText) ? Visibility.Collapsed : Visibility.Visible;
+
+    private void Refresh()
+    {
+        if (!subscribed)
+        {
+            subscribed = true;
+            AudioEndpointWatcher.Instance.EndpointChanged += (_, _) => Application.Current.Dispatcher.BeginInvoke(new Action(Refresh));
+        }
+        outputEndpoints.Clear();
+        inputEndpoints.Clear();
+        foreach (PIManagerX.Audio.AudioEndpointInfo endpoint in AudioEndpointWatcher.Instance.Manager.GetEndpoints(PIManagerX.Audio.AudioDataFlow.All))
+            (endpoint.Flow == PIManagerX.Audio.AudioDataFlow.Capture ? inputEndpoints : outputEndpoints).Add(new AudioEndpointViewModel2(endpoint, MakeCurrent));
+        loaded = true;
+        ErrorText = outputEndpoints.Count + inputEndpoints.Count == 0 ? "This machine reports no audio endpoints." : "";
+        foreach (string name in new[] { nameof(VisibleOutputEndpoints), nameof(VisibleInputEndpoints), nameof(OutputEmptyVisibility), nameof(InputEmptyVisibility), nameof(ErrorVisibility) })
+            OnPropertyChanged(name);
+    }
+
+    private void MakeCurrent(AudioEndpointViewModel2 endpoint) => Change(() => AudioEndpointWatcher.Instance.Manager.SetDefaultEndpoint(endpoint.Id, PIManagerX.Audio.AudioDefaultRole.Console | PIManagerX.Audio.AudioDefaultRole.Multimedia | PIManagerX.Audio.AudioDefaultRole.Communications));
+
+    private void ApplyPreset(bool systemEffects, float? volume) => Change(() =>
+    {
+        foreach (AudioEndpointViewModel2 endpoint in outputEndpoints.Concat(inputEndpoints).Where(e => !e.IsDisabledForFilter))
+        {
+            AudioEndpointWatcher.Instance.Manager.SetSystemEffects(endpoint.Id, systemEffects);
+            AudioEndpointWatcher.Instance.Manager.SetMute(endpoint.Id, false);
+            if (volume != null)
+                AudioEndpointWatcher.Instance.Manager.SetVolume(endpoint.Id, volume.Value);
+        }
+    });
+
+    private void Change(Action change)
+    {
+        try
+        {
+            change();
+            Refresh();
+        }
+        catch (ArgumentException ex)
+        {
+            ErrorText = ex.Message;
+        }
+    }
 }
 
 internal sealed class ProfileGroupingHelper : IKeyValidator

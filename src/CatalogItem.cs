@@ -14,6 +14,18 @@ public sealed partial class CatalogItem : IComparable<CatalogItem>
     private int applicationCount;
     private int settingCount;
 
+    public CatalogItem(string profileName, bool isPredefined, int applicationCount, int settingCount)
+    {
+        this.profileName = profileName;
+        this.isPredefined = isPredefined;
+        this.applicationCount = applicationCount;
+        this.settingCount = settingCount;
+    }
+
+    public bool IsPredefined => isPredefined;
+
+    public int SettingCount => settingCount;
+
     public string ProfileName
     {
         get => profileName;

@@ -31,6 +31,8 @@ internal sealed class NavigationRegistry
 		new NavigationEntry("Console commands", typeof(CommandSearchPage)),
 		new NavigationEntry("Tweak warnings", typeof(DashboardPage)),
 		new NavigationEntry("Device interrupts", typeof(ConfigurationPage)),
+		new NavigationEntry("Driver profiles", typeof(UserProfilePage)),
+		new NavigationEntry("Audio devices", typeof(AudioEndpointPage)),
 	};
 
 	public static IReadOnlyList<NavigationEntry> Entries => _entries;

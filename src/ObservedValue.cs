@@ -10,6 +10,13 @@ private string key;
 private T value;
 public T Value { get; set; }
 
+/// <summary>
+/// The value's label.
+/// </summary>
+public string Text { get => key; set => key = value; }
+
+public override string ToString() => key ?? ReadText();
+
 public object Read() => Value;
 
 public string ReadText() => Value?.ToString();

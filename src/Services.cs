@@ -134,23 +134,31 @@ public sealed class ModuleLoader
 }
 
 /// <summary>
-/// Reads driver settings through a driver session. The NVAPI stand-in (stubs/NvidiaX) is a machine
-/// without an NVIDIA GPU, so a session knows no setting: every lookup answers "unknown".
+/// Reads driver settings through a driver session: what the driver's database knows of each
+/// setting (its name, its labelled values) and its value in the base profile. The database keeps
+/// DWORD settings only.
 /// </summary>
 public sealed partial class MemoryCatalog : IDriverSettingsReader
 {
     private readonly DriverSession _session;
     private readonly SettingsCategory _category;
 
-    public NvidiaX.NVIDIA.Native.NVAPI.NVDRS_SETTING_TYPE? GetSettingType(uint settingId) => null;
+    public MemoryCatalog(DriverSession session)
+    {
+        _session = session;
+    }
 
-    public string GetSettingName(uint settingId) => null;
+    private NvidiaX.NVIDIA.Native.NVAPI.DrsSetting Find(uint settingId) => System.Linq.Enumerable.FirstOrDefault(System.Linq.Enumerable.SelectMany(_session.Database.Profiles, p => p.Settings), s => s.Id == settingId);
+
+    public NvidiaX.NVIDIA.Native.NVAPI.NVDRS_SETTING_TYPE? GetSettingType(uint settingId) => Find(settingId) == null ? null : NvidiaX.NVIDIA.Native.NVAPI.NVDRS_SETTING_TYPE.NVDRS_DWORD_TYPE;
+
+    public string GetSettingName(uint settingId) => Find(settingId)?.Name;
 
     public string GetSettingDescription(uint settingId) => null;
 
-    public string GetSettingLabel(uint settingId) => null;
+    public string GetSettingLabel(uint settingId) => GetSettingDwordValue(settingId) is uint value && Find(settingId).Values.TryGetValue(value, out string label) ? label : null;
 
-    public uint? GetSettingDwordValue(uint settingId) => null;
+    public uint? GetSettingDwordValue(uint settingId) => System.Linq.Enumerable.FirstOrDefault(_session.Database.Profiles[0].Settings, s => s.Id == settingId)?.Value;
 
     public ulong? GetSettingQwordValue(uint settingId) => null;
 
@@ -160,13 +168,15 @@ public sealed partial class MemoryCatalog : IDriverSettingsReader
 
     public List<ObservedValue<string>> GetStringValueEntries(uint settingId) => new List<ObservedValue<string>>();
 
-    public List<ObservedValue<uint>> GetDwordValueEntries(uint settingId) => new List<ObservedValue<uint>>();
+    public List<ObservedValue<uint>> GetDwordValueEntries(uint settingId) => Find(settingId) is { } setting
+        ? System.Linq.Enumerable.ToList(System.Linq.Enumerable.Select(setting.Values, v => new ObservedValue<uint> { Value = v.Key, Text = v.Value }))
+        : new List<ObservedValue<uint>>();
 
     public List<ObservedValue<ulong>> GetQwordValueEntries(uint settingId) => new List<ObservedValue<ulong>>();
 
     public List<ObservedValue<byte[]>> GetBinaryValueEntries(uint settingId) => new List<ObservedValue<byte[]>>();
 
-    public List<uint> EnumerateSettingIds() => new List<uint>();
+    public List<uint> EnumerateSettingIds() => System.Linq.Enumerable.ToList(System.Linq.Enumerable.Distinct(System.Linq.Enumerable.Select(System.Linq.Enumerable.SelectMany(_session.Database.Profiles, p => p.Settings), s => s.Id)));
 }
 
 public sealed partial class PropertyReader : IPackageFilter

@@ -38,6 +38,24 @@ internal sealed class AudioEndpointWatcher : System.IDisposable
     /// </summary>
     private System.EventHandler<PIManagerX.Audio.AudioEndpointChangedEventArgs> endpointChanged;
 
+    static AudioEndpointWatcher() => instance = new System.Lazy<AudioEndpointWatcher>(() => new AudioEndpointWatcher());
+
+    private AudioEndpointWatcher()
+    {
+        this.endpointManager = new PIManagerX.Audio.AudioEndpointManager();
+        this.endpointManager.EndpointChanged += (sender, e) => this.endpointChanged?.Invoke(this, e);
+    }
+
+    public static AudioEndpointWatcher Instance => instance.Value;
+
+    public PIManagerX.Audio.AudioEndpointManager Manager => this.endpointManager;
+
+    public event System.EventHandler<PIManagerX.Audio.AudioEndpointChangedEventArgs> EndpointChanged
+    {
+        add => this.endpointChanged += value;
+        remove => this.endpointChanged -= value;
+    }
+
     public void Dispose()
     {
         if (this.disposed)

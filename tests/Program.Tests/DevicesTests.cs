@@ -104,4 +104,42 @@ public class DevicesTests
         Assert.Equal(new Dictionary<string, string> { ["svm"] = "Disabled" }, screen.PendingChanges);
         Directory.Delete(folder, true);
     }
+
+    [Fact]
+    public void DriverProfiles_ImportChangeExportAndResetRunThroughTheDriversDatabase()
+    {
+        string folder = Path.Combine(Path.GetTempPath(), "driver-" + System.Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(folder);
+        string import = Path.Combine(folder, "game.json");
+        File.WriteAllText(import, @"{""ProfileName"": ""Game"", ""Settings"": [
+            {""SettingId"": 4096, ""SettingName"": ""Frame limit"", ""ValueText"": ""0x3C""},
+            {""SettingId"": 4097, ""SettingName"": ""Low latency"", ""ValueText"": ""1""}]}");
+        UserProfile editor = new UserProfile(new DriverSession(Path.Combine(folder, "driver.json")));
+        editor.RefreshCommand.Execute(null);
+        Assert.Equal(new[] { "Base Profile" }, editor.Profiles.Select(p => p.ProfileName));
+        Assert.Empty(editor.SettingModels);
+
+        editor.ImportClickCommand.Execute(import);
+        Assert.Equal("Game", editor.CurrentProfile.ProfileName);
+        Assert.Equal(new[] { "Base Profile", "Game" }, editor.Profiles.Select(p => p.ProfileName));
+        ChoiceSetting limit = editor.SettingModels.Single(s => s.Description == "Frame limit");
+        Assert.Equal("60", limit.CurrentValue.ReadText());
+        Assert.True(limit.IsNumericInputSetting && limit.IsEdited);
+
+        limit.NumericInputText = "0x90";
+        editor.OnSettingValueChangedCommand.Execute(limit);
+        string export = Path.Combine(folder, "out.json");
+        editor.ExportClickCommand.Execute(export);
+        Assert.Contains("0x00000090", File.ReadAllText(export));
+
+        editor.ResetProfileClickCommand.Execute(null);
+        Assert.All(editor.SettingModels, s => Assert.Equal("0", s.CurrentValue.ReadText()));
+        UserProfile reopened = new UserProfile(new DriverSession(Path.Combine(folder, "driver.json")));
+        reopened.RefreshCommand.Execute(null);
+        reopened.OnProfileChangedCommand.Execute(reopened.Profiles[1]);
+        Assert.All(reopened.SettingModels, s => Assert.False(s.IsEdited));
+        reopened.ImportClickCommand.Execute(export);
+        Assert.Equal("144", reopened.SettingModels.Single(s => s.Description == "Frame limit").CurrentValue.ReadText());
+        Directory.Delete(folder, true);
+    }
 }
