@@ -134,12 +134,12 @@ public sealed partial class DeviceSettingsViewModel : ObservableModel {
         detectCommand = new RelayCommand(async _ => await RunAsync(DetectAsync), _ => !IsBusy);
         refreshProfileCommand = new RelayCommand(_ => RefreshProfile(), _ => !IsBusy);
         applyChangesCommand = new RelayCommand(async _ => await RunAsync(ApplyChangesAsync), _ => !IsBusy && HasPendingChanges);
-        restoreBackupCommand = new RelayCommand(backup => RestoreBackup(backup as BackupRecord ?? Backups.FirstOrDefault()), _ => !IsBusy && Backups.Count > 0);
-        refreshBackupsCommand = new RelayCommand(_ => RefreshBackups());
-        copyProfileDiagnosticsCommand = new RelayCommand(_ => {
+        restoreBackupCommand = new RelayCommand(backup => Run(() => RestoreBackup(backup as BackupRecord ?? Backups.FirstOrDefault())), _ => !IsBusy && Backups.Count > 0);
+        refreshBackupsCommand = new RelayCommand(_ => Run(RefreshBackups));
+        copyProfileDiagnosticsCommand = new RelayCommand(_ => Run(() => {
             Clipboard.SetText(BuildDiagnostics());
             StatusMessage = "Diagnostics copied to the clipboard.";
-        });
+        }));
         openCategoryCommand = new RelayCommand(node => {
             if (CurrentCategoryContext != null)
                 categoryHistory.Add(CurrentCategoryContext.Id);
@@ -284,12 +284,17 @@ public sealed partial class DeviceSettingsViewModel : ObservableModel {
 
     private string BackupFolder => Path.Combine(folder, "backups");
 
+    private void Run(Action work) => _ = RunAsync(() => {
+        work();
+        return Task.CompletedTask;
+    });
+
     private async Task RunAsync(Func<Task> work) {
         IsBusy = true;
         try {
             await work();
         }
-        catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException || ex is System.Management.ManagementException || ex is PlatformNotSupportedException) {
+        catch (Exception ex) {
             StatusMessage = ex.Message;
         }
         finally {

@@ -93,7 +93,7 @@ public sealed partial class DeviceSettingsViewModel2 : ObservableModel, IDisposa
         {
             await work();
         }
-        catch (Exception ex) when (ex is System.Management.ManagementException || ex is UnauthorizedAccessException || ex is System.Security.SecurityException || ex is IOException || ex is JsonException || ex is OperationCanceledException || ex is PlatformNotSupportedException)
+        catch (Exception ex)
         {
             StatusMessage = ex.Message;
         }

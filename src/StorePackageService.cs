@@ -91,7 +91,7 @@ public sealed partial class StorePackageService : IPackageCatalog
                 }
             }
             object supported = msi?.GetValue("MSISupported");
-            device.CurrentMode = supported == null ? InterruptMode.Unknown : (int)supported == 0 ? InterruptMode.Legacy : msi.GetValue("MessageNumberLimit") is int limit && limit == 1 ? InterruptMode.MessageSignaled : InterruptMode.ExtendedMsi;
+            device.CurrentMode = supported == null ? InterruptMode.Unknown : Convert.ToInt32(supported) == 0 ? InterruptMode.Legacy : msi.GetValue("MessageNumberLimit") is int limit && limit == 1 ? InterruptMode.MessageSignaled : InterruptMode.ExtendedMsi;
             device.CurrentAffinityMask = affinity?.GetValue("DevicePolicy") is int policy && policy == 4 && affinity.GetValue("AssignmentSetOverride") is byte[] mask
                 ? "0x" + BitConverter.ToUInt64(mask.Concat(new byte[8]).Take(8).ToArray(), 0).ToString("X")
                 : string.Empty;

@@ -129,7 +129,7 @@ public sealed class UserProfile : NotifyingModel
         {
             work();
         }
-        catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException || ex is JsonException || ex is FormatException || ex is OverflowException || ex is HttpRequestException || ex is InvalidCastException)
+        catch (Exception ex)
         {
             StatusText = ex.Message;
         }
@@ -258,7 +258,7 @@ public sealed class UserProfile : NotifyingModel
             using HttpClient client = new HttpClient();
             json = await client.GetStringAsync(endpoint.TrimEnd('/') + "/driver-settings");
         }
-        catch (HttpRequestException ex)
+        catch (Exception ex)
         {
             StatusText = ex.Message;
             return;
