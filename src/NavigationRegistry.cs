@@ -34,6 +34,9 @@ internal sealed class NavigationRegistry
 		new NavigationEntry("System benchmark", typeof(SystemBenchmarkPage)),
 		new NavigationEntry("First-run wizard", typeof(SetupPage)),
 		new NavigationEntry("Startup entries", typeof(AutorunsPage)),
+		new NavigationEntry("Device interrupts", typeof(ConfigurationPage)),
+		new NavigationEntry("Driver profiles", typeof(UserProfilePage)),
+		new NavigationEntry("Audio devices", typeof(AudioEndpointPage)),
 	};
 
 	public static IReadOnlyList<NavigationEntry> Entries => _entries;
