@@ -1,4 +1,9 @@
+using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Linq;
+using System.Threading.Tasks;
+using IxvoZa.Modules.AppFeatures.Modules.StoreX.Domain.Models;
 using System.IO;
 using System.Management.Automation;
 using System.Text.Json;
@@ -19,8 +24,14 @@ using TreeView = System.Windows.Controls.TreeView;
 using TreeViewItem = System.Windows.Controls.TreeViewItem;
 using System.Windows.Forms;
 
+/// <summary>
+/// Installs apps of the server's catalog: the popular or the default picks (the catalog's
+/// packages of that category), or a search of the catalog; the checked apps are installed in turn.
+/// </summary>
 internal sealed class AppInstallViewModel : NotifyingModel
 {
+    private readonly IPackageCatalog catalog = new StorePackageService();
+    private readonly IPackageInstaller installer = new PackageInstaller();
     private App.Views.AppInstallControl installControl;
 
     private bool appXListIsEnabled;
@@ -53,119 +64,296 @@ internal sealed class AppInstallViewModel : NotifyingModel
     private System.Windows.Media.SolidColorBrush statusColor;
     private double statusOpacity;
 
+    public AppInstallViewModel()
+    {
+        appXVMs = new ObservableCollection<AppXViewModel>();
+        appXsInstallVMs = new ObservableCollection<AppXViewModel>();
+        appXsInstallVMs.CollectionChanged += (_, _) => UpdateInstallButton();
+        searchEnabled = true;
+        searchCommand = new DelegateCommand(_ => _ = SearchAsync());
+        goBackCommand = new DelegateCommand(_ => GoBack());
+        popularCommand = new DelegateCommand(_ => _ = ShowPickAsync(false));
+        defaultCommand = new DelegateCommand(_ => _ = ShowPickAsync(true));
+        installButtonContent = "Install";
+        progressVisibility = Visibility.Collapsed;
+        statusColor = installStatusColor = System.Windows.Media.Brushes.Gray;
+        statusOpacity = installStatusOpacity = 1;
+    }
+
     public bool AppXListIsEnabled
     {
-        get;
-        set;
+        get => appXListIsEnabled;
+        set => Set(ref appXListIsEnabled, value);
     }
 
     public ObservableCollection<AppXViewModel> AppXVMs
     {
-        get;
-        set;
+        get => appXVMs;
+        set => Set(ref appXVMs, value);
     }
 
     public ObservableCollection<AppXViewModel> AppXsInstallVMs
     {
-        get;
-        set;
+        get => appXsInstallVMs;
+        set => Set(ref appXsInstallVMs, value);
     }
 
     public string SearchText
     {
-        get;
-        set;
+        get => searchText;
+        set => Set(ref searchText, value);
     }
 
-    public DelegateCommand SearchCommand { get; }
+    public DelegateCommand SearchCommand => searchCommand;
 
-    public DelegateCommand GoBackCommand { get; }
+    public DelegateCommand GoBackCommand => goBackCommand;
 
     public string InstallButtonContent
     {
-        get;
-        set;
+        get => installButtonContent;
+        set => Set(ref installButtonContent, value);
     }
 
+    /// <summary>
+    /// Checking the install button installs the chosen apps; unchecking it while they install
+    /// cancels the install.
+    /// </summary>
     public bool InstallButtonIsChecked
     {
-        get;
-        set;
+        get => installButtonIsChecked;
+        set
+        {
+            if (!Set(ref installButtonIsChecked, value))
+                return;
+            if (value)
+                _ = InstallAsync();
+            else
+                cancellationSource?.Cancel();
+        }
     }
 
     public bool PopularButtonIsEnabled
     {
-        get;
-        set;
+        get => popularButtonIsEnabled;
+        set => Set(ref popularButtonIsEnabled, value);
     }
 
     public bool DefaultButtonIsEnabled
     {
-        get;
-        set;
+        get => defaultButtonIsEnabled;
+        set => Set(ref defaultButtonIsEnabled, value);
     }
 
-    public DelegateCommand PopularCommand { get; }
+    public DelegateCommand PopularCommand => popularCommand;
 
-    public DelegateCommand DefaultCommand { get; }
+    public DelegateCommand DefaultCommand => defaultCommand;
 
     public double ProgressOpacity
     {
-        get;
-        set;
+        get => progressOpacity;
+        set => Set(ref progressOpacity, value);
     }
 
     public Visibility ProgressVisibility
     {
-        get;
-        set;
+        get => progressVisibility;
+        set => Set(ref progressVisibility, value);
     }
 
     public double ProgressValue
     {
-        get;
-        set;
+        get => progressValue;
+        set => Set(ref progressValue, value);
     }
 
     public string ProgressText
     {
-        get;
-        set;
+        get => progressText;
+        set => Set(ref progressText, value);
     }
 
     public string InstallStatusText
     {
-        get;
-        set;
+        get => installStatusText;
+        set => Set(ref installStatusText, value);
     }
 
     public System.Windows.Media.SolidColorBrush InstallStatusColor
     {
-        get;
-        set;
+        get => installStatusColor;
+        set => Set(ref installStatusColor, value);
     }
 
     public double InstallStatusOpacity
     {
-        get;
-        set;
+        get => installStatusOpacity;
+        set => Set(ref installStatusOpacity, value);
     }
 
     public string StatusText
     {
-        get;
-        set;
+        get => statusText;
+        set => Set(ref statusText, value);
     }
 
     public System.Windows.Media.SolidColorBrush StatusColor
     {
-        get;
-        set;
+        get => statusColor;
+        set => Set(ref statusColor, value);
     }
 
     public double StatusOpacity
     {
-        get;
-        set;
+        get => statusOpacity;
+        set => Set(ref statusOpacity, value);
+    }
+
+    /// <summary>
+    /// Shows the catalog's popular or default apps (those whose category is "Popular" or
+    /// "Default"); the button of the pick shown is disabled.
+    /// </summary>
+    private Task ShowPickAsync(bool defaults)
+    {
+        isDefaultSelected = defaults;
+        isPopularSelected = !defaults;
+        isSearching = false;
+        SearchText = string.Empty;
+        UpdateButtons();
+        string category = defaults ? "Default" : "Popular";
+        return ShowAsync(null, p => string.Equals(p.Applicability?.Category, category, StringComparison.OrdinalIgnoreCase));
+    }
+
+    /// <summary>
+    /// Shows the catalog's apps whose name or description holds the search text.
+    /// </summary>
+    private Task SearchAsync()
+    {
+        if (!searchEnabled || string.IsNullOrWhiteSpace(SearchText))
+            return Task.CompletedTask;
+        isSearching = true;
+        UpdateButtons();
+        return ShowAsync(SearchText.Trim(), _ => true);
+    }
+
+    /// <summary>
+    /// Leaves the search: clears its text and shows the pick again.
+    /// </summary>
+    private void GoBack()
+    {
+        if (isSearching && searchEnabled)
+            _ = ShowPickAsync(isDefaultSelected);
+        else
+            SearchText = string.Empty;
+    }
+
+    private async Task ShowAsync(string query, Func<AppXPackage, bool> filter)
+    {
+        AppXListIsEnabled = false;
+        SetStatus("Reading the catalog...", false);
+        AppPackageScanResult result = await catalog.GetPackageInfoAsync(query, null, CancellationToken.None);
+        AppXVMs.Clear();
+        foreach (AppXPackage package in result.Packages.Where(filter))
+            AppXVMs.Add(appXsInstallVMs.FirstOrDefault(a => a.Package.ProductId == package.ProductId) ?? CreateRow(package));
+        SetStatus(result.Message ?? (AppXVMs.Count == 0 ? "No app found." : AppXVMs.Count + " apps"), result.Message != null);
+        AppXListIsEnabled = !isInstalling;
+    }
+
+    /// <summary>
+    /// A row of the list: checking it adds the app to the apps to install.
+    /// </summary>
+    private AppXViewModel CreateRow(AppXPackage package)
+    {
+        AppXViewModel row = new AppXViewModel(package);
+        row.PropertyChanged += (_, _) =>
+        {
+            if (!row.IsChecked)
+                appXsInstallVMs.Remove(row);
+            else if (!appXsInstallVMs.Contains(row))
+                appXsInstallVMs.Add(row);
+        };
+        return row;
+    }
+
+    /// <summary>
+    /// Downloads and installs each chosen app through the package installer; an installed app
+    /// leaves the chosen ones, the others say why in the install status.
+    /// </summary>
+    private async Task InstallAsync()
+    {
+        List<AppXViewModel> chosen = appXsInstallVMs.ToList();
+        if (chosen.Count == 0)
+        {
+            SetInstallStatus("Check the apps to install first.", true);
+            InstallButtonIsChecked = false;
+            return;
+        }
+        cancellationSource = new CancellationTokenSource();
+        cancellationToken = cancellationSource.Token;
+        isInstalling = true;
+        UpdateButtons();
+        AppXListIsEnabled = false;
+        InstallButtonContent = "Cancel";
+        ProgressValue = 0;
+        ProgressOpacity = 1;
+        ProgressVisibility = Visibility.Visible;
+        SetInstallStatus(string.Empty, false);
+        List<string> failures = new List<string>();
+        installer.Start();
+        try
+        {
+            for (int i = 0; i < chosen.Count; i++)
+            {
+                int done = i;
+                ProgressText = "Installing " + chosen[i].Package.Name + " (" + (i + 1) + " of " + chosen.Count + ")";
+                ErrorReport report = await installer.InstallAsync(chosen[i].Package, new Progress<double>(p => ProgressValue = (done * 100 + p) / chosen.Count), cancellationToken);
+                if (report.Message == null)
+                    chosen[i].IsChecked = false;
+                else
+                    failures.Add(chosen[i].Package.Name + ": " + report.Message);
+            }
+            SetInstallStatus(failures.Count == 0 ? chosen.Count + " apps installed." : string.Join(Environment.NewLine, failures), failures.Count > 0);
+        }
+        catch (OperationCanceledException)
+        {
+            SetInstallStatus("The install was cancelled." + (failures.Count > 0 ? Environment.NewLine + string.Join(Environment.NewLine, failures) : ""), true);
+        }
+        finally
+        {
+            installer.Stop();
+            cancellationSource = null;
+            isInstalling = false;
+            UpdateButtons();
+            AppXListIsEnabled = true;
+            ProgressOpacity = 0;
+            ProgressVisibility = Visibility.Collapsed;
+            ProgressText = string.Empty;
+            InstallButtonIsChecked = false;
+            UpdateInstallButton();
+        }
+    }
+
+    private void UpdateButtons()
+    {
+        searchEnabled = !isInstalling;
+        PopularButtonIsEnabled = !isInstalling && (isSearching || !isPopularSelected);
+        DefaultButtonIsEnabled = !isInstalling && (isSearching || !isDefaultSelected);
+    }
+
+    private void UpdateInstallButton()
+    {
+        if (!isInstalling)
+            InstallButtonContent = appXsInstallVMs.Count == 0 ? "Install" : "Install (" + appXsInstallVMs.Count + ")";
+    }
+
+    private void SetStatus(string text, bool error)
+    {
+        StatusText = text;
+        StatusColor = error ? System.Windows.Media.Brushes.IndianRed : System.Windows.Media.Brushes.Gray;
+    }
+
+    private void SetInstallStatus(string text, bool error)
+    {
+        InstallStatusText = text;
+        InstallStatusColor = error ? System.Windows.Media.Brushes.IndianRed : System.Windows.Media.Brushes.SeaGreen;
     }
 }

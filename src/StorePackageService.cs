@@ -179,6 +179,7 @@ public sealed partial class StorePackageService : IPackageCatalog
 
     /// <summary>
     /// The app catalog of the program's server (GET catalog), whose packages are kept in the store.
+    /// A download address that the catalog gives relative to the server is made absolute.
     /// </summary>
     private async Task<IReadOnlyList<AppXPackage>> LoadCatalogAsync(CancellationToken cancellationToken)
     {
@@ -187,7 +188,12 @@ public sealed partial class StorePackageService : IPackageCatalog
             throw new InvalidOperationException("No server address is set (api_endpoint in " + ConfigData.FilePath + ").");
         using HttpClient client = new HttpClient();
         List<AppXPackage> packages = JsonConvert.DeserializeObject<List<AppXPackage>>(await client.GetStringAsync(endpoint.TrimEnd('/') + "/catalog", cancellationToken)) ?? new List<AppXPackage>();
-        packages.ForEach(_packageStore.AddPackage);
+        foreach (AppXPackage package in packages)
+        {
+            if (!string.IsNullOrEmpty(package.DownloadUrl))
+                package.DownloadUrl = new Uri(new Uri(endpoint.TrimEnd('/') + "/"), package.DownloadUrl).ToString();
+            _packageStore.AddPackage(package);
+        }
         return packages;
     }
 

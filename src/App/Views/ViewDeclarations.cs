@@ -86,27 +86,22 @@ namespace App.Views
 	public sealed class ThemeEditorHost : UserControl
 	{
 	}
-	public sealed class AppInstallPage : Page
+	public sealed partial class AppInstallPage : Page
 	{
 		private AppInstallViewModel viewModel;
 
-		internal TextBox searchTextBox;
-
-		internal Button installButton;
-
-		internal Button clearButton;
-
-		internal ItemsControl categoryList;
-
-		internal ScrollViewer appScrollViewer;
-
-		internal ItemsControl appList;
-
 		public AppInstallPage()
 		{
+			InitializeComponent();
 			viewModel = new AppInstallViewModel();
 			DataContext = viewModel;
+			Loaded += (_, _) => viewModel.PopularCommand.Execute(null);
 		}
+
+		/// <summary>
+		/// The install button toggles the view model's install: it starts it, or cancels it.
+		/// </summary>
+		private void installButton_Click(object sender, RoutedEventArgs e) => viewModel.InstallButtonIsChecked = !viewModel.InstallButtonIsChecked;
 	}
 	public sealed partial class OptimizationPage : Page
 	{
