@@ -23,5 +23,6 @@ internal sealed class CommandItem : ObservableModel
 
     public string CmdAdd { get => this._CmdAdd; set => this.SetValue(value, ref this._CmdAdd, nameof(this.CmdAdd)); }
 
+    [Newtonsoft.Json.JsonIgnore]
     public RelayCommand RunCommand => this._RunCommand ??= new RelayCommand((p) => Util.StartCmd(this.Cmd + Environment.NewLine + this.CmdAdd));
 }

@@ -5,5 +5,10 @@ public sealed class DisplayLabel
 {
     private readonly Scanner scanner;
 
+    public DisplayLabel(string displayName)
+    {
+        DisplayName = displayName;
+    }
+
     public string DisplayName { get; }
 }

@@ -43,6 +43,27 @@ public sealed class MenuDescriptor
     /// </summary>
     private List<RegistryTweak> _tweaks;
 
+    /// <summary>
+    /// An entry read from the registry key at registryPath: its icon as the registry writes it
+    /// ("path" or "path,index"), the text under its title, its note, whether changing it needs an
+    /// administrator and whether the menu shows it without Shift.
+    /// </summary>
+    public MenuDescriptor(string registryPath = null, string iconKey = null, string description = null, string helpText = null, bool requiresAdmin = false, bool isVisible = true)
+    {
+        _registryPath = registryPath;
+        _iconKey = iconKey;
+        _description = description;
+        _helpText = helpText;
+        _requiresAdmin = requiresAdmin;
+        _isVisible = isVisible;
+    }
+
+    public string RegistryPath => _registryPath;
+
+    public bool IsVisible => _isVisible;
+
+    public bool RequiresAdmin => _requiresAdmin;
+
     public App.Views.MenuItemKind Kind { get; set; }
 
     public string Title { get; set; }
@@ -82,8 +103,19 @@ public sealed class MenuDescriptor
     public bool HasIcon => !string.IsNullOrEmpty(_iconKey);
 
     /// <summary>
-    /// The shell icon of the file that the icon key names, written as the registry writes it
-    /// ("path" or "path,index").
+    /// The icon file that the icon key names, its environment variables (%SystemRoot%) expanded.
     /// </summary>
-    public System.Windows.Media.Imaging.BitmapSource IconSource => HasIcon ? IconCache.CurrentInstance.GetIcon(_iconKey.Split(',')[0].Trim('"')) : null;
+    public string IconPath => HasIcon ? System.Environment.ExpandEnvironmentVariables((IconIndexText == null ? _iconKey : _iconKey.Substring(0, _iconKey.LastIndexOf(','))).Trim().Trim('"')) : null;
+
+    /// <summary>
+    /// The icon's index in its file, after the last comma; a negative index is a resource id.
+    /// </summary>
+    public int IconIndex => IconIndexText == null ? 0 : int.Parse(IconIndexText);
+
+    private string IconIndexText => HasIcon && _iconKey.LastIndexOf(',') is int comma and >= 0 && int.TryParse(_iconKey.Substring(comma + 1), out _) ? _iconKey.Substring(comma + 1) : null;
+
+    /// <summary>
+    /// The icon that the icon key names.
+    /// </summary>
+    public System.Windows.Media.Imaging.BitmapSource IconSource => HasIcon ? IconCache.CurrentInstance.GetIcon(IconPath, IconIndex) : null;
 }

@@ -17,6 +17,8 @@ internal sealed class ModuleDescriptor
 
     readonly bool isRecommended;
 
+    public bool IsRecommended => isRecommended;
+
     readonly IReadOnlyList<KeyValueItem> items;
 
     readonly dgi kind;

@@ -30,6 +30,9 @@ internal sealed class NavigationRegistry
 		new NavigationEntry("Game launch options", typeof(GamePage)),
 		new NavigationEntry("Console commands", typeof(CommandSearchPage)),
 		new NavigationEntry("Tweak warnings", typeof(DashboardPage)),
+		new NavigationEntry("Context menu", typeof(ShellMenuEditorPage)),
+		new NavigationEntry("Saved commands", typeof(CommandListPage)),
+		new NavigationEntry("Launch shortcut", typeof(TweakingView)),
 	};
 
 	public static IReadOnlyList<NavigationEntry> Entries => _entries;

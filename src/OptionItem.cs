@@ -53,6 +53,8 @@ internal sealed class OptionItem : ObservableModel
 
     public bool IsPolicyEnabled { get; }
 
+    public bool IsRecommended => _module?.IsRecommended == true;
+
     /// <summary>
     /// The collection reference never changes, but its contents can.
     /// </summary>

@@ -82,6 +82,16 @@ internal sealed partial class ResourceLocator : PathBase, IHardwareInfo
 
     public bool IsSupported() => current is IHardwareInfo info && info.IsSupported();
 
+    /// <summary>
+    /// The App's string resource under key; null where it holds none.
+    /// </summary>
+    public static string GetString(string key) => System.Windows.Application.Current?.TryFindResource(key) as string;
+
+    /// <summary>
+    /// The App's brush resource under key; null where it holds none.
+    /// </summary>
+    public static System.Windows.Media.Brush GetBrush(string key) => System.Windows.Application.Current?.TryFindResource(key) as System.Windows.Media.Brush;
+
     public int GetCoreCount() => current is IHardwareInfo info ? info.GetCoreCount() : 0;
 
     public int GetThreadCount() => current is IHardwareInfo info ? info.GetThreadCount() : 0;

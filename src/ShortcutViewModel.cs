@@ -1,3 +1,6 @@
+using System;
+using System.IO;
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
@@ -25,7 +28,69 @@ internal sealed class ShortcutViewModel : ObservableModel
     public string? ShortcutName
     {
         get => this.shortcutName;
-        set => this.SetProperty(ref this.shortcutName, value);
+        set
+        {
+            if (this.SetProperty(ref this.shortcutName, value))
+            {
+                this.OnPropertyChanged(nameof(this.CanCreate));
+            }
+        }
+    }
+
+    /// <summary>
+    /// The shortcut to the given installation; options are the launch options it offers.
+    /// </summary>
+    public ShortcutViewModel(PackageCatalog catalog, DeviceDescriptor2? device)
+    {
+        this.catalog = catalog;
+        this.selectedDevice = device;
+        this.optimalCommand = new RelayCommand(() => this.SetOptions(option => option.IsRecommended));
+        this.maximumCommand = new RelayCommand(() => this.SetOptions(_ => true));
+        this.refreshCommand = new RelayCommand(() => this.SetFeedback(this.selectedDevice is null ? "No installation is selected." : null));
+        this.createCommand = new RelayCommand(_ => this.Create(), _ => this.CanCreate);
+    }
+
+    private void SetOptions(Func<OptionItem, bool> isOn)
+    {
+        foreach (OptionItem option in this.options)
+        {
+            option.IsEnabled = isOn(option);
+        }
+        this.SetFeedback(null);
+    }
+
+    /// <summary>
+    /// Shows the message (null for none) and reads the installation's arguments again.
+    /// </summary>
+    private void SetFeedback(string? message)
+    {
+        this.feedback = message;
+        foreach (string name in new[] { nameof(this.Arguments), nameof(this.InstallationSummary), nameof(this.CommandPreview), nameof(this.FeedbackMessage), nameof(this.FeedbackForeground), nameof(this.FeedbackVisibility), nameof(this.CanCreate) })
+        {
+            this.OnPropertyChanged(name);
+        }
+    }
+
+    /// <summary>
+    /// Puts a shortcut on the desktop that starts the installation's Startup.exe with the arguments.
+    /// </summary>
+    private void Create()
+    {
+        try
+        {
+            ImageLoader.IShellLinkNative link = (ImageLoader.IShellLinkNative)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("00021401-0000-0000-C000-000000000046")));
+            link.WritePath(Path.Combine(this.selectedDevice.InstanceId, "Startup.exe"));
+            link.WriteArguments(this.Arguments ?? string.Empty);
+            link.WriteWorkingDirectory(this.selectedDevice.InstanceId);
+            string invalid = new string(Path.GetInvalidFileNameChars());
+            string name = string.Concat(this.ShortcutName.Where(c => !invalid.Contains(c)));
+            ((ImageLoader.IFileDocument)link).Save(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory), name + ".lnk"), true);
+            this.SetFeedback(null);
+        }
+        catch (Exception e)
+        {
+            this.SetFeedback(e.Message);
+        }
     }
 
     public string? Arguments => this.selectedDevice?.Parameters.BuildArguments();

@@ -2,7 +2,8 @@ using System.Diagnostics;
 using System.IO;
 
 /// <summary>
-/// Runs command lines: StartCmd writes them to a temporary batch file and starts cmd.exe on it.
+/// Runs command lines: StartCmd writes them to a temporary batch file and starts cmd.exe on it,
+/// deleting the file once cmd.exe ends.
 /// </summary>
 internal static class Util
 {
@@ -10,6 +11,7 @@ internal static class Util
     {
         string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".cmd");
         File.WriteAllText(path, commands);
-        Process.Start(new ProcessStartInfo("cmd.exe", "/c \"" + path + "\"") { UseShellExecute = false });
+        Process process = Process.Start(new ProcessStartInfo("cmd.exe", "/c \"" + path + "\"") { UseShellExecute = false });
+        process.WaitForExitAsync().ContinueWith(_ => File.Delete(path));
     }
 }

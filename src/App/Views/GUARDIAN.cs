@@ -420,30 +420,33 @@ internal sealed partial class IconCache
     public static readonly IconCache CurrentInstance = new IconCache();
 
     /// <summary>
-    /// The icon that the shell shows for the file at path; the default icon where it has none.
+    /// The icon of the file at path at the given index (a negative index is a resource id), else
+    /// the icon that the shell shows for the file; the application icon where it has none.
     /// </summary>
-    public BitmapSource GetIcon(string path)
+    public BitmapSource GetIcon(string path, int index = 0)
     {
         extractLock.Wait();
         try
         {
+            defaultIcon ??= ToBitmap(System.Drawing.SystemIcons.Application);
             if (string.IsNullOrEmpty(path) || !File.Exists(path))
             {
                 return defaultIcon;
             }
-            using System.Drawing.Icon icon = System.Drawing.Icon.ExtractAssociatedIcon(path);
-            if (icon == null)
-            {
-                return defaultIcon;
-            }
-            BitmapSource source = System.Windows.Interop.Imaging.CreateBitmapSourceFromHIcon(icon.Handle, System.Windows.Int32Rect.Empty, BitmapSizeOptions.FromEmptyOptions());
-            source.Freeze();
-            return source;
+            using System.Drawing.Icon icon = System.Drawing.Icon.ExtractIcon(path, index, 32) ?? System.Drawing.Icon.ExtractAssociatedIcon(path);
+            return icon == null ? defaultIcon : ToBitmap(icon);
         }
         finally
         {
             extractLock.Release();
         }
+    }
+
+    private static BitmapSource ToBitmap(System.Drawing.Icon icon)
+    {
+        BitmapSource source = System.Windows.Interop.Imaging.CreateBitmapSourceFromHIcon(icon.Handle, System.Windows.Int32Rect.Empty, BitmapSizeOptions.FromEmptyOptions());
+        source.Freeze();
+        return source;
     }
 }
 

@@ -11,6 +11,11 @@ namespace App.Views
 
         private readonly ObservableCollection<MenuItemViewModel> children = new ObservableCollection<MenuItemViewModel>();
 
+        public MenuItemViewModel(MenuDescriptor descriptor)
+        {
+            this.descriptor = descriptor;
+        }
+
         public MenuDescriptor Descriptor => this.descriptor;
 
         public MenuItemViewModel? Parent

@@ -203,20 +203,26 @@ public sealed class ItemListControl : global::System.Windows.Controls.UserContro
 {
     internal global::System.Windows.Controls.ItemsControl itemsHost;
 }
-public sealed class PinSetupPage : global::System.Windows.Controls.Page
+public sealed partial class PinSetupPage : global::System.Windows.Controls.Page
 {
     private readonly global::PinSetupViewModel viewModel;
 
-    internal global::System.Windows.Controls.Button confirmButton;
-
-    internal global::System.Windows.Controls.PasswordBox pinBox;
-
-    internal global::System.Windows.Controls.PasswordBox confirmPinBox;
-
     public PinSetupPage()
     {
+        InitializeComponent();
         viewModel = new global::PinSetupViewModel();
         DataContext = viewModel;
+        // A PasswordBox's password takes no binding: the boxes hand it on, and empty when it is reset.
+        pinBox.PasswordChanged += (_, _) => viewModel.FirstPin = pinBox.Password;
+        confirmPinBox.PasswordChanged += (_, _) => viewModel.SecondPin = confirmPinBox.Password;
+        viewModel.PropertyChanged += (_, e) =>
+        {
+            if (viewModel.FirstPin == "" && viewModel.SecondPin == "")
+            {
+                pinBox.Clear();
+                confirmPinBox.Clear();
+            }
+        };
     }
 }
 public enum ContextMenuEntryKind

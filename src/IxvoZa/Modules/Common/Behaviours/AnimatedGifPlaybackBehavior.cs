@@ -13,9 +13,18 @@ namespace IxvoZa.Modules.Common.Behaviours
                 "IsEnabled",
                 typeof(bool),
                 typeof(AnimatedGifPlaybackBehavior),
-                new PropertyMetadata(true, OnIsEnabledChanged));
+                new PropertyMetadata(false, OnIsEnabledChanged));
+
+        /// <summary>
+        /// The source that StopAndDetach took from the image, so that the GIF plays again once the
+        /// image is loaded, visible and enabled.
+        /// </summary>
+        private static readonly DependencyProperty StoppedSourceUriProperty =
+            DependencyProperty.RegisterAttached("StoppedSourceUri", typeof(Uri), typeof(AnimatedGifPlaybackBehavior), new PropertyMetadata(null));
 
         public static bool GetIsEnabled(DependencyObject element) => (bool)element.GetValue(IsEnabledProperty);
+
+        public static void SetIsEnabled(DependencyObject element, bool value) => element.SetValue(IsEnabledProperty, value);
 
         private static void OnIsEnabledChanged(DependencyObject dependencyObject, DependencyPropertyChangedEventArgs eventArgs)
         {
@@ -83,9 +92,10 @@ namespace IxvoZa.Modules.Common.Behaviours
 
         private static void OnImageFailed(object sender, RoutedEventArgs eventArgs)
         {
-            if (!ReferenceEquals(eventArgs.OriginalSource, sender) && sender is Image image)
+            if (ReferenceEquals(eventArgs.OriginalSource, sender) && sender is Image image)
             {
                 AnimationBehavior.SetSourceUri(image, null);
+                image.ClearValue(StoppedSourceUriProperty);
             }
         }
 
@@ -96,22 +106,25 @@ namespace IxvoZa.Modules.Common.Behaviours
                 return;
             }
 
-            EnsurePlaying(image);
-
             if (!image.IsLoaded || !image.IsVisible || !image.IsEnabled
                 || Application.Current?.MainWindow?.WindowState == WindowState.Minimized)
             {
                 StopAndDetach(image);
+                return;
             }
+
+            EnsurePlaying(image);
         }
 
         private static void EnsurePlaying(Image image)
         {
-            Uri sourceUri = AnimationBehavior.GetSourceUri(image);
+            Uri sourceUri = AnimationBehavior.GetSourceUri(image) ?? (Uri)image.GetValue(StoppedSourceUriProperty);
             if (sourceUri == null)
             {
                 return;
             }
+
+            image.ClearValue(StoppedSourceUriProperty);
 
             AnimationBehavior.SetSourceUri(image, null);
             image.Source = null;
@@ -120,6 +133,11 @@ namespace IxvoZa.Modules.Common.Behaviours
 
         private static void StopAndDetach(Image image)
         {
+            Uri sourceUri = AnimationBehavior.GetSourceUri(image);
+            if (sourceUri != null)
+            {
+                image.SetValue(StoppedSourceUriProperty, sourceUri);
+            }
             AnimationBehavior.SetSourceUri(image, null);
         }
     }

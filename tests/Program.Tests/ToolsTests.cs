@@ -1,0 +1,98 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using App.Views;
+using Xunit;
+
+public class ToolsTests
+{
+    private static string TempFolder()
+    {
+        string folder = Path.Combine(Path.GetTempPath(), "program-tests-" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(folder);
+        return folder;
+    }
+
+    [Fact]
+    public void Pin_IsKeptHashedAndChecked()
+    {
+        PinSetupViewModel.PinFile = Path.Combine(TempFolder(), "pin.json");
+        Assert.False(PinSetupViewModel.IsPin("1234"));
+
+        PinSetupViewModel.KeepPin("1234");
+
+        Assert.True(PinSetupViewModel.IsPin("1234"));
+        Assert.False(PinSetupViewModel.IsPin("4321"));
+        Assert.DoesNotContain("1234", File.ReadAllText(PinSetupViewModel.PinFile));
+    }
+
+    [Fact]
+    public void ContextMenuRows_NestSubmenusAndExpandIconPaths()
+    {
+        Environment.SetEnvironmentVariable("ProgramToolsRoot", "root");
+        RegistryTweakScanner scanner = new RegistryTweakScanner(Path.Combine(TempFolder(), "backup.json"), () => false);
+        ShellMenuEntry tools = new ShellMenuEntry
+        {
+            ItemId = @"HKEY_LOCAL_MACHINE\Software\Classes\Directory\shell\Tools",
+            Title = "&Tools",
+            IconPath = "\"%ProgramToolsRoot%\\tools, old.dll\",-101",
+            Values = new List<ScanFilter> { new ScanFilter { Name = "LegacyDisable", Exists = true } },
+        };
+        ShellMenuEntry open = new ShellMenuEntry
+        {
+            ItemId = @"HKEY_CURRENT_USER\Software\Classes\Directory\shell\Tools\shell\Open",
+            ParentItemId = tools.ItemId,
+            Title = "Open && run",
+            IconPath = "%ProgramToolsRoot%\\open.ico",
+            CommandPath = "tool.exe",
+            CommandArguments = "\"%1\"",
+            Values = new List<ScanFilter> { new ScanFilter { Name = "Extended", Exists = true } },
+        };
+
+        MenuItemViewModel row = Assert.Single(ShellMenuEditorViewModel.CreateRows(new[] { tools, open }, scanner));
+
+        Assert.Equal("Tools", row.DisplayTitle);
+        Assert.True(row.HasChildren);
+        Assert.True(row.IsDimmed);
+        Assert.Equal("Admin", row.BadgeText);
+        Assert.Equal("root\\tools, old.dll", row.Descriptor.IconPath);
+        Assert.Equal(-101, row.Descriptor.IconIndex);
+        MenuItemViewModel child = Assert.Single(row.Children);
+        Assert.Same(row, child.Parent);
+        Assert.Equal("Open & run", child.DisplayTitle);
+        Assert.False(child.HasChildren || child.IsDimmed);
+        Assert.Equal("tool.exe \"%1\"", child.Subtitle);
+        Assert.Equal("Shift+right-click", child.MenuMetaText);
+        Assert.False(child.Descriptor.IsVisible);
+        Assert.Null(child.BadgeText);
+        Assert.Equal("root\\open.ico", child.Descriptor.IconPath);
+        Assert.Equal(0, child.Descriptor.IconIndex);
+    }
+
+    [Fact]
+    public void SavedCommands_AreKeptAndReadBack()
+    {
+        CommandListViewModel.CommandsFile = Path.Combine(TempFolder(), "commands.json");
+        CommandListViewModel list = new CommandListViewModel();
+
+        list.Commands.Add(new CommandItem { Name = "Flush DNS", Cmd = "ipconfig /flushdns" });
+        list.Commands[0].CmdAdd = "pause";
+
+        CommandItem read = Assert.Single(new CommandListViewModel().Commands);
+        Assert.Equal("Flush DNS", read.Name);
+        Assert.Equal("ipconfig /flushdns", read.Cmd);
+        Assert.Equal("pause", read.CmdAdd);
+    }
+
+    [Fact]
+    public void ShortcutArguments_QuoteValuesWithSpaces()
+    {
+        // ShortcutViewModel (its option rows hold WPF values) shows these as "Startup.exe <arguments>".
+        DeviceDescriptor2 installation = new DeviceDescriptor2 { InstanceId = @"C:\Games\Sample", Source = "Store" };
+        installation.Parameters.Add(new KeyValuePair<string, string>("-high", null));
+        installation.Parameters.Add(new KeyValuePair<string, string>("-name", "My PC"));
+        installation.Parameters.Add(new KeyValuePair<string, string>("-threads", "8"));
+
+        Assert.Equal("-high -name \"My PC\" -threads 8", installation.Parameters.BuildArguments());
+    }
+}
