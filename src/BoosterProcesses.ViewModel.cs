@@ -341,6 +341,26 @@ public sealed class FileDocument : ObservableModel
     public string FilePath { get; private set; }
 
     public Encoding Encoding { get; set; }
+
+    /// <summary>
+    /// The console commands of a config file (such as autoexec.cfg), one "name value" a line;
+    /// comments (//) and blank lines are left out. No file reads as no commands.
+    /// </summary>
+    public FileDocument(string path)
+    {
+        FilePath = path;
+        Encoding = Encoding.UTF8;
+        entries = new List<NameValuePair2>();
+        foreach (string line in System.IO.File.Exists(path) ? System.IO.File.ReadAllLines(path, Encoding) : Array.Empty<string>())
+        {
+            string command = line.Split("//")[0].Trim();
+            if (command.Length > 0)
+            {
+                string[] parts = command.Split((char[])null, 2, StringSplitOptions.RemoveEmptyEntries);
+                entries.Add(new NameValuePair2 { Name = parts[0], Value = parts.Length > 1 ? parts[1].Trim('"') : "" });
+            }
+        }
+    }
 }
 
 internal sealed class AudioEndpointInfo2

@@ -1,15 +1,21 @@
 internal sealed class ConsoleVariableInfo {
     private SettingDescriptor descriptor;
 
-    public string Command { get; }
+    public ConsoleVariableInfo(SettingDescriptor descriptor) {
+        this.descriptor = descriptor;
+    }
 
-    public string DefaultValue { get; }
+    public string Command => descriptor.Command;
 
-    public bool IsCheat { get; }
+    public string DefaultValue => descriptor.DefaultValue;
 
-    public bool IsClient { get; }
+    public bool IsCheat => descriptor.IsCheat;
 
-    public bool IsServer { get; }
+    public bool IsClient => descriptor.IsClient;
 
-    public string Description { get; }
+    public bool IsServer => descriptor.IsServer;
+
+    public string Description => CommandInfo.InLanguage(descriptor.Description);
+
+    public bool Matches(string query) => CommandInfo.Matches(query, Command, DefaultValue, Description);
 }

@@ -17,6 +17,8 @@ internal sealed class MainMenuViewModel : NotifyingModel
     {
         this.frame = frame;
         backCommand = new DelegateCommand(_ => PageNavigator.Instance.GoBack());
+        autoexecCommand = new DelegateCommand(_ => frame.Navigate(new App.Views.LogViewPage()));
+        launchOptionsCommand = new DelegateCommand(_ => frame.Navigate(new App.Views.CommandSearchPage()));
     }
 
     public DelegateCommand AutoexecCommand => autoexecCommand;

@@ -9,13 +9,13 @@ internal sealed class MenuItem : NotifyingModel
 
 	public string Name
 	{
-		get;
-		set;
+		get => name;
+		set => Set(ref name, value);
 	}
 
 	public DelegateCommand Click
 	{
-		get;
-		set;
+		get => click;
+		set => Set(ref click, value);
 	}
 }

@@ -95,4 +95,34 @@ public class ToolsTests
 
         Assert.Equal("-high -name \"My PC\" -threads 8", installation.Parameters.BuildArguments());
     }
+
+    [Fact]
+    public void ConsoleSearch_FindsTheProfilesLaunchOptionsAndAutoexecVariables()
+    {
+        string steam = TempFolder();
+        string user = Path.Combine(steam, "userdata", "4242");
+        Directory.CreateDirectory(Path.Combine(user, "config"));
+        Directory.CreateDirectory(Path.Combine(user, "730", "local", "cfg"));
+        File.WriteAllText(Path.Combine(user, "config", "localconfig.vdf"),
+            "\"UserLocalConfigStore\"\n{\n\t\"friends\"\n\t{\n\t\t\"PersonaName\"\t\t\"Ann \\\"A\\\"\"\n\t}\n" +
+            "\t\"Software\" { \"Valve\" { \"Steam\" { \"apps\" { \"10\" { \"LaunchOptions\" \"-other\" }\n" +
+            "\t\"730\" { // the game\n\"LaunchOptions\" \"-novid -freq 144 +fps_max 0 -tickrate -1\" } } } } }\n}\n");
+        File.WriteAllText(Path.Combine(user, "730", "local", "cfg", "autoexec.cfg"),
+            "// rates\nrate 786432\n\ncl_showfps \"1\" // counter\nfps_max 400\n");
+
+        GameLaunchProfile profile = new ProfileSelectorModel(steam).SelectedProfile;
+
+        Assert.Equal("Ann \"A\" (4242)", profile.FullName);
+        Assert.Equal(new[] { "-novid", "-freq 144", "+fps_max 0", "-tickrate -1" }, profile.CommandDescriptors.ConvertAll(command => command.Command));
+        profile.CSGOLaunchOptionsVMs[1]._IsChecked = false;
+        Assert.Equal("-novid +fps_max 0 -tickrate -1", profile.CheckedLaunchOptions);
+
+        List<ConsoleVariableInfo> variables = profile.SettingDescriptors.ConvertAll(setting => new ConsoleVariableInfo(setting));
+        Assert.Equal(new[] { "rate", "cl_showfps", "fps_max" }, variables.ConvertAll(variable => variable.Command));
+        Assert.Equal("1", variables[1].DefaultValue);
+        Assert.Equal(new[] { "cl_showfps", "fps_max" }, variables.FindAll(variable => variable.Matches(" FPS")).ConvertAll(variable => variable.Command));
+        Assert.Equal(new[] { "fps_max" }, variables.FindAll(variable => variable.Matches("400")).ConvertAll(variable => variable.Command));
+        Assert.Equal(3, variables.FindAll(variable => variable.Matches("")).Count);
+        Assert.Single(profile.CommandDescriptors.FindAll(command => new CommandInfo(command).Matches("FREQ")));
+    }
 }

@@ -1,4 +1,5 @@
 using System.CodeDom.Compiler;
+using System.Linq;
 using System.Windows;
 using System.Windows.Automation;
 using System.Windows.Automation.Peers;
@@ -16,18 +17,24 @@ namespace App.Views
   public sealed partial class LogViewPage : System.Windows.Controls.Page, System.Windows.Markup.IComponentConnector
   {
     private ProfileSelectorModel _model;
-    internal System.Windows.Controls.TextBox SearchBox;
-    internal System.Windows.Controls.ScrollViewer LogScroller;
-    internal System.Windows.Controls.ItemsControl LogItems;
-    private bool _contentLoaded;
 
-    public void InitializeComponent()
+    /// <summary>
+    /// The console commands of the selected profile's autoexec.cfg, those with the searched text.
+    /// </summary>
+    public LogViewPage()
     {
-      _contentLoaded = true;
+      InitializeComponent();
+      _model = new ProfileSelectorModel();
+      DataContext = _model;
+      _model.PropertyChanged += (_, _) => ShowLines();
+      SearchBox.TextChanged += (_, _) => ShowLines();
+      ShowLines();
     }
 
-    void System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target)
+    private void ShowLines()
     {
+      LogItems.ItemsSource = _model.SelectedProfile?.Autoexec.entries.Where(entry => CommandInfo.Matches(SearchBox.Text, entry.Name, entry.Value)).ToList();
+      LogScroller.ScrollToTop();
     }
   }
 }

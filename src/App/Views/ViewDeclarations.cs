@@ -158,7 +158,7 @@ namespace App.Views
 	}
 	public sealed class CommandsPage : Page
 	{
-		private ProfileSelector profileSelector;
+		private ProfileSelectorModel profileSelector;
 
 		private string currentProfileName;
 
