@@ -37,6 +37,9 @@ internal sealed class NavigationRegistry
 		new NavigationEntry("Device interrupts", typeof(ConfigurationPage)),
 		new NavigationEntry("Driver profiles", typeof(UserProfilePage)),
 		new NavigationEntry("Audio devices", typeof(AudioEndpointPage)),
+		new NavigationEntry("Context menu", typeof(ShellMenuEditorPage)),
+		new NavigationEntry("Saved commands", typeof(CommandListPage)),
+		new NavigationEntry("Launch shortcut", typeof(TweakingView)),
 	};
 
 	public static IReadOnlyList<NavigationEntry> Entries => _entries;
