@@ -18,4 +18,24 @@ internal sealed class DeferredOperation
     private bool _started;
 
     public string Name { get; set; }
+
+    public string Description => _description;
+
+    public DeferredOperation(string name, string description, Func<Task<string>> operation)
+    {
+        _sync = new object();
+        Name = name;
+        _description = description;
+        _operation = operation;
+    }
+
+    /// <summary>
+    /// Runs the operation on the thread pool and keeps and answers its result text.
+    /// </summary>
+    public async Task<string> RunAsync()
+    {
+        _started = true;
+        _resultText = await Task.Run(_operation);
+        return _resultText;
+    }
 }

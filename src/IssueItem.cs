@@ -20,7 +20,7 @@ internal sealed class IssueItem(
 {
     private readonly ActionCardItem card = null!;
     private bool isRunning;
-    private readonly RelayCommand? command;
+    private RelayCommand? command;
 
     public string Title { get; } = title;
     public string Description { get; } = description;
@@ -29,8 +29,8 @@ internal sealed class IssueItem(
     /// Null action text falls back to the label Refresh.
     /// </summary>
     public string ActionText { get; } = actionText ?? "Refresh";
-    public Visibility ActionVisibility => Visibility.Collapsed;
-    public RelayCommand? ActionCommand { get; } = null;
+    public Visibility ActionVisibility => runAction != null ? Visibility.Visible : Visibility.Collapsed;
+    public RelayCommand? ActionCommand => runAction == null ? null : command ??= new RelayCommand(() => OnActionClick(this, null!));
 
     private async void OnActionClick(object sender, RoutedEventArgs e)
     {
@@ -52,6 +52,7 @@ internal sealed class IssueItem(
 
     private async Task RunActionAsync()
     {
+        runAction?.Invoke();
         await Task.CompletedTask;
     }
 }

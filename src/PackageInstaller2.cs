@@ -9,6 +9,11 @@ public sealed class PackageInstaller2 : IPackageDownloader
 {
     private readonly string workingDirectory;
 
+    public PackageInstaller2(string workingDirectory)
+    {
+        this.workingDirectory = workingDirectory;
+    }
+
     /// <summary>
     /// Downloads the package file into the working directory and returns the file's path.
     /// </summary>
@@ -24,9 +29,10 @@ public sealed class PackageInstaller2 : IPackageDownloader
     /// Writes what the address serves to the path, reporting the percentage done where the server
     /// gives the length.
     /// </summary>
-    internal static async Task DownloadFileAsync(string url, string path, IProgress<double> progress, CancellationToken cancellationToken)
+    internal static async Task DownloadFileAsync(string url, string path, IProgress<double> progress, CancellationToken cancellationToken, HttpClient httpClient = null)
     {
-        using HttpClient client = new HttpClient();
+        using HttpClient ownClient = httpClient == null ? new HttpClient() : null;
+        HttpClient client = httpClient ?? ownClient;
         using HttpResponseMessage response = await client.GetAsync(url, HttpCompletionOption.ResponseHeadersRead, cancellationToken);
         response.EnsureSuccessStatusCode();
         long? total = response.Content.Headers.ContentLength;

@@ -19,26 +19,53 @@ public sealed class PackageItem : ObservableModel
     public string DownloadUrl { get; }
 
     /// <summary>
-    /// Only InstalledVersion can change after construction, and it goes through Set; every other
-    /// exposed value is get-only and fixed once built.
+    /// Only InstalledVersion can change after construction, and it goes through Set; the status
+    /// members follow it.
     /// </summary>
     public Version InstalledVersion
     {
         get => _installedVersion;
-        set => Set(ref _installedVersion, value);
+        set
+        {
+            if (Set(ref _installedVersion, value))
+            {
+                OnPropertyChanged(nameof(InstalledVersionText));
+                OnPropertyChanged(nameof(NeedsUpdate));
+                OnPropertyChanged(nameof(StatusText));
+                OnPropertyChanged(nameof(StatusBrush));
+                OnPropertyChanged(nameof(StatusIcon));
+            }
+        }
     }
 
-    public string InstalledVersionText { get; }
-
-    public bool NeedsUpdate { get; }
-
-    public string StatusText { get; }
+    public string InstalledVersionText => _installedVersion?.ToString() ?? "Not installed";
 
     /// <summary>
-    /// The status brush and icon are chosen at construction along with StatusText and stay the same
-    /// afterward.
+    /// A runtime needs the update while none of its band is installed or the installed one is
+    /// older than the latest.
     /// </summary>
-    public SolidColorBrush StatusBrush { get; }
+    public bool NeedsUpdate => _installedVersion == null || _installedVersion < _latestVersion;
 
-    public MaterialIconKind StatusIcon { get; }
+    public string StatusText => NeedsUpdate ? "Version " + _latestVersion + " is needed" : "Up to date";
+
+    /// <summary>
+    /// The status brush and icon follow StatusText.
+    /// </summary>
+    public SolidColorBrush StatusBrush => NeedsUpdate ? Brushes.DarkOrange : Brushes.ForestGreen;
+
+    public MaterialIconKind StatusIcon => NeedsUpdate ? MaterialIconKind.AlertCircleOutline : MaterialIconKind.CheckCircleOutline;
+
+    public Version LatestVersion => _latestVersion;
+
+    public string Sha512 { get; }
+
+    public PackageItem(RuntimePackageInfo runtime, Version installedVersion)
+    {
+        ArchitectureId = runtime.ArchitectureId;
+        ArchitectureDisplayName = runtime.ArchitectureDisplayName;
+        DownloadUrl = runtime.DownloadUrl;
+        Sha512 = runtime.Sha512;
+        _latestVersion = System.Version.Parse(runtime.Version);
+        _installedVersion = installedVersion;
+    }
 }

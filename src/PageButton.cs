@@ -1,3 +1,3 @@
-public class PageButton
+public class PageButton : System.Windows.Style
 {
 }

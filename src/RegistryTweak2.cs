@@ -139,7 +139,7 @@ internal sealed partial class RegistryTweak2
         _ => Convert.ToString(value),
     };
 
-    private static string Run(string file, string arguments)
+    internal static string Run(string file, string arguments)
     {
         ProcessStartInfo startInfo = new ProcessStartInfo(file, arguments) { UseShellExecute = false, CreateNoWindow = true, RedirectStandardOutput = true, RedirectStandardError = true };
         using Process process = Process.Start(startInfo);

@@ -10,4 +10,11 @@ internal sealed class ReleaseInfo3
     private string notes;
 
     public string Version { get; set; }
+
+    /// <summary>
+    /// Where the release's installer can be had, tried in order; a relative address is on the server.
+    /// </summary>
+    public IReadOnlyList<Uri> DownloadUrls { get => downloadUrls; set => downloadUrls = value; }
+
+    public string Notes { get => notes; set => notes = value; }
 }

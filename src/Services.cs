@@ -42,7 +42,7 @@ public sealed partial class PackageInstaller : IPackageInstaller
         {
             return new ErrorReport { Message = "The installer is not started." };
         }
-        string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), package.FullName + ".appx");
+        string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), package.FullName + "." + (string.IsNullOrEmpty(package.FileExtension) ? "appx" : package.FileExtension.TrimStart('.')));
         try
         {
             await PackageInstaller2.DownloadFileAsync(package.DownloadUrl, path, progress, cancellationToken);
@@ -55,7 +55,7 @@ public sealed partial class PackageInstaller : IPackageInstaller
                     return new ErrorReport { Message = "The download does not match its digest." };
                 }
             }
-            using System.Diagnostics.Process process = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("powershell.exe", "-NoProfile -Command Add-AppxPackage -Path '" + path + "'") { UseShellExecute = false, CreateNoWindow = true });
+            using System.Diagnostics.Process process = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("powershell.exe", "-NoProfile -Command Add-AppxPackage -Path '" + path.Replace("'", "''") + "'") { UseShellExecute = false, CreateNoWindow = true });
             await process.WaitForExitAsync(cancellationToken);
             return process.ExitCode == 0 ? new ErrorReport() : new ErrorReport { Message = "Add-AppxPackage exited with code " + process.ExitCode + "." };
         }

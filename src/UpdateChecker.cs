@@ -8,6 +8,7 @@ using System.Net.Http;
 using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Threading.Tasks;
+using Newtonsoft.Json;
 
 internal sealed partial class UpdateChecker : IRemoteClient2
 {
@@ -20,4 +21,31 @@ internal sealed partial class UpdateChecker : IRemoteClient2
     private readonly Func<string> baseUrlProvider;
 
     private readonly System.Threading.SemaphoreSlim requestLock;
+
+    public UpdateChecker(Func<string> baseUrlProvider, Func<HttpClient> httpClientFactory = null)
+    {
+        this.baseUrlProvider = baseUrlProvider;
+        this.httpClientFactory = httpClientFactory ?? (() => new HttpClient { Timeout = TimeSpan.FromSeconds(30) });
+        this.requestLock = new SemaphoreSlim(1, 1);
+    }
+
+    public async Task<T> GetAsync<T>(string path, CancellationToken cancellationToken)
+    {
+        string baseUrl = baseUrlProvider();
+        if (string.IsNullOrWhiteSpace(baseUrl))
+        {
+            throw new InvalidOperationException("No server address is set (api_endpoint in " + ConfigData.FilePath + ").");
+        }
+        await requestLock.WaitAsync(cancellationToken);
+        try
+        {
+            using HttpClient client = httpClientFactory();
+            string json = await client.GetStringAsync(new Uri(new Uri(baseUrl.TrimEnd('/') + "/"), path), cancellationToken);
+            return JsonConvert.DeserializeObject<T>(json, SerializedNameContractResolver.Settings);
+        }
+        finally
+        {
+            requestLock.Release();
+        }
+    }
 }

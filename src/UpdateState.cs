@@ -1,3 +1,11 @@
 public enum UpdateState
 {
+    Idle,
+    Checking,
+    UpToDate,
+    Available,
+    Downloading,
+    Installing,
+    Skipped,
+    Failed,
 }

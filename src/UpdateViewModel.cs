@@ -17,13 +17,26 @@ public sealed class UpdateViewModel : ObservableModel
     public bool HasProblem
     {
         get => _hasProblem;
-        set => SetField(ref _hasProblem, value);
+        set
+        {
+            if (SetField(ref _hasProblem, value))
+            {
+                OnPropertyChanged(nameof(UpdateButtonVisibility));
+            }
+        }
     }
 
     public bool IsBusy
     {
         get => _isBusy;
-        set => SetField(ref _isBusy, value);
+        set
+        {
+            if (SetField(ref _isBusy, value))
+            {
+                OnPropertyChanged(nameof(ProgressVisibility));
+                OnPropertyChanged(nameof(UpdateButtonVisibility));
+            }
+        }
     }
 
     public double DownloadProgress

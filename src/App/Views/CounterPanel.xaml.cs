@@ -13,5 +13,8 @@ public sealed partial class CounterPanel : UserControl
     public CounterPanel()
     {
         InitializeComponent();
+        viewModel = new IssuesViewModel();
+        DataContext = viewModel;
+        viewModel.RefreshCommand.Execute(null);
     }
 }

@@ -11,6 +11,8 @@ namespace App.Views
         public PackageToggleControl()
         {
             InitializeComponent();
+            _viewModel = new PackageUpdateViewModel();
+            DataContext = _viewModel;
         }
     }
 }

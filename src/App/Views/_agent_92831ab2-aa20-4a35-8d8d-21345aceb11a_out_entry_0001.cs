@@ -138,9 +138,14 @@ namespace App.Views
     {
         public static readonly global::System.Windows.DependencyProperty IsFullPageProperty = global::System.Windows.DependencyProperty.Register("IsFullPage", typeof(bool), typeof(global::App.Views.FullPageHost), new global::System.Windows.FrameworkPropertyMetadata(false, new global::System.Windows.PropertyChangedCallback(global::App.Views.FullPageHost.OnIsFullPageChanged)));
 
-        private ViewState viewState;
+        private NewsViewModel viewState;
 
-        internal global::System.Windows.Controls.Grid hostGrid;
+        public FullPageHost()
+        {
+            InitializeComponent();
+            viewState = new NewsViewModel();
+            DataContext = viewState;
+        }
 
         public bool IsFullPage
         {
