@@ -2,7 +2,9 @@
  * Groups restorable setting rows under a named header with an icon. It offers a command for the
  * expand toggle, settable expanded and to-apply flags, and a get-only CanApply.
  */
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Linq;
 using System.Windows.Input;
 using Material.Icons;
 
@@ -20,7 +22,20 @@ internal sealed class ApplyGroupViewModel : ObservableModel
 
     public ICommand ToggleExpandedCommand { get; }
 
-    public bool IsExpanded { get; set; }
+    private bool isExpanded;
+    private bool toApply;
 
-    public bool ToApply { get; set; }
+    public bool IsExpanded { get => isExpanded; set => SetProperty(ref isExpanded, value); }
+
+    public bool ToApply { get => toApply; set => SetProperty(ref toApply, value); }
+
+    public ApplyGroupViewModel(string name, string header, MaterialIconKind icon, IEnumerable<RestorableSetting> rows)
+    {
+        Name = name;
+        Header = header;
+        Icon = icon;
+        Rows = new ObservableCollection<RestorableSetting>(rows);
+        CanApply = Rows.Any(row => row.CanApply);
+        ToggleExpandedCommand = new RelayCommand(() => IsExpanded = !IsExpanded);
+    }
 }

@@ -11,4 +11,29 @@ internal sealed class FixItemViewModel : ObservableModel
     private bool isRunning;
 
     public RelayCommand FixCommand { get; }
+
+    /// <summary>
+    /// FixCommand runs the fix once at a time.
+    /// </summary>
+    public FixItemViewModel(CheckItem item, Func<Task> fixAction)
+    {
+        this.item = item;
+        this.fixAction = fixAction;
+        FixCommand = new RelayCommand(async () =>
+        {
+            if (isRunning)
+            {
+                return;
+            }
+            isRunning = true;
+            try
+            {
+                await fixAction();
+            }
+            finally
+            {
+                isRunning = false;
+            }
+        });
+    }
 }

@@ -30,6 +30,7 @@ internal sealed class NavigationRegistry
 		new NavigationEntry("Game launch options", typeof(GamePage)),
 		new NavigationEntry("Console commands", typeof(CommandSearchPage)),
 		new NavigationEntry("Tweak warnings", typeof(DashboardPage)),
+		new NavigationEntry("Problems", typeof(ProblemsPage)),
 	};
 
 	public static IReadOnlyList<NavigationEntry> Entries => _entries;

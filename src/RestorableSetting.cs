@@ -19,6 +19,15 @@ internal sealed class RestorableSetting
 
     private readonly string restoreBlockReason;
 
+    public RestorableSetting(string name, MaterialIconKind icon, SettingValueCell currentValue, SettingValueCell targetValue, string restoreBlockReason)
+    {
+        this.name = name;
+        this.icon = icon;
+        this.currentValue = currentValue;
+        this.targetValue = targetValue;
+        this.restoreBlockReason = restoreBlockReason;
+    }
+
     public string Name => name;
 
     public MaterialIconKind Icon => icon;
