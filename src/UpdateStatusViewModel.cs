@@ -78,6 +78,7 @@ public Visibility InteractionBlockerVisibility { get => interactionBlockerVisibi
         this.SkipUpdateCommand = this.skipUpdateCommand;
         this.DisplayVersion = this.currentVersion;
         this.Show(UpdateState.Idle, "Version " + this.currentVersion, "Check whether a newer version is out.");
+        _ = this.CheckAsync();
     }
 
     /// <summary>
