@@ -40,6 +40,7 @@ internal sealed class NavigationRegistry
 		new NavigationEntry("Context menu", typeof(ShellMenuEditorPage)),
 		new NavigationEntry("Saved commands", typeof(CommandListPage)),
 		new NavigationEntry("Launch shortcut", typeof(TweakingView)),
+		new NavigationEntry("Problems", typeof(ProblemsPage)),
 	};
 
 	public static IReadOnlyList<NavigationEntry> Entries => _entries;
