@@ -42,7 +42,9 @@ internal sealed class AppTile : ToolItemBase
     /// <summary>
     /// Gets or sets the package icon.
     /// </summary>
-    public BitmapSource Icon { get; set; }
+    public BitmapSource Icon { get => icon; set { icon = value; OnPropertyChanged("Icon"); } }
+
+    private BitmapSource icon;
 
     /// <summary>
     /// Whether the icon has been loaded or not.
@@ -109,6 +111,31 @@ internal sealed class AppTile : ToolItemBase
             }
         }
     });
+
+    /// <summary>
+    /// The folders under %LocalAppData%\Packages whose package is no longer installed for this user,
+    /// one tile each with its size in MB.
+    /// </summary>
+    public static List<AppTile> FindLeftovers()
+    {
+        HashSet<string> installed = new HashSet<string>(PowerShellRunner.Instance.InvokeAppx("Get-AppxPackage | Select-Object -ExpandProperty PackageFamilyName").Select(family => family.ToString()), StringComparer.OrdinalIgnoreCase);
+        if (installed.Count == 0)
+        {
+            throw new InvalidOperationException("The installed app packages could not be listed.");
+        }
+        string packages = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Packages");
+        System.IO.EnumerationOptions options = new System.IO.EnumerationOptions { RecurseSubdirectories = true, IgnoreInaccessible = true };
+        return System.IO.Directory.EnumerateDirectories(packages)
+            .Where(folder => !installed.Contains(System.IO.Path.GetFileName(folder)))
+            .Select(folder => new AppTile
+            {
+                Name = System.IO.Path.GetFileName(folder).Split('_')[0],
+                PackageName = System.IO.Path.GetFileName(folder),
+                InstallLocations = { folder },
+                Size = System.IO.Directory.EnumerateFiles(folder, "*", options).Sum(file => new System.IO.FileInfo(file).Length) / 1048576.0
+            })
+            .ToList();
+    }
 
     /// <summary>
     /// Asynchronously loads the icon if it hasn't been loaded already.

@@ -14,6 +14,14 @@ internal sealed class AppxItemViewModel : NotifyingModel
     set
     {
       this.appxTweak = value;
+      if (value?.Item != null)
+      {
+        this.appxFriendlyName = value.Item.AppxFriendlyName;
+        this.appxLocation = value.Item.AppxLocation;
+        this.appxFullName = value.Item.AppxFullName;
+        this.appxIcon = value.Item.AppxIcon;
+        this.toDelete = value.Item.ToDelete;
+      }
       this.OnPropertyChanged("AppxFriendlyName");
       this.OnPropertyChanged("AppxLocation");
       this.OnPropertyChanged("AppxFullName");

@@ -10,8 +10,12 @@ internal sealed class AppxPackageItem : ObservableModel
     public string AppxLocation { get; set; }
     public string AppxFullName { get; set; }
     public BitmapSource AppxIcon { get; set; }
-    public bool ToDelete { get; set; }
-    public SolidColorBrush StatusForeground { get; set; }
-    public double StatusOpacity { get; set; }
-    public string Status { get; set; }
+    private bool toDelete;
+    private SolidColorBrush statusForeground;
+    private double statusOpacity;
+    private string status;
+    public bool ToDelete { get => toDelete; set => SetProperty(ref toDelete, value); }
+    public SolidColorBrush StatusForeground { get => statusForeground; set => SetProperty(ref statusForeground, value); }
+    public double StatusOpacity { get => statusOpacity; set => SetProperty(ref statusOpacity, value); }
+    public string Status { get => status; set => SetProperty(ref status, value); }
 }

@@ -3,6 +3,7 @@ using Microsoft.WindowsAPICodePack.Shell;
 using System.Collections.ObjectModel;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Management.Automation;
 using System.Runtime.CompilerServices;
 using System.Threading;
@@ -22,7 +23,17 @@ internal sealed class CleanUpTool : ToolItemBase
 
 		private readonly bool exists;
 
+		public PathDetail(string path, long sizeBytes, bool exists)
+		{
+			this.path = path;
+			this.sizeBytes = sizeBytes;
+			this.sizeText = exists ? (sizeBytes / 1048576.0).ToString("0.0") + " MB" : "not found";
+			this.exists = exists;
+		}
+
 		public string Path => this.path;
+
+		public long SizeBytes => this.sizeBytes;
 
 		public string SizeText => this.sizeText;
 
@@ -41,19 +52,47 @@ internal sealed class CleanUpTool : ToolItemBase
 
 	public ObservableCollection<PathDetail> PathDetails => this.pathDetails;
 
-	public string CleanUpPatternText => null;
+	public CleanUpTool(CleanupRuleDefinition rule)
+	{
+		this.rule = rule;
+		this.Name = rule.Name;
+		System.Enum.TryParse(rule.IconPath, out this.iconKind);
+		this.OpenLocationCommand = new RelayCommand(detail =>
+		{
+			if (detail is PathDetail { Exists: true } pathDetail)
+			{
+				Process.Start(new ProcessStartInfo("explorer.exe", "\"" + pathDetail.Path + "\"") { UseShellExecute = true });
+			}
+		});
+	}
 
-	public string CleanUpScopeText => null;
+	/// <summary>
+	/// The rule's paths, sizes of what it would remove in MB.
+	/// </summary>
+	public double TotalSize => this.totalSize;
 
-	public string CleanUpActionText => null;
+	public string CleanUpPatternText => string.IsNullOrEmpty(this.rule.SearchPattern) ? "*" : this.rule.SearchPattern;
 
-	public string CleanUpAgeText => null;
+	public string CleanUpScopeText => string.Join("; ", this.rule.Paths ?? new System.Collections.Generic.List<string>()) + (this.rule.IncludeInsideFolders ? " and their subfolders" : "");
 
-	public string CleanUpRiskText => null;
+	public string CleanUpActionText => (this.rule.Operation ?? "delete") + (this.rule.DeleteEmptyDirectories ? ", then remove empty folders" : "");
 
-	public SolidColorBrush CleanUpRiskColor => null;
+	public string CleanUpAgeText => this.rule.MinAgeDays > 0 ? "older than " + this.rule.MinAgeDays + " days" : "any age";
 
-	public string CleanUpRequirementsText => null;
+	public string CleanUpRiskText => this.rule.RiskLevel;
+
+	public SolidColorBrush CleanUpRiskColor => this.rule.RiskLevel switch
+	{
+		"high" => Brushes.IndianRed,
+		"medium" => Brushes.DarkOrange,
+		_ => Brushes.SeaGreen
+	};
+
+	public string CleanUpRequirementsText => string.Join("; ", new[]
+	{
+		this.rule.RequiredProcessesClosed?.Count > 0 ? "closed: " + string.Join(", ", this.rule.RequiredProcessesClosed) : null,
+		this.rule.RequiredServices?.Count > 0 ? "services (" + this.rule.ServiceMode + "): " + string.Join(", ", this.rule.RequiredServices) : null
+	}.Where(text => text != null));
 
 	public Visibility ProDetailsVisibility => this.IsPro ? Visibility.Visible : Visibility.Collapsed;
 
@@ -66,21 +105,23 @@ internal sealed class CleanUpTool : ToolItemBase
 		[DebuggerHidden]
 		get
 		{
-			return null;
+			return this.rule.Description;
 		}
 	}
 
-	public string WarningText => null;
+	public string WarningText => this.rule.Warning;
 
 	public Visibility WarningVisibility => string.IsNullOrEmpty(this.WarningText) ? Visibility.Collapsed : Visibility.Visible;
 
-	public override bool IsPro => false;
+	public override bool IsPro => this.rule.IsPro;
 
-	public string HeaderKey => null;
+	public string HeaderKey => this.rule.Header;
 
-	public string Header => null;
+	public string Header => this.rule.Header ?? this.rule.RuleType;
 
-	public MaterialIconKind Icon { get; set; }
+	public bool IsLowRisk => string.IsNullOrEmpty(this.rule.RiskLevel) || this.rule.RiskLevel == "low";
+
+	public MaterialIconKind Icon { get => this.iconKind; set => this.SetProperty(ref this.iconKind, value); }
 
 	/// <summary>
 	/// The rule applies on the Windows builds it names; 0 leaves a bound open.
@@ -103,42 +144,115 @@ internal sealed class CleanUpTool : ToolItemBase
 
 	protected override async System.Threading.Tasks.Task RunAsync()
 	{
+		string[] running = (this.rule.RequiredProcessesClosed ?? new System.Collections.Generic.List<string>())
+			.Where(name => Process.GetProcessesByName(Path.GetFileNameWithoutExtension(name)).Length > 0).ToArray();
+		if (running.Length > 0)
+		{
+			throw new System.InvalidOperationException("Close " + string.Join(", ", running) + " first.");
+		}
 		await this.scanLock.WaitAsync();
 		try
 		{
 			await System.Threading.Tasks.Task.Run(() =>
 			{
-				foreach (string file in System.Linq.Enumerable.ToList(this.FindFiles()))
+				System.Collections.Generic.List<System.ServiceProcess.ServiceController> stopped = this.StopRequiredServices();
+				try
 				{
-					try
-					{
-						File.Delete(file);
-					}
-					catch (System.Exception ex) when (ex is IOException || ex is System.UnauthorizedAccessException)
-					{
-					}
+					this.DeleteFiles();
 				}
-				if (this.rule.DeleteEmptyDirectories)
+				finally
 				{
-					foreach (string root in this.Roots())
+					foreach (System.ServiceProcess.ServiceController service in stopped)
 					{
-						foreach (string directory in System.Linq.Enumerable.Reverse(System.Linq.Enumerable.ToList(Directory.EnumerateDirectories(root, "*", SearchOption.AllDirectories))))
-						{
-							if (!Directory.EnumerateFileSystemEntries(directory).GetEnumerator().MoveNext())
-							{
-								Directory.Delete(directory);
-							}
-						}
+						service.Start();
+						service.Dispose();
 					}
 				}
 			});
-			this.totalSize = 0;
 		}
 		finally
 		{
 			this.scanLock.Release();
 		}
+		await this.ScanAsync();
 	}
+
+	private void DeleteFiles()
+	{
+		foreach (string file in this.FindFiles().ToList())
+		{
+			try
+			{
+				File.Delete(file);
+			}
+			catch (System.Exception ex) when (ex is IOException || ex is System.UnauthorizedAccessException)
+			{
+			}
+		}
+		if (this.rule.DeleteEmptyDirectories)
+		{
+			foreach (string root in this.Roots())
+			{
+				foreach (string directory in Directory.EnumerateDirectories(root, "*", Options(true)).Reverse().ToList())
+				{
+					try
+					{
+						if (!Directory.EnumerateFileSystemEntries(directory).Any())
+						{
+							Directory.Delete(directory);
+						}
+					}
+					catch (System.Exception ex) when (ex is IOException || ex is System.UnauthorizedAccessException)
+					{
+					}
+				}
+			}
+		}
+	}
+
+	/// <summary>
+	/// A rule whose service mode is "stopped" cleans while its services are stopped: the running
+	/// ones are stopped here and started again after the clean.
+	/// </summary>
+	private System.Collections.Generic.List<System.ServiceProcess.ServiceController> StopRequiredServices()
+	{
+		System.Collections.Generic.List<System.ServiceProcess.ServiceController> stopped = new System.Collections.Generic.List<System.ServiceProcess.ServiceController>();
+		if (this.rule.RequiredServices == null || !string.Equals(this.rule.ServiceMode, "stopped", System.StringComparison.OrdinalIgnoreCase))
+		{
+			return stopped;
+		}
+		foreach (string name in this.rule.RequiredServices)
+		{
+			System.ServiceProcess.ServiceController service = new System.ServiceProcess.ServiceController(name);
+			if (service.Status == System.ServiceProcess.ServiceControllerStatus.Running)
+			{
+				service.Stop();
+				service.WaitForStatus(System.ServiceProcess.ServiceControllerStatus.Stopped, System.TimeSpan.FromSeconds(30));
+				stopped.Add(service);
+			}
+		}
+		return stopped;
+	}
+
+	/// <summary>
+	/// Measures what the rule would remove under each of its paths and shows it in PathDetails.
+	/// </summary>
+	public async System.Threading.Tasks.Task ScanAsync()
+	{
+		System.Collections.Generic.List<PathDetail> details = await System.Threading.Tasks.Task.Run(() => (this.rule.Paths ?? new System.Collections.Generic.List<string>())
+			.Select(path => System.Environment.ExpandEnvironmentVariables(path))
+			.Select(root => new PathDetail(root, Directory.Exists(root) ? this.FindFiles(root).Sum(file => new FileInfo(file).Length) : 0, Directory.Exists(root)))
+			.ToList());
+		this.pathDetails.Clear();
+		foreach (PathDetail detail in details)
+		{
+			this.pathDetails.Add(detail);
+		}
+		this.totalSize = details.Sum(detail => detail.SizeBytes) / 1048576.0;
+		this.OnPropertyChanged(nameof(this.TotalSize));
+	}
+
+	private static EnumerationOptions Options(bool recurse) => new EnumerationOptions { RecurseSubdirectories = recurse, IgnoreInaccessible = true, AttributesToSkip = 0, MatchType = MatchType.Win32 };
 
 	private System.Collections.Generic.IEnumerable<string> Roots()
 	{
@@ -152,24 +266,22 @@ internal sealed class CleanUpTool : ToolItemBase
 		}
 	}
 
+	private System.Collections.Generic.IEnumerable<string> FindFiles() => this.Roots().SelectMany(this.FindFiles);
+
 	/// <summary>
-	/// Files under the rule's paths that match its search pattern, are at least MinAgeDays old and
-	/// match none of its exclude patterns.
+	/// Files under the root that match the rule's search pattern, are at least MinAgeDays old and
+	/// match none of its exclude patterns; folders that can't be read are passed over.
 	/// </summary>
-	private System.Collections.Generic.IEnumerable<string> FindFiles()
+	private System.Collections.Generic.IEnumerable<string> FindFiles(string root)
 	{
 		System.DateTime cutoff = System.DateTime.Now.AddDays(-this.rule.MinAgeDays);
-		SearchOption option = this.rule.IncludeInsideFolders ? SearchOption.AllDirectories : SearchOption.TopDirectoryOnly;
-		foreach (string root in this.Roots())
+		foreach (string file in Directory.EnumerateFiles(root, string.IsNullOrEmpty(this.rule.SearchPattern) ? "*" : this.rule.SearchPattern, Options(this.rule.IncludeInsideFolders)))
 		{
-			foreach (string file in Directory.EnumerateFiles(root, string.IsNullOrEmpty(this.rule.SearchPattern) ? "*" : this.rule.SearchPattern, option))
+			string name = Path.GetFileName(file);
+			bool excluded = this.rule.ExcludePatterns != null && this.rule.ExcludePatterns.Any(pattern => System.IO.Enumeration.FileSystemName.MatchesSimpleExpression(pattern, name));
+			if (!excluded && File.GetLastWriteTime(file) <= cutoff)
 			{
-				string name = Path.GetFileName(file);
-				bool excluded = this.rule.ExcludePatterns != null && System.Linq.Enumerable.Any(this.rule.ExcludePatterns, pattern => System.IO.Enumeration.FileSystemName.MatchesSimpleExpression(pattern, name));
-				if (!excluded && File.GetLastWriteTime(file) <= cutoff)
-				{
-					yield return file;
-				}
+				yield return file;
 			}
 		}
 	}

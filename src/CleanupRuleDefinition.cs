@@ -9,6 +9,16 @@ using System.Collections.Generic;
 
 internal sealed class CleanupRuleDefinition
 {
+    /// <summary>
+    /// The clean-up rules that ship with the program (CleanupRules.json).
+    /// </summary>
+    internal static List<CleanupRuleDefinition> LoadShipped()
+    {
+        using System.IO.Stream stream = typeof(CleanupRuleDefinition).Assembly.GetManifestResourceStream("CleanupRules.json");
+        using System.IO.StreamReader reader = new System.IO.StreamReader(stream);
+        return Newtonsoft.Json.JsonConvert.DeserializeObject<List<CleanupRuleDefinition>>(reader.ReadToEnd(), SerializedNameContractResolver.Settings);
+    }
+
     [SerializedName("name")]
     internal string Name
     {

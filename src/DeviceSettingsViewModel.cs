@@ -473,9 +473,38 @@ internal sealed class UpgradeablePlugin : ToolItemBase {
     public override bool IsPro {
         get;
     }
+    public UpgradeablePlugin(string name, string description) {
+        Name = name;
+        Description = description;
+    }
     protected override bool IsApplicable() => !string.IsNullOrEmpty(Name);
     protected override object GetPayload() => Name;
-    protected override System.Threading.Tasks.Task RunAsync() => System.Threading.Tasks.Task.CompletedTask;
+    /// <summary>
+    /// The registry clean: removes the shell's MuiCache entries and the App Paths keys of the
+    /// current user that name a program file that no longer exists.
+    /// </summary>
+    protected override System.Threading.Tasks.Task RunAsync() => System.Threading.Tasks.Task.Run(() => {
+        using (RegistryKey muiCache = Registry.CurrentUser.OpenSubKey(@"Software\Classes\Local Settings\Software\Microsoft\Windows\Shell\MuiCache", true)) {
+            foreach (string value in muiCache?.GetValueNames() ?? Array.Empty<string>()) {
+                int dot = value.LastIndexOf('.');
+                string file = dot > 0 ? value.Substring(0, dot) : value;
+                if (Path.IsPathFullyQualified(file) && !File.Exists(file)) {
+                    muiCache.DeleteValue(value, false);
+                }
+            }
+        }
+        using (RegistryKey appPaths = Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\App Paths", true)) {
+            foreach (string name in appPaths?.GetSubKeyNames() ?? Array.Empty<string>()) {
+                string file;
+                using (RegistryKey key = appPaths.OpenSubKey(name)) {
+                    file = (key?.GetValue(null) as string)?.Trim('"');
+                }
+                if (!string.IsNullOrEmpty(file) && Path.IsPathFullyQualified(file) && !File.Exists(file)) {
+                    appPaths.DeleteSubKeyTree(name, false);
+                }
+            }
+        }
+    });
 }
 /// <summary>
 /// A display name with a selection flag; the flag is readonly, so it cannot change after

@@ -19,11 +19,59 @@ internal sealed class QueueItem<TItem> : ObservableModel
     private SolidColorBrush _statusForeground;
     private double _statusOpacity;
 
-    public bool ToDelete { get; set; } = false;
+    private bool _toDelete;
 
-    public string Status { get; private set; }
+    public QueueItem(ObservableCollection<TItem> siblings, Func<string> cancelHint)
+    {
+        _siblings = siblings;
+        _cancelHint = cancelHint;
+    }
 
-    public SolidColorBrush StatusForeground { get; private set; }
+    public bool ToDelete { get => _toDelete; set => SetProperty(ref _toDelete, value); }
 
-    public double StatusOpacity { get; private set; } = 0;
+    public string Status { get => _statusText; private set => SetProperty(ref _statusText, value); }
+
+    public SolidColorBrush StatusForeground { get => _statusForeground; private set => SetProperty(ref _statusForeground, value); }
+
+    public double StatusOpacity { get => _statusOpacity; private set => SetProperty(ref _statusOpacity, value); }
+
+    /// <summary>
+    /// Runs the chosen items one after another; those that ran to the end leave the list. A second
+    /// call while it runs cancels the rest and shows the cancel hint.
+    /// </summary>
+    public async System.Threading.Tasks.Task RunAsync()
+    {
+        if (_running)
+        {
+            _canceling = true;
+            _taskCts.Cancel();
+            Status = _cancelHint();
+            return;
+        }
+        _running = true;
+        _canceling = false;
+        _taskCts = new CancellationTokenSource();
+        StatusOpacity = 1;
+        int done = 0;
+        try
+        {
+            foreach (TItem item in System.Linq.Enumerable.ToList(System.Linq.Enumerable.Where(_siblings, item => item.ToDelete)))
+            {
+                if (_taskCts.IsCancellationRequested)
+                {
+                    break;
+                }
+                if (await item.Run())
+                {
+                    _siblings.Remove(item);
+                    done++;
+                }
+            }
+            Status = _canceling ? _cancelHint() : done + " cleaned";
+        }
+        finally
+        {
+            _running = false;
+        }
+    }
 }

@@ -41,35 +41,61 @@ internal abstract class ToolItemBase : ObservableModel
 
     protected abstract Task RunAsync();
 
+    private bool toDelete;
+
     public bool ToDelete
     {
-        get;
-        set;
+        get => this.toDelete;
+        set => this.SetProperty(ref this.toDelete, value);
     }
 
     public System.Windows.Media.SolidColorBrush StatusForeground
     {
         get => this.statusForeground;
-        set => this.statusForeground = value;
+        set => this.SetProperty(ref this.statusForeground, value);
     }
 
     public double StatusOpacity
     {
         get => this.statusOpacity;
-        set => this.statusOpacity = value;
+        set => this.SetProperty(ref this.statusOpacity, value);
     }
 
-    /// <summary>
-    /// These setters only store the value; they raise no change notice for bindings.
-    /// </summary>
     public string Status
     {
         get => this.status;
-        set => this.status = value;
+        set => this.SetProperty(ref this.status, value);
     }
 
-    public System.Windows.Visibility ProVisibility
+    public System.Windows.Visibility ProVisibility => this.IsPro ? System.Windows.Visibility.Visible : System.Windows.Visibility.Collapsed;
+
+    /// <summary>
+    /// Runs the tool once where it applies, showing its progress and outcome in Status; true when
+    /// it ran to the end.
+    /// </summary>
+    public async Task<bool> Run()
     {
-        get;
+        if (this.isRunning || !this.IsApplicable())
+        {
+            return false;
+        }
+        this.isRunning = this.isBusy = true;
+        this.StatusOpacity = 1;
+        this.Status = "Cleaning…";
+        try
+        {
+            await this.RunAsync();
+            this.Status = "Done";
+            return true;
+        }
+        catch (System.Exception ex)
+        {
+            this.Status = ex.Message;
+            return false;
+        }
+        finally
+        {
+            this.isRunning = this.isBusy = false;
+        }
     }
 }

@@ -8,6 +8,15 @@ internal sealed class ToolbarItem
 {
     private readonly string _category;
 
+    public ToolbarItem(string category, string name, string description, string header, MaterialIconKind icon)
+    {
+        _category = category;
+        Name = name;
+        Description = description;
+        Header = header;
+        Icon = icon;
+    }
+
     public string Name { get; }
 
     public string Description { get; }

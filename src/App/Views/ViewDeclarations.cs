@@ -6,41 +6,19 @@ using System.Windows.Shapes;
 
 namespace App.Views
 {
-	public sealed class DebloatPage : Page
+	public sealed partial class DebloatPage : Page
 	{
-		internal Button applyButton;
-
-		internal Button restoreButton;
-
-		internal Button selectAllButton;
-
-		internal Button refreshButton;
-
-		internal CheckBox showAllCheckBox;
-
 		public DebloatPage()
 		{
+			InitializeComponent();
 			DataContext = new DebloatViewModel();
 		}
 	}
-	public sealed class CleanupPage : Page
+	public sealed partial class CleanupPage : Page
 	{
-		internal Button applyButton;
-
-		internal Button restoreButton;
-
-		internal Button selectAllButton;
-
-		internal Button refreshButton;
-
-		internal CheckBox firstOptionCheckBox;
-
-		internal CheckBox secondOptionCheckBox;
-
-		internal CheckBox thirdOptionCheckBox;
-
 		public CleanupPage()
 		{
+			InitializeComponent();
 			DataContext = new CleanUpViewModel();
 		}
 	}
