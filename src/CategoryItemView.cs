@@ -16,6 +16,20 @@ internal sealed class CategoryItemView : ObservableModel
     private bool isImageLoading;
     private bool isImageLoaded;
 
+    public CategoryItemView(CategoryNode category, Action<CategoryNode> toggleHeader, IReadOnlyDictionary<string, MaterialIconKind> iconMap)
+    {
+        this.category = category;
+        this.toggleHeader = toggleHeader;
+        this.iconMap = iconMap;
+        Name = category.Name;
+        Header = category.IsHeader ? category.Name + " (" + category.Count + ")" : null;
+        IsHeader = category.IsHeader;
+        IsExpanded = category.IsExpanded;
+        Icon = category.IconKey != null && iconMap != null && iconMap.TryGetValue(category.IconKey, out MaterialIconKind icon) ? icon : default;
+        Values = category.Values;
+        ToggleHeaderCommand = new RelayCommand(() => toggleHeader?.Invoke(category));
+    }
+
     public string Name { get; }
     public string Header { get; }
     public bool IsHeader { get; }

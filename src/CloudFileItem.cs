@@ -9,5 +9,7 @@ internal sealed class CloudFileItem : ObservableModel
     public string StatusText { get; set; }
     public SolidColorBrush StatusColor { get; set; }
     public double StatusOpacity { get; set; }
-    public string Name { get; set; }
+    private string name;
+
+    public string Name { get => name; set => SetProperty(ref name, value); }
 }

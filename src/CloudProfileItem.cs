@@ -8,6 +8,12 @@ using System.Windows.Media;
 
 internal sealed class CloudProfileItem : ObservableModel
 {
+    public CloudProfileItem(SourceItem profile, DownloadState downloadState)
+    {
+        this.profile = profile;
+        this.downloadState = downloadState;
+    }
+
     public Visibility DeleteVisibility
     {
         get => this.deleteVisibility;
@@ -17,7 +23,31 @@ internal sealed class CloudProfileItem : ObservableModel
     public string StatusText
     {
         get => this.statusText;
-        set => this.statusText = value;
+        set => this.SetProperty(ref this.statusText, value);
+    }
+
+    /// <summary>
+    /// Runs one server request for the row at a time and shows its outcome or error.
+    /// </summary>
+    internal async System.Threading.Tasks.Task RunAsync(System.Func<System.Threading.Tasks.Task<string>> work)
+    {
+        if (this.isBusy)
+        {
+            return;
+        }
+        this.isBusy = true;
+        try
+        {
+            this.StatusText = await work();
+        }
+        catch (System.Exception ex)
+        {
+            this.StatusText = ex.Message;
+        }
+        finally
+        {
+            this.isBusy = false;
+        }
     }
 
     public SolidColorBrush StatusColor

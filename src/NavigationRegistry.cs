@@ -30,6 +30,8 @@ internal sealed class NavigationRegistry
 		new NavigationEntry("Game launch options", typeof(GamePage)),
 		new NavigationEntry("Console commands", typeof(CommandSearchPage)),
 		new NavigationEntry("Tweak warnings", typeof(DashboardPage)),
+		new NavigationEntry("Restore points", typeof(SystemRestorePage)),
+		new NavigationEntry("Settings profiles", typeof(ProfilePage)),
 	};
 
 	public static IReadOnlyList<NavigationEntry> Entries => _entries;

@@ -1,3 +1,5 @@
 public enum ProbeState
 {
+    Succeeded,
+    Failed
 }

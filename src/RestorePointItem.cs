@@ -14,6 +14,15 @@ internal sealed class RestorePointItem
 
     private readonly string RestorePointTypeValue;
 
+    public RestorePointItem(SystemRestoreViewModel owner, uint sequenceNumber, string description, string dateCreated, string restorePointType)
+    {
+        Owner = owner;
+        SequenceNumber = sequenceNumber;
+        DescriptionValue = description;
+        DateCreatedValue = dateCreated;
+        RestorePointTypeValue = restorePointType;
+    }
+
     public string Description => DescriptionValue;
 
     public string DateCreated => DateCreatedValue;
@@ -25,22 +34,31 @@ internal sealed class RestorePointItem
         try
         {
             await Task.Run(() => SystemUtils.RestoreSystemPoint(SequenceNumber));
+            Owner.StatusText = "Windows goes back to \"" + Description + "\" at the next restart.";
         }
         catch (Exception ex) when (!(ex is ThreadInterruptedException))
         {
             LogHelpers.LogError(ex);
+            Owner.StatusText = ex.Message;
         }
     });
 
-    public RelayCommand Delete => new(async () =>
+    public RelayCommand Delete => new(async () => await DeleteAsync());
+
+    /// <summary>
+    /// Deletes the restore point; a deleted point leaves its owner's list.
+    /// </summary>
+    internal async Task DeleteAsync()
     {
         try
         {
             await Task.Run(() => SystemUtils.DeleteRestorePoint(SequenceNumber));
+            Owner.WindowsRestorePoints.Remove(this);
         }
         catch (Exception ex) when (!(ex is ThreadInterruptedException))
         {
             LogHelpers.LogError(ex);
+            Owner.StatusText = ex.Message;
         }
-    });
+    }
 }

@@ -6,6 +6,9 @@ internal sealed class SettingValueCell {
     public string ToolTip { get; set; }
     public Brush Background { get; }
     public Brush BorderBrush { get; }
-    public Thickness BorderThickness { get; }
+    /// <summary>
+    /// Nothing sets a cell's border: it stays the empty thickness.
+    /// </summary>
+    public Thickness BorderThickness => default;
     public Brush ValueForeground { get; }
 }

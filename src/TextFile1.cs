@@ -147,15 +147,58 @@ internal sealed class DownloadItemViewModel : NotifyingModel
     private double _statusOpacity;
     private bool _isBusy;
 
+    public DownloadItemViewModel(DownloadService service, RecordEntry record)
+    {
+        _service = service;
+        _record = record;
+        Name = record.Name;
+        DateCreated = record.CreationDate.ToString("g");
+        Delete = new DelegateCommand(async _ => await RunAsync(async () =>
+        {
+            await _service.DeleteAsync(_record.Key);
+            DeleteVisibility = Visibility.Collapsed;
+            return "Deleted from the server";
+        }));
+        Download = new DelegateCommand(async _ => await RunAsync(async () =>
+        {
+            await _service.DownloadAsync(_record.Key, _record.Name);
+            return "Downloaded";
+        }));
+    }
+
+    /// <summary>
+    /// Runs one request for the row at a time and shows its outcome or error.
+    /// </summary>
+    private async System.Threading.Tasks.Task RunAsync(Func<System.Threading.Tasks.Task<string>> work)
+    {
+        if (_isBusy)
+        {
+            return;
+        }
+        _isBusy = true;
+        try
+        {
+            StatusText = await work();
+        }
+        catch (Exception ex)
+        {
+            StatusText = ex.Message;
+        }
+        finally
+        {
+            _isBusy = false;
+        }
+    }
+
     public Visibility DeleteVisibility
     {
         get => _deleteVisibility;
-        set => _deleteVisibility = value;
+        set => Set(ref _deleteVisibility, value);
     }
     public string StatusText
     {
         get => _statusText;
-        set => _statusText = value;
+        set => Set(ref _statusText, value);
     }
     public SolidColorBrush StatusColor
     {

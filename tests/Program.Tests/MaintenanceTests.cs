@@ -67,4 +67,81 @@ public class MaintenanceTests
         Assert.Equal("Close " + running + ".exe first.", tool.Status);
         Directory.Delete(root, true);
     }
+
+    private const string Profile = "{{\"schemaVersion\":1,\"capturedAtUtc\":\"2024-01-01T00:00:00Z\",\"sections\":[{{\"kind\":0,\"state\":0,\"entries\":[{0}]}}]}}";
+
+    private static string Setting(string id, string value) => "{\"id\":\"" + id + "\",\"name\":\"" + id + "\",\"value\":\"" + value + "\"}";
+
+    [Fact]
+    public async System.Threading.Tasks.Task Profiles_SnapshotIsSavedAndReadBack()
+    {
+        CloudState.Folder = TempFolder();
+        SystemRestoreViewModel restore = new SystemRestoreViewModel();
+
+        await restore.TakeSnapshotAsync();
+
+        CloudFileItem profile = Assert.Single(restore.LocalProfiles);
+        ProbeReport processes = profile.cloudState.Sections.Single(section => section.Kind == App.Views.ScanCategory.RunningProcesses);
+        Assert.Equal(ProbeState.Succeeded, processes.State);
+        Assert.Contains(processes.Entries, entry => entry.FieldId == Process.GetCurrentProcess().ProcessName);
+        Assert.Equal("1 saved", restore.LocalCount);
+        Assert.Equal(profile.Name, Assert.Single(new ProfileImportViewModel().LocalProfiles).Name);
+        Directory.Delete(CloudState.Folder, true);
+    }
+
+    [Fact]
+    public async System.Threading.Tasks.Task Profiles_ImportAndCompareSideBySide()
+    {
+        CloudState.Folder = TempFolder();
+        string source = TempFolder();
+        File.WriteAllText(Path.Combine(source, "A.json"), string.Format(Profile, Setting("build", "19045") + "," + Setting("old", "1") + "," + Setting("same", "x")));
+        File.WriteAllText(Path.Combine(source, "B.json"), string.Format(Profile, Setting("build", "22631") + "," + Setting("new", "2") + "," + Setting("same", "x")));
+        File.WriteAllText(Path.Combine(source, "C.json"), "{}");
+        SystemRestoreViewModel restore = new SystemRestoreViewModel();
+
+        foreach (string name in new[] { "A", "B", "C" })
+        {
+            await restore.ImportFileAsync(Path.Combine(source, name + ".json"));
+        }
+        Assert.Equal("This is not a settings profile.", restore.StatusText);
+        Assert.Equal(new[] { "A", "B" }, restore.LocalProfiles.Select(profile => profile.Name));
+
+        restore.EnterComparisonCommand.Execute(null);
+        foreach (ProfileListItem point in restore.ComparisonPoints.Where(point => !point.IsCurrent))
+        {
+            point.ToggleSelectionCommand.Execute(null);
+        }
+        Assert.True(restore.CanStartComparison);
+        await restore.StartComparisonAsync();
+
+        Assert.Equal((1, 1, 1), (restore.ComparisonAddedCount, restore.ComparisonRemovedCount, restore.ComparisonChangedCount));
+        Assert.Equal(new[] { "19045", "22631" }, restore.HistoryElements.Single(row => row.Name == "build").Values.Select(cell => cell.DisplayValue));
+        Assert.Equal(5, restore.HistoryElements.Count);
+        restore.ShowOnlyDifferences = true;
+        Assert.Equal(4, restore.HistoryElements.Count);
+restore.HistoryElements[0].ToggleHeaderCommand.Execute(null);
+Assert.Single(restore.HistoryElements);
+        Directory.Delete(CloudState.Folder, true);
+        Directory.Delete(source, true);
+    }
+
+    [Fact]
+    public async System.Threading.Tasks.Task RestorePoints_AFailedDeleteKeepsTheRowAndSaysWhy()
+    {
+        CloudState.Folder = TempFolder();
+        SystemRestoreViewModel restore = new SystemRestoreViewModel();
+        while (restore.IsWindowsRestoreLoading)
+        {
+            await System.Threading.Tasks.Task.Delay(10);
+        }
+        Assert.False(restore.IsSystemRestoreReady);
+        RestorePointItem point = new RestorePointItem(restore, 3, "Before drivers", "1/2/2024", "Settings changed");
+        restore.WindowsRestorePoints.Add(point);
+
+        await point.DeleteAsync();
+
+        Assert.Contains(point, restore.WindowsRestorePoints);
+        Assert.Contains("srclient", restore.StatusText);
+        Directory.Delete(CloudState.Folder, true);
+    }
 }

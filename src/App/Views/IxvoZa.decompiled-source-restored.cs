@@ -173,6 +173,7 @@ public sealed partial class ProfilePage : global::System.Windows.Controls.Page
     public ProfilePage()
     {
         InitializeComponent();
+        DataContext = new global::ProfileImportViewModel();
     }
 }
 
