@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows;
 using System.Windows.Media;
 
@@ -519,6 +520,89 @@ public sealed class StoreAvailability
 public sealed class PageFileViewModel : ObservableModel
 {
     private readonly Func<string, string> _textTransform;
+    private const string MemoryManagement = @"HKEY_LOCAL_MACHINE\SYSTEM\CurrentControlSet\Control\Session Manager\Memory Management";
+    private const double MinFreeGb = 10;
+    private const double Gb = 1024.0 * 1024 * 1024;
+    private bool _notSet;
+    private bool _lowSpace;
+
+    public PageFileViewModel()
+    {
+        Disks = new System.Collections.ObjectModel.ObservableCollection<PageFileViewModel.DiskEntry>();
+        RefreshCommand = new RelayCommand(Refresh);
+        EnableCmd = new RelayCommand(Enable);
+        Refresh();
+    }
+
+    /// <summary>
+    /// Reads the page file setting (PagingFiles of Memory Management), the memory and the free
+    /// space of each fixed drive.
+    /// </summary>
+    private void Refresh()
+    {
+        IsBusy = true;
+        try
+        {
+            string[] pagingFiles = (Microsoft.Win32.Registry.GetValue(MemoryManagement, "PagingFiles", null) as string[] ?? Array.Empty<string>()).Where(line => !string.IsNullOrWhiteSpace(line)).ToArray();
+            System.IO.DriveInfo[] drives = System.IO.DriveInfo.GetDrives().Where(drive => drive.DriveType == System.IO.DriveType.Fixed && drive.IsReady).ToArray();
+            bool systemManaged = pagingFiles.Any(line => line.StartsWith("?:"));
+            string pageDrive = systemManaged ? System.IO.Path.GetPathRoot(Environment.SystemDirectory) : pagingFiles.Select(line => System.IO.Path.GetPathRoot(line.Split(' ')[0])).FirstOrDefault();
+            System.IO.DriveInfo pageFileDrive = drives.FirstOrDefault(drive => string.Equals(drive.Name, pageDrive, StringComparison.OrdinalIgnoreCase));
+            double freeGb = pageFileDrive == null ? 0 : pageFileDrive.AvailableFreeSpace / Gb;
+            double memoryGb = GC.GetGCMemoryInfo().TotalAvailableMemoryBytes / Gb;
+            _notSet = pagingFiles.Length == 0;
+            _lowSpace = pageFileDrive != null && freeGb < MinFreeGb;
+            CurrentPF = _notSet ? "No page file" : systemManaged ? "Managed by Windows" : string.Join("; ", pagingFiles);
+            CurrentPFColor = _notSet ? Brushes.IndianRed : Brushes.SeaGreen;
+            bool exists = drives.Any(drive => System.IO.File.Exists(System.IO.Path.Combine(drive.RootDirectory.FullName, "pagefile.sys")));
+            CurrentPFExistency = exists ? "pagefile.sys is present" : "No pagefile.sys on any drive";
+            CurrentPFExistsColor = exists ? Brushes.SeaGreen : Brushes.IndianRed;
+            CurrentPFFreeSpace = pageFileDrive == null ? "—" : freeGb.ToString("0.0") + " GB free on " + pageFileDrive.Name;
+            MemoryDetails = memoryGb.ToString("0.0") + " GB of memory";
+            PFRecomendationText = "Let Windows manage the page file, and keep at least " + MinFreeGb + " GB free on its drive.";
+            HasProblem = _notSet || _lowSpace;
+            HeaderText = HasProblem ? "The page file needs attention" : "The page file is set";
+            HeaderColor = HasProblem ? Brushes.IndianRed : Brushes.SeaGreen;
+            HeaderIcon = HasProblem ? Material.Icons.MaterialIconKind.AlertCircle : Material.Icons.MaterialIconKind.Harddisk;
+            Disks.Clear();
+            foreach (System.IO.DriveInfo drive in drives)
+            {
+                double free = drive.AvailableFreeSpace / Gb;
+                Disks.Add(new DiskEntry
+                {
+                    Letter = drive.Name,
+                    Details = free.ToString("0.0") + " GB free of " + (drive.TotalSize / Gb).ToString("0.0") + " GB",
+                    Notice = string.Join(", ", new[] { drive.Name == pageFileDrive?.Name ? "page file" : null, free < MinFreeGb ? "low free space" : null }.Where(notice => notice != null))
+                });
+            }
+        }
+        catch (Exception ex)
+        {
+            StatusText = ex.Message;
+        }
+        finally
+        {
+            IsBusy = false;
+            OnPropertyChanged(string.Empty);
+        }
+    }
+
+    /// <summary>
+    /// Lets Windows manage the page file (PagingFiles "?:\pagefile.sys"); it applies at the next restart.
+    /// </summary>
+    private void Enable()
+    {
+        try
+        {
+            Microsoft.Win32.Registry.SetValue(MemoryManagement, "PagingFiles", new[] { @"?:\pagefile.sys" }, Microsoft.Win32.RegistryValueKind.MultiString);
+            StatusText = "Windows now manages the page file; restart to apply.";
+        }
+        catch (Exception ex) when (ex is UnauthorizedAccessException || ex is System.Security.SecurityException || ex is System.IO.IOException)
+        {
+            StatusText = ex.Message;
+        }
+        Refresh();
+    }
 
     // Pagefile & Ram
     public string CurrentPF
@@ -551,20 +635,11 @@ public sealed class PageFileViewModel : ObservableModel
         private set;
     }
 
-    public SolidColorBrush CurrentPFFreeSpacesColor
-    {
-        get;
-    }
+    public SolidColorBrush CurrentPFFreeSpacesColor => _lowSpace ? Brushes.IndianRed : Brushes.SeaGreen;
 
-    public System.Windows.Visibility PageFileNotSetWarnVisibility
-    {
-        get;
-    }
+    public System.Windows.Visibility PageFileNotSetWarnVisibility => _notSet ? Visibility.Visible : Visibility.Collapsed;
 
-    public System.Windows.Visibility FreeSpaceOnDisksWarnVisibility
-    {
-        get;
-    }
+    public System.Windows.Visibility FreeSpaceOnDisksWarnVisibility => _lowSpace ? Visibility.Visible : Visibility.Collapsed;
 
     public string PFRecomendationText
     {
@@ -608,10 +683,7 @@ public sealed class PageFileViewModel : ObservableModel
         private set;
     }
 
-    public Visibility EnableButtonVisibility
-    {
-        get;
-    }
+    public Visibility EnableButtonVisibility => HasProblem ? Visibility.Visible : Visibility.Collapsed;
 
     public String StatusText
     {

@@ -9,6 +9,7 @@ using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Linq;
 using System.ServiceProcess;
 using System.Threading;
 using System.Threading.Tasks;
@@ -47,13 +48,63 @@ internal sealed class RegistryTweak2
 public sealed class RecommendationsViewModel : ObservableModel
 {
     private readonly DeviceManager _deviceManager;
+    private bool _isBusy;
+    private string _statusText;
+
+    /// <summary>
+    /// The firmware writes go through the BIOS writer, which this machine lacks (BiosWriterUnavailable).
+    /// </summary>
+    public RecommendationsViewModel()
+    {
+        _deviceManager = new DeviceManager(new BiosWriterUnavailable());
+        Definitions = new ObservableCollection<BiosSetting>();
+        ReloadCommand = new RelayCommand(async () => await RunAsync(async () =>
+        {
+            List<BiosSetting> definitions = await _deviceManager.LoadRecommendationsAsync();
+            Definitions.Clear();
+            foreach (BiosSetting definition in definitions)
+            {
+                Definitions.Add(definition);
+            }
+            return definitions.Count + " recommendations";
+        }));
+        ApplyRecommendedCommand = new RelayCommand(async () => await RunAsync(() => _deviceManager.ApplyAsync(Definitions.Where(definition => definition.Enabled).ToList())));
+        ReloadCommand.Execute(null);
+    }
+
     public ObservableCollection<BiosSetting> Definitions { get; }
     public RelayCommand ReloadCommand { get; }
     public RelayCommand ApplyRecommendedCommand { get; }
     /// <summary>
     /// Private setter: only this view model can change the busy flag.
     /// </summary>
-    public bool IsBusy { get; private set; }
+    public bool IsBusy { get => _isBusy; private set => SetProperty(ref _isBusy, value); }
+
+    /// <summary>
+    /// What the last reload or apply came to, or why it failed.
+    /// </summary>
+    public string StatusText { get => _statusText; private set => SetProperty(ref _statusText, value); }
+
+    private async Task RunAsync(Func<Task<string>> work)
+    {
+        if (IsBusy)
+        {
+            return;
+        }
+        IsBusy = true;
+        try
+        {
+            StatusText = await work();
+        }
+        catch (Exception ex)
+        {
+            StatusText = ex.Message;
+        }
+        finally
+        {
+            IsBusy = false;
+        }
+    }
 }
 
 internal sealed class CategoryGroup : ObservableModel

@@ -32,6 +32,8 @@ internal sealed class NavigationRegistry
 		new NavigationEntry("Tweak warnings", typeof(DashboardPage)),
 		new NavigationEntry("Restore points", typeof(SystemRestorePage)),
 		new NavigationEntry("Settings profiles", typeof(ProfilePage)),
+		new NavigationEntry("Firmware recommendations", typeof(RecommendationsPage)),
+		new NavigationEntry("Page file", typeof(PageFilePage)),
 	};
 
 	public static IReadOnlyList<NavigationEntry> Entries => _entries;
