@@ -66,6 +66,10 @@ public class DownloadService
     /// </summary>
     public async Task<string> DownloadAsync(string key, string name)
     {
+        if (string.IsNullOrWhiteSpace(key))
+        {
+            throw new ArgumentException("Enter the profile's key.");
+        }
         using HttpResponseMessage response = await Client.GetAsync(Address("profiles/" + Uri.EscapeDataString(key.Trim())));
         if (response.StatusCode == HttpStatusCode.NotFound)
         {
