@@ -41,6 +41,10 @@ internal sealed class NavigationRegistry
 		new NavigationEntry("Saved commands", typeof(CommandListPage)),
 		new NavigationEntry("Launch shortcut", typeof(TweakingView)),
 		new NavigationEntry("Problems", typeof(ProblemsPage)),
+		new NavigationEntry("Restore points", typeof(SystemRestorePage)),
+		new NavigationEntry("Settings profiles", typeof(ProfilePage)),
+		new NavigationEntry("Firmware recommendations", typeof(RecommendationsPage)),
+		new NavigationEntry("Page file", typeof(PageFilePage)),
 	};
 
 	public static IReadOnlyList<NavigationEntry> Entries => _entries;
