@@ -6,12 +6,14 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Threading.Tasks;
+using Microsoft.Win32;
 
 /// <summary>
 /// Watches processes for the process rules; GetDefault hands out the one shared instance, which the
 /// rule list starts. A program with an enabled rule that starts gets its priorities and, after the
-/// rule's delay, its affinity; the first of its processes switches the power plan and runs the start
-/// actions, and the last to exit switches to the exit plan and runs the exit actions.
+/// rule's delay, its affinity; the first of its processes clears the RAM cache where the rule asks,
+/// switches the power plan and runs the start actions, and the last to exit switches to the exit
+/// plan and runs the exit actions.
 /// </summary>
 public sealed class ProcessWatcher
 {
@@ -113,6 +115,14 @@ public sealed class ProcessWatcher
         }
         if (first)
         {
+            if (rule.ClearRamCache && OperatingSystem.IsWindows())
+            {
+                // The standby list (SystemMemoryListInformation, MemoryPurgeStandbyList) needs the
+                // profile-single-process privilege.
+                RtlAdjustPrivilege(13, true, false, out _);
+                int command = 4;
+                NtSetSystemInformation(80, ref command, sizeof(int));
+            }
             if (rule.PowerPlanOnStart != null)
             {
                 SettingsDefaults.GetDefault().SetActive(rule.PowerPlanOnStart);
@@ -165,6 +175,44 @@ public sealed class ProcessWatcher
             NtSetInformationProcess(process.Handle, informationClass, ref information, sizeof(int));
         }
     }
+
+    /// <summary>
+    /// Full-screen optimisations off and high-DPI awareness are Windows compatibility layers on the
+    /// program's path, which Windows reads as the program starts: an enabled rule's flags are
+    /// written there, and the program's other layers stay.
+    /// </summary>
+    public static void SetLayers(ProcessTarget rule)
+    {
+        if (!OperatingSystem.IsWindows() || !Path.IsPathRooted(rule.Path ?? string.Empty))
+        {
+            return;
+        }
+        using RegistryKey layers = Registry.CurrentUser.CreateSubKey(@"Software\Microsoft\Windows NT\CurrentVersion\AppCompatFlags\Layers");
+        string[] ours = { "DISABLEDXMAXIMIZEDWINDOWEDMODE", "HIGHDPIAWARE" };
+        List<string> kept = ((layers.GetValue(rule.Path) as string) ?? string.Empty).Split(' ', StringSplitOptions.RemoveEmptyEntries).Where(layer => layer != "~" && !ours.Contains(layer)).ToList();
+        if (rule.Enabled && rule.DisableFullscreenOptimizations)
+        {
+            kept.Add(ours[0]);
+        }
+        if (rule.Enabled && rule.HighDpiAware)
+        {
+            kept.Add(ours[1]);
+        }
+        if (kept.Count == 0)
+        {
+            layers.DeleteValue(rule.Path, false);
+        }
+        else
+        {
+            layers.SetValue(rule.Path, "~ " + string.Join(" ", kept));
+        }
+    }
+
+    [DllImport("ntdll.dll")]
+    private static extern int RtlAdjustPrivilege(int privilege, bool enable, bool currentThread, out bool wasEnabled);
+
+    [DllImport("ntdll.dll")]
+    private static extern int NtSetSystemInformation(int informationClass, ref int information, int length);
 
     [DllImport("ntdll.dll")]
     private static extern int NtSetInformationProcess(IntPtr process, int informationClass, ref int information, int length);

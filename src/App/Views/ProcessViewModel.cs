@@ -215,6 +215,7 @@ namespace App.Views
                 {
                     this.disableFullscreenOptimizations = value;
                     this.target.DisableFullscreenOptimizations = value;
+                    ProcessWatcher.SetLayers(this.target);
                     this.OnPropertyChanged();
                     if (this.Enabled)
                     {
@@ -237,6 +238,7 @@ namespace App.Views
                 {
                     this.highDpiAware = value;
                     this.target.HighDpiAware = value;
+                    ProcessWatcher.SetLayers(this.target);
                     this.OnPropertyChanged();
                     if (this.Enabled)
                     {
@@ -283,6 +285,7 @@ namespace App.Views
                 {
                     this.enabled = value;
                     this.target.Enabled = value;
+                    ProcessWatcher.SetLayers(this.target);
                     this.UpdateEnabledStyle();
                     if (this.Enabled)
                     {
