@@ -53,7 +53,7 @@ public sealed partial class ProcessOptionsViewModel : NotifyingModel
 
   public ProcessOptionsViewModel()
   {
-    PriorityOptionsBase tables = new PriorityTables();
+    PriorityOptionsViewModel tables = new PriorityOptionsViewModel();
     this.cpuPriorityOptions = new ObservableCollection<PriorityOption>(tables.CpuPriorityOptions.Select(row => new PriorityOption(row)));
     this.ioPriorityOptions = new ObservableCollection<PriorityOption>(tables.IoPriorityOptions.Select(row => new PriorityOption(row)));
     this.pagePriorityOptions = new ObservableCollection<PriorityOption>(tables.PagePriorityOptions.Select(row => new PriorityOption(row)));
@@ -125,15 +125,6 @@ public sealed partial class ProcessOptionsViewModel : NotifyingModel
       text = text.Substring(2);
     }
     return ulong.TryParse(text, System.Globalization.NumberStyles.HexNumber, System.Globalization.CultureInfo.InvariantCulture, out ulong parsed) ? parsed : null;
-  }
-
-  private sealed class PriorityTables : PriorityOptionsBase
-  {
-    protected override string GetDefaultPriorityKey() => "PerfOptions";
-
-    protected override void LoadPriorityOptions()
-    {
-    }
   }
 
   public ObservableCollection<FlagOption> GlobalFlagOptions
