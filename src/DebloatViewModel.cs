@@ -63,7 +63,7 @@ internal sealed class DebloatViewModel : ObservableModel
 		catch (System.Exception ex)
 		{
 			LogHelpers.LogError(ex);
-			packages = new List<AppxPackageItem> { new AppxPackageItem { AppxFriendlyName = "The app packages could not be listed", Status = ex.Message, StatusOpacity = 1, IsNonRemovable = true } };
+			packages = new List<AppxPackageItem> { new AppxPackageItem { AppxFriendlyName = "The app packages could not be listed", Status = ex.Message, StatusOpacity = 1 } };
 		}
 		_winUwpAppsModels.Clear();
 		_nonRemovableUwpAppsModels.Clear();

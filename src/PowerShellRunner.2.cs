@@ -26,7 +26,10 @@ public sealed class PowerShellRunner : IDisposable
       if (shell == null)
       {
         InitialSessionState state = InitialSessionState.CreateDefault();
-        state.ExecutionPolicy = Microsoft.PowerShell.ExecutionPolicy.Bypass;
+        if (OperatingSystem.IsWindows())
+        {
+          state.ExecutionPolicy = Microsoft.PowerShell.ExecutionPolicy.Bypass;
+        }
         shell = PowerShell.Create(state);
       }
       shell.Commands.Clear();

@@ -144,4 +144,13 @@ Assert.Single(restore.HistoryElements);
         Assert.Contains("srclient", restore.StatusText);
         Directory.Delete(CloudState.Folder, true);
     }
+
+    [Fact]
+    public void Debloat_PowerShellSessionRunsAScriptAndReturnsItsObjects()
+    {
+        System.Collections.ObjectModel.Collection<System.Management.Automation.PSObject> output = PowerShellRunner.Instance.Invoke("[pscustomobject]@{ Name = 'Contoso.App'; NonRemovable = $false } | Select-Object Name, NonRemovable");
+
+        Assert.Equal("Contoso.App", output.Single().Properties["Name"].Value);
+        Assert.Equal(false, output.Single().Properties["NonRemovable"].Value);
+    }
 }
