@@ -107,14 +107,16 @@ public sealed class ImageFileExecutionOptionsStore : IStoreCatalog
         bool wow = entry.IsFromWow6432Node;
         bool silentExit = entry.SilentExit?.IsEnabled == true;
         ulong? globalFlag = silentExit ? (entry.GlobalFlag ?? 0) | SilentExitFlag : entry.GlobalFlag;
-        ulong mitigations = entry.Mitigations == null ? 0 : MitigationBits(entry.Mitigations);
         bool audit = entry.Mitigations?.AuditOnly == true;
         using (RegistryKey key = LocalMachine().CreateSubKey(KeyPath(OptionsKey, name, wow), true))
         {
+            object enforced = key.GetValue("MitigationOptions"), audited = key.GetValue("MitigationAuditOptions");
+            object mitigations = MitigationValue(ToUInt64(enforced) != 0 || audited == null ? enforced : audited, entry.Mitigations);
+            RegistryValueKind kind = mitigations is byte[] ? RegistryValueKind.Binary : RegistryValueKind.QWord;
             SetOrDelete(key, "Debugger", Text(entry.Debugger), RegistryValueKind.String);
             SetOrDelete(key, "GlobalFlag", globalFlag == null ? null : (int)(uint)globalFlag.Value, RegistryValueKind.DWord);
-            SetOrDelete(key, "MitigationOptions", mitigations == 0 || audit ? null : (long)mitigations, RegistryValueKind.QWord);
-            SetOrDelete(key, "MitigationAuditOptions", mitigations == 0 || !audit ? null : (long)mitigations, RegistryValueKind.QWord);
+            SetOrDelete(key, "MitigationOptions", audit ? null : mitigations, kind);
+            SetOrDelete(key, "MitigationAuditOptions", audit ? mitigations : null, kind);
             PerfSettings perf = entry.PerfOptions;
             if (string.IsNullOrEmpty(perf?.CpuPriority) && string.IsNullOrEmpty(perf?.IoPriority) && string.IsNullOrEmpty(perf?.PagePriority))
             {
@@ -180,6 +182,19 @@ public sealed class ImageFileExecutionOptionsStore : IStoreCatalog
         | AlwaysOn(options.ForceRelocateImages, 8) | AlwaysOn(options.BottomUpAslr, 16) | AlwaysOn(options.HighEntropyAslr, 20)
         | AlwaysOn(options.StrictHandleChecks, 24) | AlwaysOn(options.DisableWin32k, 28) | AlwaysOn(options.DisableExtensionPoints, 32)
         | AlwaysOn(options.DisableDynamicCode, 36) | AlwaysOn(options.ControlFlowGuard, 40);
+
+    /// <summary>
+    /// The value to write over the old one (the value Read showed): the edited switches, a checked
+    /// one setting its whole field to always on, over the old bits that the editor doesn't show and
+    /// the bytes past the first eight of a binary value; null where nothing is left.
+    /// </summary>
+    internal static object MitigationValue(object old, MitigationOptions options)
+    {
+        ulong bits = ToUInt64(old), edited = options == null ? 0 : MitigationBits(options);
+        bits = bits & ~(0x7UL | MitigationBits(ReadMitigations(bits, false)) | (edited & ~0x7UL) * 3) | edited;
+        byte[] value = BitConverter.GetBytes(bits).Concat((old as byte[] ?? new byte[0]).Skip(8)).ToArray();
+        return value.All(b => b == 0) ? null : old is byte[] ? value : (long)bits;
+    }
 
     private static ulong AlwaysOn(bool on, int shift) => on ? 1UL << shift : 0;
 

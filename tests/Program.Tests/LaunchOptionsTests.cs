@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using App.Views;
@@ -105,6 +106,22 @@ public class LaunchOptionsTests
         {
             Directory.Delete(Path.GetDirectoryName(folder), true);
         }
+    }
+
+    [Fact]
+    public void MitigationOptions_KeepTheBitsAndBytesTheEditorDoesNotShow()
+    {
+        MitigationOptions options = new MitigationOptions();
+        Assert.Equal(0x100000021000L, ImageFileExecutionOptionsStore.MitigationValue(0x100000021000L, options));
+
+        options.BottomUpAslr = true;
+        options.ControlFlowGuard = true;
+        byte[] old = BitConverter.GetBytes(0x100000021000L).Concat(new byte[] { 1, 0, 0, 0, 0, 0, 0, 0x10 }).ToArray();
+        byte[] written = Assert.IsType<byte[]>(ImageFileExecutionOptionsStore.MitigationValue(old, options));
+        Assert.Equal(0x110000011000UL, BitConverter.ToUInt64(written, 0));
+        Assert.Equal(old.Skip(8), written.Skip(8));
+
+        Assert.Null(ImageFileExecutionOptionsStore.MitigationValue(0x10000L, new MitigationOptions()));
     }
 
     [Fact]
