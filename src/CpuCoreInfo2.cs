@@ -38,6 +38,11 @@ internal sealed class CpuCoreInfo2
             is_e_core = value;
         }
     }
+    public int Number
+    {
+        get => number;
+        set => number = value;
+    }
     #endregion
 }
 #endregion

@@ -856,10 +856,10 @@ namespace App.Views
         private void LoadAffinityCores()
         {
             this.affinityCores.Clear();
-            for (int index = 0; index < Environment.ProcessorCount; index++)
+            foreach (CpuCoreInfo2 processor in CpuTopology.cores ??= CpuTopology.ReadCores())
             {
-                AffinityCore core = new AffinityCore(index, index, 0, false);
-                core.IsSelected = this.target.SelectedCores != null && this.target.SelectedCores.Contains(index);
+                AffinityCore core = new AffinityCore(processor.Number, processor.Core, processor.Thread, processor.IsECore);
+                core.IsSelected = this.target.SelectedCores != null && this.target.SelectedCores.Contains(processor.Number);
                 core.PropertyChanged += (sender, e) => this.OnCoreChanged();
                 this.affinityCores.Add(core);
             }
