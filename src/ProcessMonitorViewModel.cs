@@ -24,7 +24,7 @@ internal sealed class ProcessMonitorViewModel : NotifyingModel
     private ProcessViewModel selectedProcess;
     private bool isAddProcessVisible;
     private bool isVisible;
-    private GameSource addMode;
+    private GameSource addMode = GameSource.RunningProcesses;
     private string manualExeNameOrPath;
     private bool isRefreshingRunning;
     private bool isRefreshingGames;
@@ -344,6 +344,6 @@ internal sealed class ProcessMonitorViewModel : NotifyingModel
     private static IEnumerable<string> VdfValues(string file, string key) => !File.Exists(file) ? Enumerable.Empty<string>()
         : Regex.Matches(File.ReadAllText(file), "\"" + key + "\"\\s+\"((?:[^\"\\\\]|\\\\.)*)\"", RegexOptions.IgnoreCase).Select(match => Regex.Unescape(match.Groups[1].Value)).ToList();
 
-    private static string LargestExe(string folder) => string.IsNullOrEmpty(folder) || !Directory.Exists(folder) ? null
-        : new DirectoryInfo(folder).EnumerateFiles("*.exe", new EnumerationOptions { RecurseSubdirectories = true, MaxRecursionDepth = 2 }).OrderByDescending(file => file.Length).FirstOrDefault()?.FullName;
+    internal static string LargestExe(string folder) => string.IsNullOrEmpty(folder) || !Directory.Exists(folder) ? null
+        : new DirectoryInfo(folder).EnumerateFiles("*.exe", new EnumerationOptions { RecurseSubdirectories = true }).OrderByDescending(file => file.Length).FirstOrDefault()?.FullName;
 }

@@ -30,6 +30,7 @@ public class ProcessRulesTests : IDisposable
         Assert.False(list.HasProcesses);
 
         list.IsAddProcessVisible = true;
+        Assert.Equal(GameSource.RunningProcesses, list.AddMode);
         string self = Process.GetCurrentProcess().ProcessName;
         WaitFor(() => list.RunningProcesses.ToList().Any(row => row.Name == self));
         ProcessEntry row = list.RunningProcesses.First(entry => entry.Name == self);
@@ -68,6 +69,16 @@ public class ProcessRulesTests : IDisposable
         Assert.Equal("game.exe", Assert.Single(list.Processes).ExeName);
         Assert.Equal("game.exe", list.SelectedProcess.Title);
         Assert.Equal(string.Empty, list.ManualExeNameOrPath);
+    }
+
+    [Fact]
+    public void GameSearch_FindsTheLargestProgramAsDeepAsTheGameFolderGoes()
+    {
+        string deep = Path.Combine(folder, "bin", "win64", "shipping");
+        Directory.CreateDirectory(deep);
+        File.WriteAllBytes(Path.Combine(folder, "bin", "crashhandler.exe"), new byte[10]);
+        File.WriteAllBytes(Path.Combine(deep, "game.exe"), new byte[100]);
+        Assert.Equal(Path.Combine(deep, "game.exe"), ProcessMonitorViewModel.LargestExe(folder));
     }
 
     [Fact]
