@@ -151,7 +151,14 @@ internal sealed class ServicesViewModel : ObservableModel
                 ProcessId = (int)info.ProcessId,
             };
             source.ReadProcess();
-            rows.Add(new ServiceRowViewModel(source, controller, settings, info.Description));
+            try
+            {
+                rows.Add(new ServiceRowViewModel(source, controller, settings, info.Description));
+            }
+            catch (InvalidOperationException)
+            {
+                // A service whose configuration this user may not read (its start mode) keeps only itself out.
+            }
         }
         return rows;
     }
