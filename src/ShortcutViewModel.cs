@@ -38,6 +38,19 @@ internal sealed class ShortcutViewModel : ObservableModel
     }
 
     /// <summary>
+    /// The installation's folder, as the user gives it; the installation is made from it.
+    /// </summary>
+    public string? InstallationFolder
+    {
+        get => this.selectedDevice?.InstanceId;
+        set
+        {
+            this.selectedDevice = string.IsNullOrWhiteSpace(value) ? null : new DeviceDescriptor2 { InstanceId = value.Trim().Trim('"'), Source = "chosen folder" };
+            this.SetFeedback(null);
+        }
+    }
+
+    /// <summary>
     /// The shortcut to the given installation; options are the launch options it offers.
     /// </summary>
     public ShortcutViewModel(PackageCatalog catalog, DeviceDescriptor2? device)
