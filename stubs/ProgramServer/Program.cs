@@ -28,7 +28,15 @@ while (true)
     }
     catch (Exception e)
     {
-        Answer(context.Response, 500, Encoding.UTF8.GetBytes(e.Message), "text/plain");
+        try
+        {
+            Answer(context.Response, 500, Encoding.UTF8.GetBytes(e.Message), "text/plain");
+        }
+        catch (Exception)
+        {
+            // The answer was sent already or the client is gone: the request is lost.
+            context.Response.Abort();
+        }
     }
 }
 
