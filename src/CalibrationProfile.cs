@@ -613,23 +613,42 @@ internal sealed class AudioEndpointViewModel : ObservableModel
     public bool IsRefreshing { get; private set; }
     public Visibility OutputEmptyVisibility => outputEndpoints.Count == 0 ? Visibility.Visible : Visibility.Collapsed;
     public Visibility InputEmptyVisibility => inputEndpoints.Count == 0 ? Visibility.Visible : Visibility.Collapsed;
-    public string ErrorText { get => errorText; private set => SetProperty(ref errorText, value); }
+    public string ErrorText
+    {
+        get => errorText;
+        private set
+        {
+            SetProperty(ref errorText, value);
+            OnPropertyChanged(nameof(ErrorVisibility));
+        }
+    }
     public Visibility ErrorVisibility => string.IsNullOrEmpty(ErrorText) ? Visibility.Collapsed : Visibility.Visible;
 
+    /// <summary>
+    /// Lists the endpoints again; where the machine's audio can't be reached (no Windows audio), the
+    /// error shows in ErrorText.
+    /// </summary>
     private void Refresh()
     {
-        if (!subscribed)
-        {
-            subscribed = true;
-            AudioEndpointWatcher.Instance.EndpointChanged += (_, _) => Application.Current.Dispatcher.BeginInvoke(new Action(Refresh));
-        }
         outputEndpoints.Clear();
         inputEndpoints.Clear();
-        foreach (PIManagerX.Audio.AudioEndpointInfo endpoint in AudioEndpointWatcher.Instance.Manager.GetEndpoints(PIManagerX.Audio.AudioDataFlow.All))
-            (endpoint.Flow == PIManagerX.Audio.AudioDataFlow.Capture ? inputEndpoints : outputEndpoints).Add(new AudioEndpointViewModel2(endpoint, MakeCurrent));
+        try
+        {
+            if (!subscribed)
+            {
+                subscribed = true;
+                AudioEndpointWatcher.Instance.EndpointChanged += (_, _) => Application.Current.Dispatcher.BeginInvoke(new Action(Refresh));
+            }
+            foreach (PIManagerX.Audio.AudioEndpointInfo endpoint in AudioEndpointWatcher.Instance.Manager.GetEndpoints(PIManagerX.Audio.AudioDataFlow.All))
+                (endpoint.Flow == PIManagerX.Audio.AudioDataFlow.Capture ? inputEndpoints : outputEndpoints).Add(new AudioEndpointViewModel2(endpoint, MakeCurrent));
+            ErrorText = outputEndpoints.Count + inputEndpoints.Count == 0 ? "This machine reports no audio endpoints." : "";
+        }
+        catch (Exception ex)
+        {
+            ErrorText = ex.Message;
+        }
         loaded = true;
-        ErrorText = outputEndpoints.Count + inputEndpoints.Count == 0 ? "This machine reports no audio endpoints." : "";
-        foreach (string name in new[] { nameof(VisibleOutputEndpoints), nameof(VisibleInputEndpoints), nameof(OutputEmptyVisibility), nameof(InputEmptyVisibility), nameof(ErrorVisibility) })
+        foreach (string name in new[] { nameof(VisibleOutputEndpoints), nameof(VisibleInputEndpoints), nameof(OutputEmptyVisibility), nameof(InputEmptyVisibility) })
             OnPropertyChanged(name);
     }
 
@@ -653,7 +672,7 @@ internal sealed class AudioEndpointViewModel : ObservableModel
             change();
             Refresh();
         }
-        catch (ArgumentException ex)
+        catch (Exception ex)
         {
             ErrorText = ex.Message;
         }
