@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Net.Http;
 using System.Threading;
@@ -12,12 +13,11 @@ public sealed class DeviceManager
     private static readonly HttpClient client = new HttpClient();
     private readonly ProcessLauncher launcher;
     private readonly PackageService packages;
-    private readonly IResolver writer;
 
-    /// <param name="writer">The firmware write path that takes the settings.</param>
-    internal DeviceManager(IResolver writer)
+    /// <param name="packages">The firmware link that takes the changes file.</param>
+    internal DeviceManager(PackageService packages)
     {
-        this.writer = writer;
+        this.packages = packages;
     }
 
     /// <summary>
@@ -35,22 +35,19 @@ public sealed class DeviceManager
     }
 
     /// <summary>
-    /// Hands the settings' recommended values to the firmware write path, one write at a time; what
-    /// came of it. A setting the firmware does not hold is named.
+    /// Writes the settings' recommended values as the firmware changes file (changes.json, as the
+    /// firmware settings screen does) and hands it to the firmware link; what came of it.
     /// </summary>
     public async Task<string> ApplyAsync(IReadOnlyList<BiosSetting> settings)
     {
         await gate.WaitAsync();
         try
         {
-            if (!writer.CanRun)
-            {
-                return writer.State;
-            }
-            List<string> missing = await Task.Run(() => settings.Where(setting => writer.ResolveName(setting.BiosKey) == null).Select(setting => setting.DisplayName).ToList());
-            return missing.Count == 0
-                ? settings.Count + " settings handed to the firmware" + (settings.Any(setting => setting.RequiresReboot) ? "; restart to use them." : ".")
-                : "This firmware lacks: " + string.Join(", ", missing);
+            Directory.CreateDirectory(DeviceSettingsViewModel.FirmwareFolder);
+            string changes = Path.Combine(DeviceSettingsViewModel.FirmwareFolder, "changes.json");
+            File.WriteAllText(changes, JsonConvert.SerializeObject(settings.ToDictionary(setting => setting.BiosKey, setting => setting.RecommendedValue), Formatting.Indented));
+            string error = await packages.WriteAsync(new FileJournal(changes, "changes"), CancellationToken.None);
+            return error ?? settings.Count + " settings written to the firmware" + (settings.Any(setting => setting.RequiresReboot) ? "; restart to use them." : ".");
         }
         finally
         {

@@ -107,8 +107,14 @@ public sealed partial class DeviceSettingsViewModel : ObservableModel {
     /// </summary>
     private readonly string folder;
 
-    public DeviceSettingsViewModel() : this(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Program", "firmware"),
-        new TextBase("This machine offers the program no firmware setup interface: firmware settings can't be read from or written to the BIOS here."))
+    /// <summary>
+    /// The program's firmware folder, and its BIOS link, which reaches no firmware setup interface
+    /// here; the firmware recommendations write through them too.
+    /// </summary>
+    internal static string FirmwareFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Program", "firmware");
+    internal static readonly IDeviceLink FirmwareLink = new TextBase("This machine offers the program no firmware setup interface: firmware settings can't be read from or written to the BIOS here.");
+
+    public DeviceSettingsViewModel() : this(FirmwareFolder, FirmwareLink)
     {
     }
 

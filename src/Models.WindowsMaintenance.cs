@@ -52,11 +52,11 @@ public sealed class RecommendationsViewModel : ObservableModel
     private string _statusText;
 
     /// <summary>
-    /// The firmware writes go through the BIOS writer, which this machine lacks (BiosWriterUnavailable).
+    /// The firmware writes go through the firmware settings screen's BIOS link.
     /// </summary>
     public RecommendationsViewModel()
     {
-        _deviceManager = new DeviceManager(new BiosWriterUnavailable());
+        _deviceManager = new DeviceManager(new PackageService(DeviceSettingsViewModel.FirmwareLink));
         Definitions = new ObservableCollection<BiosSetting>();
         ReloadCommand = new RelayCommand(async () => await RunAsync(async () =>
         {

@@ -106,6 +106,30 @@ public class DevicesTests
     }
 
     [Fact]
+    public async System.Threading.Tasks.Task FirmwareRecommendations_ApplyWritesTheChangesFileThroughTheFirmwareLink()
+    {
+        string saved = DeviceSettingsViewModel.FirmwareFolder;
+        DeviceSettingsViewModel.FirmwareFolder = Path.Combine(Path.GetTempPath(), "firmware-" + System.Guid.NewGuid().ToString("N"));
+        try
+        {
+            DeviceManager manager = new DeviceManager(new PackageService(new TextBase("no firmware here")));
+            string status = await manager.ApplyAsync(new[] {
+                new BiosSetting { BiosKey = "Above 4G Decoding", RecommendedValue = "Enabled", RequiresReboot = true },
+                new BiosSetting { BiosKey = "Global C-state Control", RecommendedValue = "Disabled" } });
+
+            Assert.Equal("no firmware here", status);
+            string changes = File.ReadAllText(Path.Combine(DeviceSettingsViewModel.FirmwareFolder, "changes.json"));
+            Assert.Contains(@"""Above 4G Decoding"": ""Enabled""", changes);
+            Assert.Contains(@"""Global C-state Control"": ""Disabled""", changes);
+        }
+        finally
+        {
+            Directory.Delete(DeviceSettingsViewModel.FirmwareFolder, true);
+            DeviceSettingsViewModel.FirmwareFolder = saved;
+        }
+    }
+
+    [Fact]
     public void DriverProfiles_ImportChangeExportAndResetRunThroughTheDriversDatabase()
     {
         string folder = Path.Combine(Path.GetTempPath(), "driver-" + System.Guid.NewGuid().ToString("N"));
