@@ -21,7 +21,7 @@ internal sealed class ComparisonWizard : ObservableModel
     private readonly RelayCommand _RunComparisonBenchmarkCommand;
     private readonly RelayCommand _FinishCommand;
     private readonly RelayCommand _SkipCommand;
-    private static readonly string StatePath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Program", "first-run.json");
+    internal static string StatePath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Program", "first-run.json");
     private static readonly TimeSpan SettlingTime = TimeSpan.FromMinutes(2);
     private static readonly TimeSpan RunDuration = TimeSpan.FromSeconds(10);
     private WizardState state;
@@ -32,8 +32,8 @@ internal sealed class ComparisonWizard : ObservableModel
         Reload();
         this._GoToBackUpCommand = new RelayCommand(() =>
         {
-            new SystemRestoreViewModel().CreateWindowsRestorePoint?.Execute(null);
             Change(x => x.VisitedBackUp = true);
+            PageNavigator.Instance.Navigate(typeof(App.Views.SystemRestorePage));
         });
         this._GoToAppsCommand = new RelayCommand(() =>
         {

@@ -5,7 +5,9 @@
  * fixed once the object is built. Every settable property stores its value in a private field
  * and raises a change.
  */
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.IO;
 using System.Linq;
 using System.Windows;
 using System.Windows.Media;
@@ -14,7 +16,9 @@ using System.Windows.Media;
 
 internal sealed class ProfileWizardViewModel : NotifyingModel
 {
+    private static readonly string ProfileFile = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData), "Program", "optimization-profile.json");
     private readonly ItemViewModel _item;
+    private readonly List<TweakItemViewModel> _tweaks = SettingsViewModel.LoadRows();
 
     /// <summary>
     /// Settable, so the whole collection can be replaced as well as edited in place.
@@ -33,14 +37,15 @@ internal sealed class ProfileWizardViewModel : NotifyingModel
         set => Set(ref _buttonsVisibility, value);
     }
     /// <summary>
-    /// The wizard for a saved profile (or a new one where there is none): it keeps the profile's
-    /// name and chosen pages as the applied optimization and moves on to the optimization page.
+    /// The wizard for a saved profile (or a new one where there is none): its pages are the tweak
+    /// categories; it applies the tweaks of the pages that are on, keeps the profile's name and
+    /// chosen pages, and moves on to the optimization page.
     /// </summary>
     public ProfileWizardViewModel(ItemViewModel item)
     {
         _item = item;
         _profileNameText = item?.Name;
-        Pages = new ObservableCollection<ToggleItem>();
+        Pages = new ObservableCollection<ToggleItem>(_tweaks.Select(t => t.GroupKey).Distinct().Select(key => new ToggleItem { Name = key, ToApply = true }));
         _mainVisibility = Visibility.Visible;
         _animationVisibility = Visibility.Collapsed;
         ApplyCommand = new DelegateCommand(_ => Apply());
@@ -96,12 +101,20 @@ internal sealed class ProfileWizardViewModel : NotifyingModel
         set => Set(ref _mainVisibility, value);
     }
 
-    private void Apply()
+    /// <summary>
+    /// The pages that the last applied profile turned on (none before the first), which the
+    /// optimization page opens on.
+    /// </summary>
+    internal static string[] ChosenPages() => File.Exists(ProfileFile)
+        ? Newtonsoft.Json.JsonConvert.DeserializeAnonymousType(File.ReadAllText(ProfileFile), new { pages = new string[0] }).pages
+        : new string[0];
+
+    private async void Apply()
     {
-        ComparisonWizard.Update(x => x.Applied = true);
-        string file = System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData), "Program", "optimization-profile.json");
-        System.IO.File.WriteAllText(file, Newtonsoft.Json.JsonConvert.SerializeObject(new { name = ProfileName, pages = Pages.Where(x => x.ToApply).Select(x => x.Name) }));
-        StatusText = "Profile " + ProfileName + " applied";
+        string[] pages = Pages.Where(x => x.ToApply).Select(x => x.Name).ToArray();
+        StatusText = await SettingsViewModel.SwitchAsync(_tweaks.Where(t => pages.Contains(t.GroupKey)), true);
+        Directory.CreateDirectory(Path.GetDirectoryName(ProfileFile));
+        File.WriteAllText(ProfileFile, Newtonsoft.Json.JsonConvert.SerializeObject(new { name = ProfileName, pages }));
         StatusColor = Brushes.SeaGreen;
         StatusOpacity = 1;
     }

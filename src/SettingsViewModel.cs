@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Linq;
+using System.Threading.Tasks;
 using System.Windows.Data;
 using Material.Icons;
 
@@ -66,6 +68,31 @@ internal sealed partial class SettingsViewModel : ObservableModel {
                 SettingItemsCollectionView.Refresh();
             }
         }
+    }
+
+    /// <summary>
+    /// The program's tweaks and the user's own, a row each, for the optimization page and the
+    /// profile wizard.
+    /// </summary>
+    internal static List<TweakItemViewModel> LoadRows() =>
+        TweakDefinition.LoadShipped().Concat(TweakDefinition.LoadCustom(TweakDefinition.CustomFolder)).Select(t => new TweakItemViewModel(t)).ToList();
+
+    /// <summary>
+    /// Switches the tweaks on (or back off; scripts run only on) one after the other and says what
+    /// came of each. Once tweaks are on, the first-run wizard's optimization counts as applied.
+    /// </summary>
+    internal static async Task<string> SwitchAsync(IEnumerable<TweakItemViewModel> rows, bool on)
+    {
+        List<string> outcomes = new List<string>();
+        foreach (TweakItemViewModel row in rows.Where(r => on || r.HasToggle).ToList())
+        {
+            outcomes.Add(row.Name + ": " + await row.SwitchAsync(on));
+        }
+        if (on && outcomes.Count > 0)
+        {
+            ComparisonWizard.Update(x => x.Applied = true);
+        }
+        return outcomes.Count == 0 ? "No tweak is chosen" : string.Join(Environment.NewLine, outcomes);
     }
 
     private void OnCategorySelected(string key)

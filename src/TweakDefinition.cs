@@ -11,7 +11,7 @@ using Newtonsoft.Json;
 /// </summary>
 internal sealed class TweakDefinition
 {
-    internal static readonly string CustomFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Program", "custom-tweaks");
+    internal static string CustomFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Program", "custom-tweaks");
 
     private Guid _id;
     private bool _isEditable;

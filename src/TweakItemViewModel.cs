@@ -17,6 +17,7 @@ public sealed class TweakItemViewModel : ObservableModel
     private bool? isEnabled;
     private bool actionInProgress;
     private string statusText;
+    private bool? isToggleChecked;
 
     /// <summary>
     /// A row for the tweak: a toggle that switches it on and off, or, for a script, an action that
@@ -30,7 +31,7 @@ public sealed class TweakItemViewModel : ObservableModel
         Identifier = definition.Id.ToString();
         Description = definition.Description;
         Group = definition.Group ?? definition.Category;
-        GroupKey = definition.Category;
+        GroupKey = definition.Category ?? "Your own tweaks";
         RegistryValue = string.Join("; ", (definition.Tweaks ?? new()).Where(t => t.TweakType == "Registry").Select(t => t.Path + "\\" + t.Key));
         IconString = definition.IconPath;
         HasToggle = !definition.IsScript;
@@ -75,7 +76,10 @@ public sealed class TweakItemViewModel : ObservableModel
         }
     }
 
-    public bool? IsToggleChecked { get; set; }
+    /// <summary>
+    /// Whether the optimization page's Apply and Restore take the tweak.
+    /// </summary>
+    public bool? IsToggleChecked { get => isToggleChecked; set => SetProperty(ref isToggleChecked, value); }
 
     public Style CheckBoxStyle { get; }
 
@@ -157,9 +161,14 @@ public sealed class TweakItemViewModel : ObservableModel
         && (string.IsNullOrWhiteSpace(search) || (Name + " " + Description).Contains(search.Trim(), StringComparison.CurrentCultureIgnoreCase));
 
     /// <summary>
+    /// Switches the tweak on or off (a script runs once) and says what came of it.
+    /// </summary>
+    internal Task<string> SwitchAsync(bool on) => RunAsync(() => definition.Apply(on));
+
+    /// <summary>
     /// Does the work, if any, then reads the tweak back and shows its state, or the error.
     /// </summary>
-    private async Task RunAsync(Action work)
+    private async Task<string> RunAsync(Action work)
     {
         ActionInProgress = true;
         try
@@ -170,12 +179,12 @@ public sealed class TweakItemViewModel : ObservableModel
                 return HasToggle ? definition.ReadState() : null;
             });
             SetProperty(ref isEnabled, state, nameof(IsEnabled));
-            StatusText = !HasToggle ? (work == null ? null : "Done") : state == true ? lang.Enabled : state == false ? lang.Disabled : "Partly applied";
+            return StatusText = !HasToggle ? (work == null ? null : "Done") : state == true ? lang.Enabled : state == false ? lang.Disabled : "Partly applied";
         }
         catch (Exception e)
         {
             SetProperty(ref isEnabled, null, nameof(IsEnabled));
-            StatusText = e.Message;
+            return StatusText = e.Message;
         }
         finally
         {

@@ -75,6 +75,40 @@ public class TweaksTests
     }
 
     [Fact]
+    public async System.Threading.Tasks.Task ProfileWizardApply_SwitchesOnTheTweaksOfThePagesThatAreOnAndOnlyThenMarksTheOptimizationApplied()
+    {
+        string folder = Path.Combine(Path.GetTempPath(), "Program.Tests", Guid.NewGuid().ToString("N"));
+        (string customFolder, string statePath) = (TweakDefinition.CustomFolder, ComparisonWizard.StatePath);
+        string key = @"HKEY_CURRENT_USER\Software\Program.Tests\" + Guid.NewGuid().ToString("N");
+        RegistryTweak2 step = new RegistryTweak2 { TweakType = "Registry", Path = key, Key = "Value", ValueFormat = "DWord", Values = [new ValueDescriptor { ValueTypes = ["On"], Value = "1" }] };
+        new TweakDefinition { Id = Guid.NewGuid(), Name = "Mine", Type = "Double", Tweaks = [step] }.Save(folder);
+        (TweakDefinition.CustomFolder, ComparisonWizard.StatePath) = (folder, Path.Combine(folder, "first-run.json"));
+        try
+        {
+            List<TweakItemViewModel> tweaks = SettingsViewModel.LoadRows();
+            string[] pagesOn = [];
+            Assert.Equal("No tweak is chosen", await SettingsViewModel.SwitchAsync(tweaks.Where(t => pagesOn.Contains(t.GroupKey)), true));
+            Assert.False(File.Exists(ComparisonWizard.StatePath));
+
+            pagesOn = ["Your own tweaks"];
+            string report = await SettingsViewModel.SwitchAsync(tweaks.Where(t => pagesOn.Contains(t.GroupKey)), true);
+            Assert.Matches("^Mine: .+$", report);
+            Assert.True(ComparisonWizard.Update(_ => { }).Applied);
+            if (OperatingSystem.IsWindows())
+            {
+                Assert.Equal("Mine: " + lang.Enabled, report);
+                Assert.Equal("1", step.Read());
+                Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(key.Substring(key.IndexOf('\\') + 1), false);
+            }
+        }
+        finally
+        {
+            (TweakDefinition.CustomFolder, ComparisonWizard.StatePath) = (customFolder, statePath);
+            Directory.Delete(folder, true);
+        }
+    }
+
+    [Fact]
     public void TweakEditor_EditsTheValuesOfTheStepsThatACustomTweakKeeps()
     {
         RegistryTweak2 step = new RegistryTweak2

@@ -263,18 +263,6 @@ public sealed partial class OptimizationPage : global::System.Windows.Controls.P
 {
     private bool isLoaded;
 
-    internal global::System.Windows.Controls.Button applyButton;
-
-    internal global::System.Windows.Controls.Button revertButton;
-
-    internal global::System.Windows.Controls.Button refreshButton;
-
-    internal global::System.Windows.Controls.TextBlock summaryText;
-
-    internal global::System.Windows.Controls.CheckBox selectAllCheckBox;
-
-    internal global::System.Windows.Controls.RadioButton recommendedRadio;
-
     internal global::System.Windows.Controls.Grid contentGrid;
 
     internal global::System.Windows.Controls.Grid firstSectionGrid;

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
@@ -85,6 +86,54 @@ namespace App.Views
 	{
 		private bool initialized;
 
+		private List<TweakItemViewModel> tweaks;
+
+		/// <summary>
+		/// The program's tweaks and the user's own, a section a category, checked as the profile
+		/// wizard last chose them.
+		/// </summary>
+		public OptimizationPage()
+		{
+			InitializeComponent();
+			Refresh(null, null);
+		}
+
+		private void Refresh(object sender, RoutedEventArgs e)
+		{
+			tweaks = SettingsViewModel.LoadRows();
+			string[] pages = ProfileWizardViewModel.ChosenPages();
+			tweaks.ForEach(t => t.IsToggleChecked = pages.Contains(t.GroupKey));
+			DataContext = tweaks.GroupBy(t => t.GroupKey).ToList();
+		}
+
+		/// <summary>
+		/// Apply switches the checked tweaks on, Restore switches them back; the summary says what
+		/// came of each.
+		/// </summary>
+		private async void Switch(object sender, RoutedEventArgs e) =>
+			summaryText.Text = await SettingsViewModel.SwitchAsync(tweaks.Where(t => t.IsToggleChecked == true), sender == applyButton);
+
+		/// <summary>
+		/// The select-all box checks every tweak, a section's box the tweaks of its category.
+		/// </summary>
+		private void CheckAll(object sender, RoutedEventArgs e)
+		{
+			CheckBox box = (CheckBox)sender;
+			foreach (TweakItemViewModel tweak in box == selectAllCheckBox ? tweaks : (IEnumerable<TweakItemViewModel>)box.DataContext)
+			{
+				tweak.IsToggleChecked = box.IsChecked;
+			}
+		}
+
+		/// <summary>
+		/// The recommended choice: the tweaks that ship with the program.
+		/// </summary>
+		private void CheckRecommended(object sender, RoutedEventArgs e)
+		{
+			List<string> shipped = TweakDefinition.LoadShipped().Select(t => t.Id.ToString()).ToList();
+			tweaks.ForEach(t => t.IsToggleChecked = shipped.Contains(t.Identifier));
+		}
+
 		internal RowDefinition actionRow;
 
 		internal Button restoreButton;
@@ -92,8 +141,6 @@ namespace App.Views
 		internal Button selectAllButton;
 
 		internal CheckBox showAllCheckBox;
-
-		internal ScrollViewer contentScrollViewer;
 
 		internal Border noticeBorder;
 
