@@ -11,7 +11,7 @@ public sealed class ConfigData
     /// <summary>
     /// The program's settings file, config.json in its folder under the user's local application data.
     /// </summary>
-    public static readonly string FilePath = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData), "Program", "config.json");
+    public static string FilePath = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData), "Program", "config.json");
 
     [SerializedName("api_endpoint")]
     public string ApiEndpoint { get; set; }

@@ -50,7 +50,7 @@ internal sealed class IssueItem(
         }
     }
 
-    private async Task RunActionAsync()
+    internal async Task RunActionAsync()
     {
         runAction?.Invoke();
         await Task.CompletedTask;

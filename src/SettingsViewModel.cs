@@ -79,16 +79,18 @@ internal sealed partial class SettingsViewModel : ObservableModel {
 
     /// <summary>
     /// Switches the tweaks on (or back off; scripts run only on) one after the other and says what
-    /// came of each. Once tweaks are on, the first-run wizard's optimization counts as applied.
+    /// came of each. Once a tweak is on (or a script has run), the first-run wizard's optimization
+    /// counts as applied.
     /// </summary>
     internal static async Task<string> SwitchAsync(IEnumerable<TweakItemViewModel> rows, bool on)
     {
+        List<TweakItemViewModel> switched = rows.Where(r => on || r.HasToggle).ToList();
         List<string> outcomes = new List<string>();
-        foreach (TweakItemViewModel row in rows.Where(r => on || r.HasToggle).ToList())
+        foreach (TweakItemViewModel row in switched)
         {
             outcomes.Add(row.Name + ": " + await row.SwitchAsync(on));
         }
-        if (on && outcomes.Count > 0)
+        if (on && switched.Any(row => row.IsEnabled == true || row.StatusText == "Done"))
         {
             ComparisonWizard.Update(x => x.Applied = true);
         }

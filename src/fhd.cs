@@ -6,7 +6,7 @@ using System.IO;
 /// </summary>
 internal static class fhd
 {
-    private static readonly string StrategyFile = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Program", "auto-start-strategy.txt");
+    internal static string StrategyFile = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Program", "auto-start-strategy.txt");
 
     public static void SaveSelectedAutoStartStrategy(int strategy)
     {

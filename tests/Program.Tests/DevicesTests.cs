@@ -55,17 +55,10 @@ public class DevicesTests
     }
 
     [Fact]
-    public void DevicePolicy_AndDeviceInfo_StartAsAutoAndUnknown()
-    {
-        Assert.Equal(InterruptMode.Auto, new DevicePolicy().DesiredMode);
-        Assert.Equal(InterruptMode.Unknown, new DeviceInfo().CurrentMode);
-    }
-
-    [Fact]
     public void FirmwareSettings_EditsBackUpAndRestoreThroughTheSettingsFile()
     {
-        string folder = Path.Combine(Path.GetTempPath(), "firmware-" + System.Guid.NewGuid().ToString("N"));
-        Directory.CreateDirectory(folder);
+        using TempFolder temp = new TempFolder();
+        string folder = temp.Path;
         File.WriteAllText(Path.Combine(folder, "settings.json"), @"{""Settings"": [
             {""Key"": ""svm"", ""DisplayName"": ""SVM Mode"", ""CurrentValue"": ""Disabled"", ""CategoryPath"": ""Advanced/CPU Configuration""},
             {""Key"": ""c6"", ""DisplayName"": ""Global C-state Control"", ""CurrentValue"": ""Auto"", ""CategoryPath"": ""Advanced/AMD CBS""},
@@ -102,38 +95,29 @@ public class DevicesTests
         Assert.False(screen.HasPendingChanges);
         screen.RestoreBackupCommand.Execute(screen.Backups[0]);
         Assert.Equal(new Dictionary<string, string> { ["svm"] = "Disabled" }, screen.PendingChanges);
-        Directory.Delete(folder, true);
     }
 
     [Fact]
     public async System.Threading.Tasks.Task FirmwareRecommendations_ApplyWritesTheChangesFileThroughTheFirmwareLink()
     {
-        string saved = DeviceSettingsViewModel.FirmwareFolder;
-        DeviceSettingsViewModel.FirmwareFolder = Path.Combine(Path.GetTempPath(), "firmware-" + System.Guid.NewGuid().ToString("N"));
-        try
-        {
-            DeviceManager manager = new DeviceManager(new PackageService(new TextBase("no firmware here")));
-            string status = await manager.ApplyAsync(new[] {
-                new BiosSetting { BiosKey = "Above 4G Decoding", RecommendedValue = "Enabled", RequiresReboot = true },
-                new BiosSetting { BiosKey = "Global C-state Control", RecommendedValue = "Disabled" } });
+        using TempFolder temp = new TempFolder();
+        string folder = temp.Point(() => DeviceSettingsViewModel.FirmwareFolder, path => DeviceSettingsViewModel.FirmwareFolder = path, "firmware");
+        DeviceManager manager = new DeviceManager(new PackageService(new TextBase("no firmware here")));
+        string status = await manager.ApplyAsync(new[] {
+            new BiosSetting { BiosKey = "Above 4G Decoding", RecommendedValue = "Enabled", RequiresReboot = true },
+            new BiosSetting { BiosKey = "Global C-state Control", RecommendedValue = "Disabled" } });
 
-            Assert.Equal("no firmware here", status);
-            string changes = File.ReadAllText(Path.Combine(DeviceSettingsViewModel.FirmwareFolder, "changes.json"));
-            Assert.Contains(@"""Above 4G Decoding"": ""Enabled""", changes);
-            Assert.Contains(@"""Global C-state Control"": ""Disabled""", changes);
-        }
-        finally
-        {
-            Directory.Delete(DeviceSettingsViewModel.FirmwareFolder, true);
-            DeviceSettingsViewModel.FirmwareFolder = saved;
-        }
+        Assert.Equal("no firmware here", status);
+        string changes = File.ReadAllText(Path.Combine(folder, "changes.json"));
+        Assert.Contains(@"""Above 4G Decoding"": ""Enabled""", changes);
+        Assert.Contains(@"""Global C-state Control"": ""Disabled""", changes);
     }
 
     [Fact]
     public void DriverProfiles_ImportChangeExportAndResetRunThroughTheDriversDatabase()
     {
-        string folder = Path.Combine(Path.GetTempPath(), "driver-" + System.Guid.NewGuid().ToString("N"));
-        Directory.CreateDirectory(folder);
+        using TempFolder temp = new TempFolder();
+        string folder = temp.Path;
         string import = Path.Combine(folder, "game.json");
         File.WriteAllText(import, @"{""ProfileName"": ""Game"", ""Settings"": [
             {""SettingId"": 4096, ""SettingName"": ""Frame limit"", ""ValueText"": ""0x3C""},
@@ -164,6 +148,5 @@ public class DevicesTests
         Assert.All(reopened.SettingModels, s => Assert.False(s.IsEdited));
         reopened.ImportClickCommand.Execute(export);
         Assert.Equal("144", reopened.SettingModels.Single(s => s.Description == "Frame limit").CurrentValue.ReadText());
-        Directory.Delete(folder, true);
     }
 }

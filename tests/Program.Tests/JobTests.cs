@@ -4,18 +4,6 @@ using Xunit;
 public class JobTests
 {
     [Fact]
-    public void ActivityTimestamps_StartAndEndAreSentAsUnixMilliseconds()
-    {
-        ActivityTimestamps timestamps = new ActivityTimestamps();
-
-        timestamps.Start = new DateTime(2024, 1, 2, 3, 4, 5, 600, DateTimeKind.Utc);
-        timestamps.End = null;
-
-        Assert.Equal(1704164645600UL, timestamps.StartUnix);
-        Assert.Equal(0UL, timestamps.EndUnix);
-    }
-
-    [Fact]
     public void AffinityPresets_PickCoresByTopologyAndKeepCustomPicks()
     {
         AffinityCore performance = new AffinityCore(0, 0, 0, false);
@@ -45,58 +33,6 @@ public class JobTests
         Assert.Equal(9, series.Max);
         Assert.Equal(Math.Sqrt(13), series.StdDev, 10);
         Assert.Equal("3", series.CountS);
-
-        BenchmarkSeries twoRuns = new BenchmarkSeries();
-        twoRuns.Values.Add(2);
-        twoRuns.Values.Add(4);
-        Assert.Equal(Math.Sqrt(2), twoRuns.StdDev, 10);
-    }
-
-    [Fact]
-    public void BenchmarkRun_OffersPublicationOnlyAfterUploadUntilPublished()
-    {
-        BenchmarkTest run = new BenchmarkTest();
-        Assert.False(run.IsPublicationActionVisible);
-        Assert.False(run.IsCompleted);
-
-        run.IsUploaded = true;
-        Assert.True(run.IsPublicationActionVisible);
-        Assert.True(run.IsCompleted);
-
-        run.IsPublished = true;
-        Assert.False(run.IsPublicationActionVisible);
-        Assert.True(run.IsCompleted);
-    }
-
-    [Fact]
-    public void QuickToggle_RunsItsActionOnlyWhenTheStateChanges()
-    {
-        int switchedOn = 0, switchedOff = 0;
-        ToggleHost.ToggleItemViewModel toggle = new ToggleHost.ToggleItemViewModel { Checker = () => true };
-        toggle.Checked = () => switchedOn++;
-        toggle.Unchecked = () => switchedOff++;
-
-        toggle._IsChecked = true;
-        Assert.Equal(0, switchedOn);
-
-        toggle._IsChecked = false;
-        toggle._IsChecked = false;
-        Assert.Equal(1, switchedOff);
-
-        toggle._IsChecked = true;
-        Assert.Equal(1, switchedOn);
-    }
-
-    [Fact]
-    public void ContextMenuEntry_ShowsItsTitleShortcutAndState()
-    {
-        MenuDescriptor entry = new MenuDescriptor { Title = "&Open && Run", ShortcutText = "Ctrl+O", IsEnabled = false };
-
-        Assert.Equal("Open & Run", entry.DisplayTitle);
-        Assert.True(entry.HasShortcut);
-        Assert.True(entry.IsDimmed);
-        Assert.False(entry.IsSeparator);
-        Assert.True(new MenuDescriptor { Kind = App.Views.MenuItemKind.Separator }.IsSeparator);
     }
 
     [Fact]

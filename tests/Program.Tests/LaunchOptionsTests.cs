@@ -80,32 +80,26 @@ public class LaunchOptionsTests
     [Fact]
     public void DebuggerCheck_FindsPathsWithSpacesQuotedOrNot()
     {
-        string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName(), "My Tools");
+        using TempFolder temp = new TempFolder();
+        string folder = Path.Combine(temp.Path, "My Tools");
         Directory.CreateDirectory(folder);
         string debugger = Path.Combine(folder, "debugger.exe");
         File.WriteAllText(debugger, "");
-        try
-        {
-            ImageFileExecutionOptions entry = Entry("game.exe");
-            entry.Debugger = debugger + " -p 1";
-            ProcessOptionsViewModel editor = Editor(entry);
-            Assert.True(editor.HasDebugger);
-            Assert.Null(editor.DebuggerValidationMessage);
+        ImageFileExecutionOptions entry = Entry("game.exe");
+        entry.Debugger = debugger + " -p 1";
+        ProcessOptionsViewModel editor = Editor(entry);
+        Assert.True(editor.HasDebugger);
+        Assert.Null(editor.DebuggerValidationMessage);
 
-            entry.Debugger = "\"" + debugger + "\" -p 1";
-            Assert.Null(editor.DebuggerValidationMessage);
+        entry.Debugger = "\"" + debugger + "\" -p 1";
+        Assert.Null(editor.DebuggerValidationMessage);
 
-            entry.Debugger = "\"" + debugger;
-            Assert.Null(editor.DebuggerValidationMessage);
+        entry.Debugger = "\"" + debugger;
+        Assert.Null(editor.DebuggerValidationMessage);
 
-            entry.Debugger = Path.Combine(folder, "missing.exe") + " -p";
-            Assert.NotNull(editor.DebuggerValidationMessage);
-            Assert.True(editor.IsDirty);
-        }
-        finally
-        {
-            Directory.Delete(Path.GetDirectoryName(folder), true);
-        }
+        entry.Debugger = Path.Combine(folder, "missing.exe") + " -p";
+        Assert.NotNull(editor.DebuggerValidationMessage);
+        Assert.True(editor.IsDirty);
     }
 
     [Fact]

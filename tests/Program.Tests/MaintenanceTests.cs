@@ -7,13 +7,6 @@ using Xunit;
 
 public class MaintenanceTests
 {
-    private static string TempFolder()
-    {
-        string root = Path.Combine(Path.GetTempPath(), "maintenance-" + Guid.NewGuid().ToString("N"));
-        Directory.CreateDirectory(root);
-        return root;
-    }
-
     private static string Touch(string root, string name, int daysOld)
     {
         string path = Path.Combine(root, name);
@@ -27,7 +20,8 @@ public class MaintenanceTests
     public async System.Threading.Tasks.Task CleanUp_RuleDeletesOldMatchingFilesOnly()
     {
         Assert.All(CleanupRuleDefinition.LoadShipped(), rule => Assert.False(string.IsNullOrEmpty(rule.Name) || rule.Paths.Count == 0));
-        string root = TempFolder();
+        using TempFolder temp = new TempFolder();
+        string root = temp.Path;
         string old = Touch(root, "old.tmp", 10);
         string nested = Touch(root, Path.Combine("sub", "deep", "nested.tmp"), 10);
         string recent = Touch(root, "recent.tmp", 0);
@@ -50,13 +44,13 @@ public class MaintenanceTests
         Assert.False(Directory.Exists(Path.Combine(root, "sub")));
         Assert.True(File.Exists(recent) && File.Exists(excluded) && File.Exists(other));
         Assert.Equal(root, Assert.Single(tool.PathDetails).Path);
-        Directory.Delete(root, true);
     }
 
     [Fact]
     public async System.Threading.Tasks.Task CleanUp_RuleWaitsUntilItsProgramsAreClosed()
     {
-        string root = TempFolder();
+        using TempFolder temp = new TempFolder();
+        string root = temp.Path;
         string file = Touch(root, "cache.bin", 10);
         string running = Process.GetCurrentProcess().ProcessName;
         CleanUpTool tool = new CleanUpTool(new CleanupRuleDefinition { Name = "Cache", Paths = new List<string> { root }, RequiredProcessesClosed = new List<string> { running + ".exe" } });
@@ -65,7 +59,6 @@ public class MaintenanceTests
 
         Assert.True(File.Exists(file));
         Assert.Equal("Close " + running + ".exe first.", tool.Status);
-        Directory.Delete(root, true);
     }
 
     private const string Profile = "{{\"schemaVersion\":1,\"capturedAtUtc\":\"2024-01-01T00:00:00Z\",\"sections\":[{{\"kind\":0,\"state\":0,\"entries\":[{0}]}}]}}";
@@ -75,7 +68,8 @@ public class MaintenanceTests
     [Fact]
     public async System.Threading.Tasks.Task Profiles_SnapshotIsSavedAndReadBack()
     {
-        CloudState.Folder = TempFolder();
+        using TempFolder temp = new TempFolder();
+        temp.Point(() => CloudState.Folder, folder => CloudState.Folder = folder, "Profiles");
         SystemRestoreViewModel restore = new SystemRestoreViewModel();
 
         await restore.TakeSnapshotAsync();
@@ -86,16 +80,16 @@ public class MaintenanceTests
         Assert.Contains(processes.Entries, entry => entry.FieldId == Process.GetCurrentProcess().ProcessName);
         Assert.Equal("1 saved", restore.LocalCount);
         Assert.Equal(profile.Name, Assert.Single(new ProfileImportViewModel().LocalProfiles).Name);
-        Directory.Delete(CloudState.Folder, true);
     }
 
     [Fact]
     public async System.Threading.Tasks.Task Profiles_ImportAndCompareSideBySide()
     {
-        CloudState.Folder = TempFolder();
-        string source = TempFolder();
-        File.WriteAllText(Path.Combine(source, "A.json"), string.Format(Profile, Setting("build", "19045") + "," + Setting("old", "1") + "," + Setting("same", "x")));
-        File.WriteAllText(Path.Combine(source, "B.json"), string.Format(Profile, Setting("build", "22631") + "," + Setting("new", "2") + "," + Setting("same", "x")));
+        using TempFolder temp = new TempFolder();
+        temp.Point(() => CloudState.Folder, folder => CloudState.Folder = folder, "Profiles");
+        string source = Directory.CreateDirectory(Path.Combine(temp.Path, "source")).FullName;
+        File.WriteAllText(Path.Combine(source, "A.json"), string.Format(Profile, Setting("build", "19045") + "," + Setting("edition", "Home") + "," + Setting("old", "1") + "," + Setting("same", "x")));
+        File.WriteAllText(Path.Combine(source, "B.json"), string.Format(Profile, Setting("build", "22631") + "," + Setting("edition", "Pro") + "," + Setting("new", "2") + "," + Setting("extra", "3") + "," + Setting("more", "4") + "," + Setting("same", "x")));
         File.WriteAllText(Path.Combine(source, "C.json"), "{}");
         SystemRestoreViewModel restore = new SystemRestoreViewModel();
 
@@ -114,21 +108,20 @@ public class MaintenanceTests
         Assert.True(restore.CanStartComparison);
         await restore.StartComparisonAsync();
 
-        Assert.Equal((1, 1, 1), (restore.ComparisonAddedCount, restore.ComparisonRemovedCount, restore.ComparisonChangedCount));
+        Assert.Equal((3, 1, 2), (restore.ComparisonAddedCount, restore.ComparisonRemovedCount, restore.ComparisonChangedCount));
         Assert.Equal(new[] { "19045", "22631" }, restore.HistoryElements.Single(row => row.Name == "build").Values.Select(cell => cell.DisplayValue));
-        Assert.Equal(5, restore.HistoryElements.Count);
+        Assert.Equal(8, restore.HistoryElements.Count);
         restore.ShowOnlyDifferences = true;
-        Assert.Equal(4, restore.HistoryElements.Count);
-restore.HistoryElements[0].ToggleHeaderCommand.Execute(null);
-Assert.Single(restore.HistoryElements);
-        Directory.Delete(CloudState.Folder, true);
-        Directory.Delete(source, true);
+        Assert.Equal(7, restore.HistoryElements.Count);
+        restore.HistoryElements[0].ToggleHeaderCommand.Execute(null);
+        Assert.Single(restore.HistoryElements);
     }
 
     [Fact]
     public async System.Threading.Tasks.Task RestorePoints_AFailedDeleteKeepsTheRowAndSaysWhy()
     {
-        CloudState.Folder = TempFolder();
+        using TempFolder temp = new TempFolder();
+        temp.Point(() => CloudState.Folder, folder => CloudState.Folder = folder, "Profiles");
         SystemRestoreViewModel restore = new SystemRestoreViewModel();
         while (restore.IsWindowsRestoreLoading)
         {
@@ -142,7 +135,6 @@ Assert.Single(restore.HistoryElements);
 
         Assert.Contains(point, restore.WindowsRestorePoints);
         Assert.Contains("srclient", restore.StatusText);
-        Directory.Delete(CloudState.Folder, true);
     }
 
     [Fact]

@@ -8,13 +8,11 @@ using Xunit;
 
 public class ProcessRulesTests : IDisposable
 {
-    private readonly string folder = Path.Combine(Path.GetTempPath(), "process-rules-" + Guid.NewGuid().ToString("N"));
+    private readonly TempFolder temp = new TempFolder();
 
-    public void Dispose()
-    {
-        if (Directory.Exists(folder))
-            Directory.Delete(folder, true);
-    }
+    private string folder => temp.Path;
+
+    public void Dispose() => temp.Dispose();
 
     private static void WaitFor(Func<bool> condition)
     {
@@ -162,9 +160,6 @@ public class ProcessRulesTests : IDisposable
     [Fact]
     public void ProcessWatcher_AProgramStartedWithAnEnabledRuleGetsItsAffinity()
     {
-        if (OperatingSystem.IsWindows() || !File.Exists("/bin/sleep"))
-            return;
-
         ProcessMonitorViewModel list = new ProcessMonitorViewModel(folder);
         list.ManualExeNameOrPath = "sleep";
         list.AddManualCommand.Execute(null);

@@ -6,17 +6,11 @@ using Xunit;
 
 public class ToolsTests
 {
-    private static string TempFolder()
-    {
-        string folder = Path.Combine(Path.GetTempPath(), "program-tests-" + Guid.NewGuid().ToString("N"));
-        Directory.CreateDirectory(folder);
-        return folder;
-    }
-
     [Fact]
     public void Pin_IsKeptHashedAndChecked()
     {
-        PinSetupViewModel.PinFile = Path.Combine(TempFolder(), "pin.json");
+        using TempFolder temp = new TempFolder();
+        temp.Point(() => PinSetupViewModel.PinFile, file => PinSetupViewModel.PinFile = file, "pin.json");
         Assert.False(PinSetupViewModel.IsPin("1234"));
 
         PinSetupViewModel.KeepPin("1234");
@@ -30,7 +24,8 @@ public class ToolsTests
     public void ContextMenuRows_NestSubmenusAndExpandIconPaths()
     {
         Environment.SetEnvironmentVariable("ProgramToolsRoot", "root");
-        RegistryTweakScanner scanner = new RegistryTweakScanner(Path.Combine(TempFolder(), "backup.json"), () => false);
+        using TempFolder temp = new TempFolder();
+        RegistryTweakScanner scanner = new RegistryTweakScanner(Path.Combine(temp.Path, "backup.json"), () => false);
         ShellMenuEntry tools = new ShellMenuEntry
         {
             ItemId = @"HKEY_LOCAL_MACHINE\Software\Classes\Directory\shell\Tools",
@@ -72,7 +67,8 @@ public class ToolsTests
     [Fact]
     public void SavedCommands_AreKeptAndReadBack()
     {
-        CommandListViewModel.CommandsFile = Path.Combine(TempFolder(), "commands.json");
+        using TempFolder temp = new TempFolder();
+        temp.Point(() => CommandListViewModel.CommandsFile, file => CommandListViewModel.CommandsFile = file, "commands.json");
         CommandListViewModel list = new CommandListViewModel();
 
         list.Commands.Add(new CommandItem { Name = "Flush DNS", Cmd = "ipconfig /flushdns" });
@@ -99,7 +95,8 @@ public class ToolsTests
     [Fact]
     public void ConsoleSearch_FindsTheProfilesLaunchOptionsAndAutoexecVariables()
     {
-        string steam = TempFolder();
+        using TempFolder temp = new TempFolder();
+        string steam = temp.Path;
         string user = Path.Combine(steam, "userdata", "4242");
         Directory.CreateDirectory(Path.Combine(user, "config"));
         Directory.CreateDirectory(Path.Combine(user, "730", "local", "cfg"));

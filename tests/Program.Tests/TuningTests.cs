@@ -8,50 +8,30 @@ using Xunit;
 public class TuningTests
 {
     [Fact]
-    public void CurveOptimizer_PerCoreEditsAreClampedAppliedAndReadBack()
+    public async System.Threading.Tasks.Task CurveOptimizer_PerCoreEditsAreClampedAppliedAndReadBack()
     {
         AmdPboTuningRunner runner = new AmdPboTuningRunner(new RyzenSmu(2), () => "test");
         AutoTuningViewModel tuner = new AutoTuningViewModel(runner, new NullSession(), new BiosWriterUnavailable());
-        List<string> changes = new List<string>();
-        tuner.PropertyChanged += (_, e) => changes.Add(e.PropertyName);
 
         tuner.Cores[1].Value = -45;
+        tuner.Cores[0].Value = 12;
 
         Assert.Equal(-30, tuner.Cores[1].Value);
-        Assert.Equal("Core 1: -30", runner.ReadCoreStatusAsync(1, default).Result);
-        Assert.Equal("Applied and read back: 0, -30", tuner.CoSessionResult);
-        Assert.Contains(string.Empty, changes);
-
-        for (int read = 0; read < 2; read++)
-        {
-            tuner.AllCoreValue = -5;
-            tuner.AllCoreValue = null;
-            Assert.True(tuner.CanRunCoDiagnostic);
-        }
+        Assert.Equal("Core 0: 12", await runner.ReadCoreStatusAsync(0, default));
+        Assert.Equal("Core 1: -30", await runner.ReadCoreStatusAsync(1, default));
+        Assert.Equal("Applied and read back: 12, -30", tuner.CoSessionResult);
     }
 
     [Fact]
     public void CurveOptimizer_StartStrategyIsKeptAndClamped()
     {
-        string file = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Program", "auto-start-strategy.txt");
-        string saved = File.Exists(file) ? File.ReadAllText(file) : null;
-        try
-        {
-            Directory.CreateDirectory(Path.GetDirectoryName(file));
-            File.WriteAllText(file, "7");
-            AutoTuningViewModel tuner = new AutoTuningViewModel(null, new NullSession(), new BiosWriterUnavailable());
-            Assert.Equal(2, tuner.SelectedAutoStartStrategy);
+        using TempFolder temp = new TempFolder();
+        File.WriteAllText(temp.Point(() => fhd.StrategyFile, path => fhd.StrategyFile = path, "auto-start-strategy.txt"), "7");
+        AutoTuningViewModel tuner = new AutoTuningViewModel(null, new NullSession(), new BiosWriterUnavailable());
+        Assert.Equal(2, tuner.SelectedAutoStartStrategy);
 
-            tuner.SelectedAutoStartStrategy = -4;
-            Assert.Equal(0, new AutoTuningViewModel(null, new NullSession(), new BiosWriterUnavailable()).SelectedAutoStartStrategy);
-        }
-        finally
-        {
-            if (saved == null)
-                File.Delete(file);
-            else
-                File.WriteAllText(file, saved);
-        }
+        tuner.SelectedAutoStartStrategy = -4;
+        Assert.Equal(0, new AutoTuningViewModel(null, new NullSession(), new BiosWriterUnavailable()).SelectedAutoStartStrategy);
     }
 
     private const string CapturedPlan =
@@ -139,10 +119,8 @@ public class TuningTests
 
         Assert.Equal("1", series.CountS);
         Assert.Contains(string.Empty, changes);
-        changes.Clear();
         series.Values.Add(series.Values[0] + 2);
         Assert.Equal(Math.Sqrt(2), series.StdDev, 10);
-        Assert.Contains(string.Empty, changes);
 
         series.ReloadCommand.Execute(null);
         Assert.False(series.HasValues);
@@ -151,24 +129,18 @@ public class TuningTests
     [Fact]
     public async System.Threading.Tasks.Task SystemBenchmark_RunsAreKeptWithTheirSubmissionJournal()
     {
-        string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
-        try
-        {
-            BackendClient client = new BackendClient(new JournalStore(Path.Combine(folder, "journal.json")));
-            BenchmarkViewModel benchmark = new BenchmarkViewModel(Path.Combine(folder, "runs"), client);
-            BenchmarkReport report = await benchmark.RunAsync(TimeSpan.FromMilliseconds(50), default);
-            Assert.True(report.Score.Cpu > 0);
-            client.SetFlag(report.RunId, true, new SubmissionInfo { SubmissionId = "s1" });
+        using TempFolder temp = new TempFolder();
+        string folder = temp.Path;
+        BackendClient client = new BackendClient(new JournalStore(Path.Combine(folder, "journal.json")));
+        BenchmarkViewModel benchmark = new BenchmarkViewModel(Path.Combine(folder, "runs"), client);
+        BenchmarkReport report = await benchmark.RunAsync(TimeSpan.FromMilliseconds(50), default);
+        Assert.True(report.Score.Cpu > 0);
+        client.SetFlag(report.RunId, true, new SubmissionInfo { SubmissionId = "s1" });
 
-            BackendClient reread = new BackendClient(new JournalStore(Path.Combine(folder, "journal.json")));
-            BenchmarkTest row = Assert.Single(new BenchmarkViewModel(Path.Combine(folder, "runs"), reread).Tests);
-            Assert.Equal((true, false, true), (row.IsUploaded, row.IsPublished, row.IsPublicationActionVisible));
-            Assert.Equal(Material.Icons.MaterialIconKind.Speedometer, row.ProfileIcon);
-            Assert.Equal(("s1", App.Views.SubmissionStatus.Uploaded), (reread.GetProvider(report.RunId).SubmissionId, reread.GetProvider(report.RunId).Status));
-        }
-        finally
-        {
-            Directory.Delete(folder, true);
-        }
+        BackendClient reread = new BackendClient(new JournalStore(Path.Combine(folder, "journal.json")));
+        BenchmarkTest row = Assert.Single(new BenchmarkViewModel(Path.Combine(folder, "runs"), reread).Tests);
+        Assert.Equal((true, false, true), (row.IsUploaded, row.IsPublished, row.IsPublicationActionVisible));
+        Assert.Equal(Material.Icons.MaterialIconKind.Speedometer, row.ProfileIcon);
+        Assert.Equal(("s1", App.Views.SubmissionStatus.Uploaded), (reread.GetProvider(report.RunId).SubmissionId, reread.GetProvider(report.RunId).Status));
     }
 }

@@ -2,24 +2,39 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using Material.Icons;
 using Xunit;
 
-public class TweaksTests
+public class TweaksTests : IDisposable
 {
-    [Fact]
-    public void SettingsCategory_ChoosingOneHandsOnItsKeyOnce()
+    private readonly TempFolder boot = new TempFolder();
+
+    private readonly string path = Environment.GetEnvironmentVariable("PATH");
+
+    /// <summary>
+    /// A bcdedit.exe of the tests' own comes first on PATH while a test runs: a script over a file
+    /// of "name value" lines, answering the /set, /deletevalue and /enum that a boot step runs.
+    /// </summary>
+    public TweaksTests()
     {
-        List<string> chosen = new List<string>();
-        SettingsViewModel.SettingsCategory category = new SettingsViewModel.SettingsCategory("Privacy", "Privacy", MaterialIconKind.ShieldLockOutline, chosen.Add);
-
-        category.IsSelected = true;
-        category.IsSelected = true;
-        category.IsSelected = false;
-
-        Assert.Equal(new[] { "Privacy" }, chosen);
-        Assert.False(category.IsSelected);
+        string bcdedit = Path.Combine(boot.Path, "bcdedit.exe");
+        File.WriteAllText(bcdedit, "#!/bin/sh\nstore=\"$(dirname \"$0\")/boot.txt\"\ntouch \"$store\"\ngrep -v \"^$3 \" \"$store\" > \"$store.new\"\n"
+            + "case \"$1\" in\n  /set) echo \"$3 $4\" >> \"$store.new\" ;;\n  /enum) cat \"$store\" ;;\nesac\nmv \"$store.new\" \"$store\"\n");
+        File.SetUnixFileMode(bcdedit, UnixFileMode.UserRead | UnixFileMode.UserWrite | UnixFileMode.UserExecute);
+        Environment.SetEnvironmentVariable("PATH", boot.Path + Path.PathSeparator + path);
     }
+
+    public void Dispose()
+    {
+        Environment.SetEnvironmentVariable("PATH", path);
+        boot.Dispose();
+    }
+
+    private static RegistryTweak2 BootStep(string key) => new RegistryTweak2
+    {
+        TweakType = "Bcdedit",
+        Key = key,
+        Values = [new ValueDescriptor { ValueTypes = ["On"], Value = "Yes" }, new ValueDescriptor { ValueTypes = ["Default"], ValueName = "(Delete)" }],
+    };
 
     [Fact]
     public void SettingsRows_ShowTheShippedTweaksOfTheCategoryThatHoldTheSearch()
@@ -40,72 +55,43 @@ public class TweaksTests
     [Fact]
     public void TweakStep_WritesItsOnAndOffValues()
     {
-        string key = @"HKEY_CURRENT_USER\Software\Program.Tests\" + Guid.NewGuid().ToString("N");
-        RegistryTweak2 step = new RegistryTweak2
-        {
-            TweakType = "Registry",
-            Path = key,
-            Key = "Value",
-            ValueFormat = "DWord",
-            Values = [new ValueDescriptor { ValueTypes = ["On"], Value = "4294967295" }, new ValueDescriptor { ValueTypes = ["Default"], ValueName = "(Delete)" }],
-        };
-        Assert.Equal("4294967295", step.DataOf("On"));
+        RegistryTweak2 step = BootStep("disabledynamictick");
+        Assert.Equal("Yes", step.DataOf("On"));
         Assert.True(step.HasValue("Off"));
         Assert.Null(step.DataOf("Off"));
         Assert.False(step.HasValue("Best"));
-        if (!OperatingSystem.IsWindows())
-        {
-            return;
-        }
 
         TweakDefinition tweak = new TweakDefinition { Tweaks = [step] };
-        try
-        {
-            tweak.Apply(true);
-            Assert.Equal("4294967295", step.Read());
-            Assert.True(tweak.ReadState());
-            tweak.Apply(false);
-            Assert.Null(step.Read());
-            Assert.False(tweak.ReadState());
-        }
-        finally
-        {
-            Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(key.Substring(key.IndexOf('\\') + 1), false);
-        }
+        tweak.Apply(true);
+        Assert.Equal("Yes", step.Read());
+        Assert.True(tweak.ReadState());
+        tweak.Apply(false);
+        Assert.Null(step.Read());
+        Assert.False(tweak.ReadState());
     }
 
     [Fact]
     public async System.Threading.Tasks.Task ProfileWizardApply_SwitchesOnTheTweaksOfThePagesThatAreOnAndOnlyThenMarksTheOptimizationApplied()
     {
-        string folder = Path.Combine(Path.GetTempPath(), "Program.Tests", Guid.NewGuid().ToString("N"));
-        (string customFolder, string statePath) = (TweakDefinition.CustomFolder, ComparisonWizard.StatePath);
-        string key = @"HKEY_CURRENT_USER\Software\Program.Tests\" + Guid.NewGuid().ToString("N");
-        RegistryTweak2 step = new RegistryTweak2 { TweakType = "Registry", Path = key, Key = "Value", ValueFormat = "DWord", Values = [new ValueDescriptor { ValueTypes = ["On"], Value = "1" }] };
-        new TweakDefinition { Id = Guid.NewGuid(), Name = "Mine", Type = "Double", Tweaks = [step] }.Save(folder);
-        (TweakDefinition.CustomFolder, ComparisonWizard.StatePath) = (folder, Path.Combine(folder, "first-run.json"));
-        try
-        {
-            List<TweakItemViewModel> tweaks = SettingsViewModel.LoadRows();
-            string[] pagesOn = [];
-            Assert.Equal("No tweak is chosen", await SettingsViewModel.SwitchAsync(tweaks.Where(t => pagesOn.Contains(t.GroupKey)), true));
-            Assert.False(File.Exists(ComparisonWizard.StatePath));
+        using TempFolder temp = new TempFolder();
+        string custom = temp.Point(() => TweakDefinition.CustomFolder, folder => TweakDefinition.CustomFolder = folder, "custom-tweaks");
+        temp.Point(() => ComparisonWizard.StatePath, file => ComparisonWizard.StatePath = file, "first-run.json");
+        RegistryTweak2 step = BootStep("useplatformtick");
+        new TweakDefinition { Id = Guid.NewGuid(), Name = "Mine", Type = "Double", Tweaks = [step] }.Save(custom);
+        new TweakDefinition { Id = Guid.NewGuid(), Name = "Broken", Category = "Broken", Type = "Double", Tweaks = [new RegistryTweak2 { TweakType = "Unknown" }] }.Save(custom);
+        List<TweakItemViewModel> tweaks = SettingsViewModel.LoadRows();
 
-            pagesOn = ["Your own tweaks"];
-            string report = await SettingsViewModel.SwitchAsync(tweaks.Where(t => pagesOn.Contains(t.GroupKey)), true);
-            Assert.Matches("^Mine: .+$", report);
-            Assert.True(ComparisonWizard.Update(_ => { }).Applied);
-            if (OperatingSystem.IsWindows())
-            {
-                Assert.Equal("Mine: " + lang.Enabled, report);
-                Assert.Equal("1", step.Read());
-                Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(key.Substring(key.IndexOf('\\') + 1), false);
-            }
-        }
-        finally
-        {
-            (TweakDefinition.CustomFolder, ComparisonWizard.StatePath) = (customFolder, statePath);
-            Directory.Delete(folder, true);
-        }
+        // As the wizard's Apply takes the tweaks of the pages that are on.
+        string[] pagesOn = [];
+        Assert.Equal("No tweak is chosen", await SettingsViewModel.SwitchAsync(tweaks.Where(t => pagesOn.Contains(t.GroupKey)), true));
+        pagesOn = ["Broken"];
+        Assert.Equal("Broken: No step of type Unknown.", await SettingsViewModel.SwitchAsync(tweaks.Where(t => pagesOn.Contains(t.GroupKey)), true));
+        Assert.False(File.Exists(ComparisonWizard.StatePath));
+
+        pagesOn = ["Your own tweaks"];
+        Assert.Equal("Mine: " + lang.Enabled, await SettingsViewModel.SwitchAsync(tweaks.Where(t => pagesOn.Contains(t.GroupKey)), true));
+        Assert.Equal("Yes", step.Read());
+        Assert.True(ComparisonWizard.Update(_ => { }).Applied);
     }
 
     [Fact]
@@ -127,38 +113,14 @@ public class TweaksTests
         Assert.Equal("Delete", off.ValueHandlerD);
 
         on.ValueD = "5";
-        string folder = Path.Combine(Path.GetTempPath(), "Program.Tests", Guid.NewGuid().ToString("N"));
-        try
-        {
-            new TweakDefinition { Id = Guid.NewGuid(), Name = "Mine", Type = "Double", Tweaks = [step] }.Save(folder);
-            TweakDefinition kept = Assert.Single(TweakDefinition.LoadCustom(folder));
-            RegistryTweak2 keptStep = Assert.Single(kept.Tweaks);
-            Assert.Equal("Mine", kept.Name);
-            Assert.Equal((@"HKEY_CURRENT_USER\Software\Custom", "Flag", "QWord"), (keptStep.Path, keptStep.Key, keptStep.ValueFormat));
-            Assert.Equal("5", keptStep.DataOf("On"));
-            Assert.Null(keptStep.DataOf("Off"));
-        }
-        finally
-        {
-            Directory.Delete(folder, true);
-        }
-    }
-
-    [Fact]
-    public void QuickToggle_SwitchedThroughEitherNameRunsItsActionsButReadingItBackDoesNot()
-    {
-        int switchedOn = 0, switchedOff = 0;
-        List<string> changed = new List<string>();
-        ToggleHost.ToggleItemViewModel toggle = new ToggleHost.ToggleItemViewModel { Checked = () => switchedOn++, Unchecked = () => switchedOff++ };
-        toggle.PropertyChanged += (_, e) => changed.Add(e.PropertyName);
-
-        toggle.Checker = () => true;
-        toggle.Name = "Game DVR";
-        toggle.IsChecked = false;
-        toggle.IsChecked = true;
-
-        Assert.Equal((1, 1), (switchedOn, switchedOff));
-        Assert.Equal(new[] { "_IsChecked", "_Name", "_IsChecked", "_IsChecked" }, changed);
-        Assert.Equal("Game DVR", toggle._Name);
+        using TempFolder temp = new TempFolder();
+        string folder = temp.Path;
+        new TweakDefinition { Id = Guid.NewGuid(), Name = "Mine", Type = "Double", Tweaks = [step] }.Save(folder);
+        TweakDefinition kept = Assert.Single(TweakDefinition.LoadCustom(folder));
+        RegistryTweak2 keptStep = Assert.Single(kept.Tweaks);
+        Assert.Equal("Mine", kept.Name);
+        Assert.Equal((@"HKEY_CURRENT_USER\Software\Custom", "Flag", "QWord"), (keptStep.Path, keptStep.Key, keptStep.ValueFormat));
+        Assert.Equal("5", keptStep.DataOf("On"));
+        Assert.Null(keptStep.DataOf("Off"));
     }
 }

@@ -16,13 +16,11 @@ using Xunit;
 public class UpdatesTests
 {
     /// <summary>
-    /// Starts the stand-in server (stubs/ProgramServer) over a fresh data folder on a free port and
-    /// answers its address and folder.
+    /// Starts the stand-in server (stubs/ProgramServer) over the data folder on a free port and
+    /// answers its address.
     /// </summary>
-    private static (string Address, string Data) StartServer()
+    internal static string StartServer(string data)
     {
-        string data = Path.Combine(Path.GetTempPath(), "program-tests-" + Guid.NewGuid().ToString("N"));
-        Directory.CreateDirectory(data);
         TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
         probe.Start();
         string address = $"http://127.0.0.1:{((IPEndPoint)probe.LocalEndpoint).Port}/";
@@ -42,7 +40,7 @@ public class UpdatesTests
                 Thread.Sleep(50);
             }
         }
-        return (address, data);
+        return address;
     }
 
     [Fact]
@@ -66,12 +64,13 @@ public class UpdatesTests
     }
 
     [Fact]
-    public void Issues_OnlyAnIssueWithAFixHasAnActionAndTheCountFollowsTheList()
+    public async Task Issues_AFixRunsItsActionAndTheCountFollowsTheList()
     {
         IssuesViewModel issues = new IssuesViewModel();
         List<string> raised = new List<string>();
         issues.PropertyChanged += (_, e) => raised.Add(e.PropertyName);
-        IssueItem fixable = new IssueItem("Game Mode", "Game Mode is off.", MaterialIconKind.AlertCircleOutline, "Fix", () => true);
+        int fixes = 0;
+        IssueItem fixable = new IssueItem("Game Mode", "Game Mode is off.", MaterialIconKind.AlertCircleOutline, "Fix", () => ++fixes > 0);
         IssueItem failedCheck = new IssueItem("Power plan", "The check failed.", MaterialIconKind.AlertCircleOutline);
 
         issues.Issues.Add(fixable);
@@ -79,8 +78,9 @@ public class UpdatesTests
         Assert.Equal(2, issues.IssueCount);
         Assert.Contains(nameof(IssuesViewModel.IssueCount), raised);
 
-        // Running the action crosses WPF (its click handler takes RoutedEventArgs): only its presence is checked here.
-        Assert.NotNull(fixable.ActionCommand);
+        // As the Fix command runs it (its click handler, which takes WPF's RoutedEventArgs, awaits this).
+        await fixable.RunActionAsync();
+        Assert.Equal(1, fixes);
         Assert.Null(failedCheck.ActionCommand);
 
         issues.HideCommand.Execute(fixable);
@@ -91,7 +91,9 @@ public class UpdatesTests
     [Fact]
     public async Task News_FetchKeepsTheCacheWhichServesWhenOffline()
     {
-        (string address, string data) = StartServer();
+        using TempFolder temp = new TempFolder();
+        string data = temp.Path;
+        string address = StartServer(data);
         Directory.CreateDirectory(Path.Combine(data, "news"));
         File.WriteAllText(Path.Combine(data, "news", "1.json"), "{\"N\":\"Welcome\",\"Creator\":\"Program\",\"Contents\":[{\"Content\":\"Hello\"}]}");
         string cache = Path.Combine(data, "cache", "news.json");
@@ -117,7 +119,9 @@ public class UpdatesTests
     [Fact]
     public async Task PackageInstaller_DownloadsUnderItsExtensionAndChecksTheDigest()
     {
-        (string address, string data) = StartServer();
+        using TempFolder temp = new TempFolder();
+        string data = temp.Path;
+        string address = StartServer(data);
         byte[] content = { 1, 2, 3, 4 };
         Directory.CreateDirectory(Path.Combine(data, "files"));
         File.WriteAllBytes(Path.Combine(data, "files", "tool.msix"), content);
