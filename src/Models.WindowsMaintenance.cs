@@ -85,26 +85,7 @@ public sealed class RecommendationsViewModel : ObservableModel
     /// </summary>
     public string StatusText { get => _statusText; private set => SetProperty(ref _statusText, value); }
 
-    private async Task RunAsync(Func<Task<string>> work)
-    {
-        if (IsBusy)
-        {
-            return;
-        }
-        IsBusy = true;
-        try
-        {
-            StatusText = await work();
-        }
-        catch (Exception ex)
-        {
-            StatusText = ex.Message;
-        }
-        finally
-        {
-            IsBusy = false;
-        }
-    }
+    private Task RunAsync(Func<Task<string>> work) => BusyRunner.RunAsync(() => IsBusy, busy => IsBusy = busy, text => StatusText = text, work);
 }
 
 internal sealed class CategoryGroup : ObservableModel

@@ -91,26 +91,8 @@ internal sealed class ProfileImportViewModel : NotifyingModel
     }
 
     /// <summary>
-    /// Runs one profile task at a time and shows its outcome or error.
+    /// Runs one profile task at a time and shows its outcome or error; a task that comes to no
+    /// outcome leaves the status as it is.
     /// </summary>
-    private async Task RunAsync(Func<Task<string>> work)
-    {
-        if (_busy)
-        {
-            return;
-        }
-        _busy = true;
-        try
-        {
-            StatusText = await work() ?? StatusText;
-        }
-        catch (Exception ex)
-        {
-            StatusText = ex.Message;
-        }
-        finally
-        {
-            _busy = false;
-        }
-    }
+    private Task RunAsync(Func<Task<string>> work) => BusyRunner.RunAsync(() => _busy, busy => _busy = busy, text => StatusText = text ?? StatusText, work);
 }

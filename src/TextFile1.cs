@@ -169,26 +169,7 @@ internal sealed class DownloadItemViewModel : NotifyingModel
     /// <summary>
     /// Runs one request for the row at a time and shows its outcome or error.
     /// </summary>
-    private async System.Threading.Tasks.Task RunAsync(Func<System.Threading.Tasks.Task<string>> work)
-    {
-        if (_isBusy)
-        {
-            return;
-        }
-        _isBusy = true;
-        try
-        {
-            StatusText = await work();
-        }
-        catch (Exception ex)
-        {
-            StatusText = ex.Message;
-        }
-        finally
-        {
-            _isBusy = false;
-        }
-    }
+    private System.Threading.Tasks.Task RunAsync(Func<System.Threading.Tasks.Task<string>> work) => BusyRunner.RunAsync(() => _isBusy, busy => _isBusy = busy, text => StatusText = text, work);
 
     public Visibility DeleteVisibility
     {
