@@ -24,8 +24,6 @@ public sealed partial class CatalogItem : IComparable<CatalogItem>
 
     public bool IsPredefined => isPredefined;
 
-    public int SettingCount => settingCount;
-
     public string ProfileName
     {
         get => profileName;

@@ -73,7 +73,7 @@ namespace LibreHardwareMonitor.PawnIo
                 if (request.Arguments.Length > 1)
                     values[key] = request.Arguments[1];
                 values.TryGetValue(key, out uint value);
-                return new RyzenSmuCommandResult { Status = RyzenSmuCommandStatus.Ok, Response = RyzenSmuResponseStatus.Ok, Arguments = new[] { request.Arguments[0], value } };
+                return new RyzenSmuCommandResult { Arguments = new[] { request.Arguments[0], value } };
             }
         }
     }
@@ -87,22 +87,14 @@ namespace LibreHardwareMonitor.PawnIo
 
     public class RyzenSmuCommandResult
     {
-        public RyzenSmuCommandStatus Status { get; init; }
-
-        public RyzenSmuResponseStatus Response { get; init; }
-
         public uint[] Arguments { get; init; }
     }
 
     public enum RyzenSmuCommandStatus
     {
-        Ok,
-        Failed,
     }
 
     public enum RyzenSmuResponseStatus
     {
-        Ok,
-        Failed,
     }
 }

@@ -1,13 +1,8 @@
 // Stand-in for the Microsoft.Dism wrapper of the Windows DISM API: a Windows host API is not
 // rebuilt; this is the type the program names.
-using System;
-
 namespace Microsoft.Dism
 {
-    public sealed class DismSession : IDisposable
+    public sealed class DismSession
     {
-        public void Dispose()
-        {
-        }
     }
 }

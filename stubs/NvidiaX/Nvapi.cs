@@ -16,8 +16,6 @@ namespace NvidiaX.NVIDIA.Native.NVAPI
 
     public enum NVAPI_STATUS
     {
-        NVAPI_OK = 0,
-        NVAPI_ERROR = -1,
     }
 }
 
