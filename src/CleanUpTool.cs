@@ -140,7 +140,7 @@ internal sealed class CleanUpTool : ToolItemBase
 	/// <summary>
 	/// The files the rule would remove.
 	/// </summary>
-	protected override object GetPayload() => System.Linq.Enumerable.ToList(this.FindFiles());
+	protected override object GetPayload() => this.FindFiles().ToList();
 
 	protected override async System.Threading.Tasks.Task RunAsync()
 	{

@@ -1,3 +1,5 @@
+using System.Linq;
+
 internal sealed class CountingReader : IObjectAccessor
 {
 	private int _count;
@@ -18,5 +20,5 @@ internal sealed class CountingReader : IObjectAccessor
 	public void SetMember(object target, string name, object value) => MemberReference.Setter(Find(target, name))(target, value);
 
 	internal static System.Reflection.MemberInfo Find(object target, string name) =>
-		System.Linq.Enumerable.First(target.GetType().GetMember(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic), member => member is System.Reflection.FieldInfo || member is System.Reflection.PropertyInfo);
+		target.GetType().GetMember(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic).First(member => member is System.Reflection.FieldInfo || member is System.Reflection.PropertyInfo);
 }

@@ -1,3 +1,5 @@
+using System.Linq;
+
 /// <summary>
 /// Holds the state for a page of per-executable launch option entries: the entries, a view over
 /// them, search text, the selected entry, and a flag and command for hiding the executables listed
@@ -53,7 +55,7 @@ public sealed class ExecutableEntriesViewModel : NotifyingModel
 	{
 		string name = entry.ExecutableName ?? string.Empty;
 		return (string.IsNullOrWhiteSpace(this.searchText) || name.IndexOf(this.searchText.Trim(), System.StringComparison.OrdinalIgnoreCase) >= 0)
-			&& !(this.hideDefaultExecutables && System.Linq.Enumerable.Contains(this.defaultExecutables, name, System.StringComparer.OrdinalIgnoreCase));
+			&& !(this.hideDefaultExecutables && this.defaultExecutables.Contains(name, System.StringComparer.OrdinalIgnoreCase));
 	}
 
 	public System.ComponentModel.ICollectionView EntriesView

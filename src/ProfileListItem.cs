@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 
 internal sealed class ProfileListItem : ObservableModel
 {
@@ -58,7 +59,7 @@ internal sealed class ProfileListItem : ObservableModel
     /// <summary>
     /// The point's column number in the comparison.
     /// </summary>
-    public string SelectionBadge => IsSelected ? (System.Linq.Enumerable.ToList(System.Linq.Enumerable.Where(owner.ComparisonPoints, point => point.IsSelected)).IndexOf(this) + 1).ToString() : null;
+    public string SelectionBadge => IsSelected ? (owner.ComparisonPoints.Where(point => point.IsSelected).ToList().IndexOf(this) + 1).ToString() : null;
     public System.Windows.Visibility SelectionBadgeVisibility => IsSelected ? System.Windows.Visibility.Visible : System.Windows.Visibility.Collapsed;
     public RelayCommand ToggleSelectionCommand { get; }
     public RelayCommand RenameCommand { get; }

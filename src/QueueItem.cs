@@ -4,6 +4,7 @@
  */
 using System;
 using System.Collections.ObjectModel;
+using System.Linq;
 using System.Threading;
 using System.Windows.Media;
 
@@ -55,7 +56,7 @@ internal sealed class QueueItem<TItem> : ObservableModel
         int done = 0;
         try
         {
-            foreach (TItem item in System.Linq.Enumerable.ToList(System.Linq.Enumerable.Where(_siblings, item => item.ToDelete)))
+            foreach (TItem item in _siblings.Where(item => item.ToDelete).ToList())
             {
                 if (_taskCts.IsCancellationRequested)
                 {

@@ -5,6 +5,7 @@
 #nullable enable
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 
 internal sealed partial class ReadOnlyCollectionWrapper<T> : ICollection<T>, IEnumerable<T>, IEnumerable, IWrappedCollection, IList, ICollection
 {
@@ -74,7 +75,7 @@ internal sealed partial class ReadOnlyCollectionWrapper<T> : ICollection<T>, IEn
         {
             return genericCollection.GetEnumerator();
         }
-        return System.Linq.Enumerable.Cast<T>(list!).GetEnumerator();
+        return list!.Cast<T>().GetEnumerator();
     }
 
     IEnumerator IEnumerable.GetEnumerator() => genericCollection != null ? ((IEnumerable)genericCollection).GetEnumerator() : list!.GetEnumerator();

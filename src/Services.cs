@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Threading.Tasks;
@@ -148,7 +149,7 @@ public sealed partial class MemoryCatalog : IDriverSettingsReader
         _session = session;
     }
 
-    private NvidiaX.NVIDIA.Native.NVAPI.DrsSetting Find(uint settingId) => System.Linq.Enumerable.FirstOrDefault(System.Linq.Enumerable.SelectMany(_session.Database.Profiles, p => p.Settings), s => s.Id == settingId);
+    private NvidiaX.NVIDIA.Native.NVAPI.DrsSetting Find(uint settingId) => _session.Database.Profiles.SelectMany(p => p.Settings).FirstOrDefault(s => s.Id == settingId);
 
     public NvidiaX.NVIDIA.Native.NVAPI.NVDRS_SETTING_TYPE? GetSettingType(uint settingId) => Find(settingId) == null ? null : NvidiaX.NVIDIA.Native.NVAPI.NVDRS_SETTING_TYPE.NVDRS_DWORD_TYPE;
 
@@ -158,7 +159,7 @@ public sealed partial class MemoryCatalog : IDriverSettingsReader
 
     public string GetSettingLabel(uint settingId) => GetSettingDwordValue(settingId) is uint value && Find(settingId).Values.TryGetValue(value, out string label) ? label : null;
 
-    public uint? GetSettingDwordValue(uint settingId) => System.Linq.Enumerable.FirstOrDefault(_session.Database.Profiles[0].Settings, s => s.Id == settingId)?.Value;
+    public uint? GetSettingDwordValue(uint settingId) => _session.Database.Profiles[0].Settings.FirstOrDefault(s => s.Id == settingId)?.Value;
 
     public ulong? GetSettingQwordValue(uint settingId) => null;
 
@@ -169,14 +170,14 @@ public sealed partial class MemoryCatalog : IDriverSettingsReader
     public List<ObservedValue<string>> GetStringValueEntries(uint settingId) => new List<ObservedValue<string>>();
 
     public List<ObservedValue<uint>> GetDwordValueEntries(uint settingId) => Find(settingId) is { } setting
-        ? System.Linq.Enumerable.ToList(System.Linq.Enumerable.Select(setting.Values, v => new ObservedValue<uint> { Value = v.Key, Text = v.Value }))
+        ? setting.Values.Select(v => new ObservedValue<uint> { Value = v.Key, Text = v.Value }).ToList()
         : new List<ObservedValue<uint>>();
 
     public List<ObservedValue<ulong>> GetQwordValueEntries(uint settingId) => new List<ObservedValue<ulong>>();
 
     public List<ObservedValue<byte[]>> GetBinaryValueEntries(uint settingId) => new List<ObservedValue<byte[]>>();
 
-    public List<uint> EnumerateSettingIds() => System.Linq.Enumerable.ToList(System.Linq.Enumerable.Distinct(System.Linq.Enumerable.Select(System.Linq.Enumerable.SelectMany(_session.Database.Profiles, p => p.Settings), s => s.Id)));
+    public List<uint> EnumerateSettingIds() => _session.Database.Profiles.SelectMany(p => p.Settings).Select(s => s.Id).Distinct().ToList();
 }
 
 public sealed partial class PropertyReader : IPackageFilter

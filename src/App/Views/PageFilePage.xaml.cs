@@ -2,15 +2,15 @@ using System.Windows.Controls;
 
 namespace App.Views
 {
-	/// <summary>
-	/// The page file page (PageFileViewModel).
-	/// </summary>
-	public sealed partial class PageFilePage : Page
-	{
-		public PageFilePage()
-		{
-			InitializeComponent();
-			DataContext = new PageFileViewModel();
-		}
-	}
+    /// <summary>
+    /// The page file page (PageFileViewModel).
+    /// </summary>
+    public sealed partial class PageFilePage : Page
+    {
+        public PageFilePage()
+        {
+            InitializeComponent();
+            DataContext = new PageFileViewModel();
+        }
+    }
 }

@@ -1,3 +1,5 @@
+using System.Linq;
+
 namespace App.Views
 {
     public class ProfilePickerWindow : global::System.Windows.Window
@@ -602,8 +604,8 @@ namespace App.Views
                 option.IsEnabled = option.Mode == this.desiredMode;
             }
             bool restricted = memoryClassNames.Contains(this.DeviceClass ?? string.Empty)
-                || global::System.Linq.Enumerable.Any(restrictedDeviceIds, id => this.DeviceInstancePath.StartsWith(id, global::System.StringComparison.OrdinalIgnoreCase));
-            bool ownMode = global::System.Linq.Enumerable.Any(vendorPrefixes, prefix => this.DeviceInstancePath.StartsWith(prefix, global::System.StringComparison.OrdinalIgnoreCase));
+                || restrictedDeviceIds.Any(id => this.DeviceInstancePath.StartsWith(id, global::System.StringComparison.OrdinalIgnoreCase));
+            bool ownMode = vendorPrefixes.Any(prefix => this.DeviceInstancePath.StartsWith(prefix, global::System.StringComparison.OrdinalIgnoreCase));
             this.IsModeChangeAllowed = !restricted && !ownMode && this.SupportsMsi;
             this.IsAffinityEditable = !restricted;
             this.IsPriorityEditable = !restricted;
@@ -643,7 +645,7 @@ namespace App.Views
         internal static string FormatMask(string mask)
         {
             ulong bits = DeviceInterruptEditor.ParseMask(mask);
-            return bits == 0 ? "All processors" : "Processors " + string.Join(", ", global::System.Linq.Enumerable.Where(global::System.Linq.Enumerable.Range(0, 64), i => ((bits >> i) & 1) == 1));
+            return bits == 0 ? "All processors" : "Processors " + string.Join(", ", global::System.Linq.Enumerable.Range(0, 64).Where(i => ((bits >> i) & 1) == 1));
         }
 
         private static ulong ParseMask(string mask)
