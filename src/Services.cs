@@ -108,7 +108,8 @@ public static class PatternCatalog
 }
 
 /// <summary>
-/// A link to a device that is not there: every request answers with the reason in _text.
+/// Stands in for the firmware link (the BIOS link of the firmware settings screen and the firmware
+/// recommendations): it reaches no firmware, and every request answers with the reason in _text.
 /// </summary>
 public sealed partial class TextBase : IDeviceLink
 {
