@@ -84,13 +84,15 @@ internal sealed partial class SettingsViewModel : ObservableModel {
     /// </summary>
     internal static async Task<string> SwitchAsync(IEnumerable<TweakItemViewModel> rows, bool on)
     {
-        List<TweakItemViewModel> switched = rows.Where(r => on || r.HasToggle).ToList();
         List<string> outcomes = new List<string>();
-        foreach (TweakItemViewModel row in switched)
+        bool applied = false;
+        foreach (TweakItemViewModel row in rows.Where(r => on || r.HasToggle).ToList())
         {
-            outcomes.Add(row.Name + ": " + await row.SwitchAsync(on));
+            string outcome = await row.SwitchAsync(on);
+            outcomes.Add(row.Name + ": " + outcome);
+            applied |= on && (outcome == lang.Enabled || outcome == "Done");
         }
-        if (on && switched.Any(row => row.IsEnabled == true || row.StatusText == "Done"))
+        if (applied)
         {
             ComparisonWizard.Update(x => x.Applied = true);
         }

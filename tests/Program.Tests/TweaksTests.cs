@@ -17,8 +17,8 @@ public class TweaksTests : IDisposable
     public TweaksTests()
     {
         string bcdedit = Path.Combine(boot.Path, "bcdedit.exe");
-        File.WriteAllText(bcdedit, "#!/bin/sh\nstore=\"$(dirname \"$0\")/boot.txt\"\ntouch \"$store\"\ngrep -v \"^$3 \" \"$store\" > \"$store.new\"\n"
-            + "case \"$1\" in\n  /set) echo \"$3 $4\" >> \"$store.new\" ;;\n  /enum) cat \"$store\" ;;\nesac\nmv \"$store.new\" \"$store\"\n");
+        File.WriteAllText(bcdedit, "#!/bin/sh\nstore=\"$(dirname \"$0\")/boot.txt\"\ntouch \"$store\"\ncase \"$1\" in\n  /enum) cat \"$store\" ;;\n"
+            + "  *) grep -v \"^$3 \" \"$store\" > \"$store.$$\"; [ \"$1\" = /set ] && echo \"$3 $4\" >> \"$store.$$\"; mv \"$store.$$\" \"$store\" ;;\nesac\n");
         File.SetUnixFileMode(bcdedit, UnixFileMode.UserRead | UnixFileMode.UserWrite | UnixFileMode.UserExecute);
         Environment.SetEnvironmentVariable("PATH", boot.Path + Path.PathSeparator + path);
     }
