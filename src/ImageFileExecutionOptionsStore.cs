@@ -192,7 +192,7 @@ public sealed class ImageFileExecutionOptionsStore : IStoreCatalog
     {
         ulong bits = ToUInt64(old), edited = options == null ? 0 : MitigationBits(options);
         bits = bits & ~(0x7UL | MitigationBits(ReadMitigations(bits, false)) | (edited & ~0x7UL) * 3) | edited;
-        byte[] value = BitConverter.GetBytes(bits).Concat((old as byte[] ?? new byte[0]).Skip(8)).ToArray();
+        byte[] value = BitConverter.GetBytes(bits).Concat((old as byte[] ?? new byte[0]).Skip(8).ToArray()).ToArray();
         return value.All(b => b == 0) ? null : old is byte[] ? value : (long)bits;
     }
 

@@ -114,6 +114,7 @@ public class LaunchOptionsTests
         byte[] written = Assert.IsType<byte[]>(ImageFileExecutionOptionsStore.MitigationValue(old, options));
         Assert.Equal(0x110000011000UL, BitConverter.ToUInt64(written, 0));
         Assert.Equal(old.Skip(8), written.Skip(8));
+        Assert.Equal(0x10000010000UL, BitConverter.ToUInt64(Assert.IsType<byte[]>(ImageFileExecutionOptionsStore.MitigationValue(new byte[] { 0, 0, 1 }, options)), 0));
 
         Assert.Null(ImageFileExecutionOptionsStore.MitigationValue(0x10000L, new MitigationOptions()));
     }
