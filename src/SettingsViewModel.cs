@@ -78,15 +78,15 @@ internal sealed partial class SettingsViewModel : ObservableModel {
         TweakDefinition.LoadShipped().Concat(TweakDefinition.LoadCustom(TweakDefinition.CustomFolder)).Select(t => new TweakItemViewModel(t)).ToList();
 
     /// <summary>
-    /// Switches the tweaks on (or back off; scripts run only on) one after the other and says what
-    /// came of each. Once a tweak is on (or a script has run), the first-run wizard's optimization
-    /// counts as applied.
+    /// Switches the tweaks on (or back off; scripts run only on, and first) one after the other and
+    /// says what came of each. Once a tweak is on (or a script has run), the first-run wizard's
+    /// optimization counts as applied.
     /// </summary>
     internal static async Task<string> SwitchAsync(IEnumerable<TweakItemViewModel> rows, bool on)
     {
         List<string> outcomes = new List<string>();
         bool applied = false;
-        foreach (TweakItemViewModel row in rows.Where(r => on || r.HasToggle).ToList())
+        foreach (TweakItemViewModel row in rows.Where(r => on || r.HasToggle).OrderBy(r => r.HasToggle).ToList())
         {
             string outcome = await row.SwitchAsync(on);
             outcomes.Add(row.Name + ": " + outcome);
