@@ -656,13 +656,15 @@ internal sealed class AudioEndpointViewModel : ObservableModel
 
     private void ApplyPreset(bool systemEffects, float? volume) => Change(() =>
     {
-        foreach (AudioEndpointViewModel2 endpoint in outputEndpoints.Concat(inputEndpoints).Where(e => !e.IsDisabledForFilter))
+        List<AudioEndpointViewModel2> endpoints = outputEndpoints.Concat(inputEndpoints).Where(e => !e.IsDisabledForFilter).ToList();
+        foreach (AudioEndpointViewModel2 endpoint in endpoints)
         {
-            AudioEndpointWatcher.Instance.Manager.SetSystemEffects(endpoint.Id, systemEffects);
             AudioEndpointWatcher.Instance.Manager.SetMute(endpoint.Id, false);
             if (volume != null)
                 AudioEndpointWatcher.Instance.Manager.SetVolume(endpoint.Id, volume.Value);
         }
+        foreach (AudioEndpointViewModel2 endpoint in endpoints)
+            AudioEndpointWatcher.Instance.Manager.SetSystemEffects(endpoint.Id, systemEffects);
     });
 
     private void Change(Action change)
