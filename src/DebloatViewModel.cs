@@ -78,11 +78,12 @@ internal sealed class DebloatViewModel : ObservableModel
 	}
 
 	/// <summary>
-	/// Runs the script of each chosen package in turn and shows its outcome in the package's row.
+	/// Runs the script of each chosen package in turn and shows its outcome in the package's row; the
+	/// error row, which holds no package, is passed over.
 	/// </summary>
 	private async Task RunOnChosenAsync(string done, System.Func<AppxPackageItem, string> script)
 	{
-		foreach (AppxPackageItem item in _winUwpAppsModels.Where(item => item.ToDelete).ToList())
+		foreach (AppxPackageItem item in _winUwpAppsModels.Where(item => item.ToDelete && item.AppxFullName != null).ToList())
 		{
 			item.StatusOpacity = 1;
 			try
