@@ -50,7 +50,7 @@ internal sealed class IssueItem(
         }
     }
 
-    internal async Task RunActionAsync()
+    private async Task RunActionAsync()
     {
         runAction?.Invoke();
         await Task.CompletedTask;

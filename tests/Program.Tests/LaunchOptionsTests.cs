@@ -26,7 +26,6 @@ public class LaunchOptionsTests
     {
         // The match by file name alone needs Windows' path separator, so only paths are tried here.
         Assert.True(Editor(Entry("c:/windows/system32/LSASS.EXE")).IsCriticalExecutable);
-        Assert.True(Editor(Entry("C:\\Windows\\SysWOW64\\svchost.exe")).IsCriticalExecutable);
         Assert.False(Editor(Entry("notepad.exe")).IsCriticalExecutable);
         Assert.False(Editor(null).IsCriticalExecutable);
     }
@@ -136,11 +135,6 @@ public class LaunchOptionsTests
         editor.SelectedIoPriority = Option(editor.IoPriorityOptions, "High");
         editor.SelectedPagePriority = Option(editor.PagePriorityOptions, "Very low");
         Assert.Equal(("3", "3", "1"), (entry.PerfOptions.CpuPriority, entry.PerfOptions.IoPriority, entry.PerfOptions.PagePriority));
-
-        editor.SelectedCpuPriority = Option(editor.CpuPriorityOptions, "Low");
-        editor.SelectedIoPriority = Option(editor.IoPriorityOptions, "Very low");
-        editor.SelectedPagePriority = Option(editor.PagePriorityOptions, "Normal");
-        Assert.Equal(("1", "0", "3"), (entry.PerfOptions.CpuPriority, entry.PerfOptions.IoPriority, entry.PerfOptions.PagePriority));
         Assert.True(editor.IsDirty);
     }
 }

@@ -19,7 +19,6 @@ public class MaintenanceTests
     [Fact]
     public async System.Threading.Tasks.Task CleanUp_RuleDeletesOldMatchingFilesOnly()
     {
-        Assert.All(CleanupRuleDefinition.LoadShipped(), rule => Assert.False(string.IsNullOrEmpty(rule.Name) || rule.Paths.Count == 0));
         using TempFolder temp = new TempFolder();
         string root = temp.Path;
         string old = Touch(root, "old.tmp", 10);

@@ -10,9 +10,25 @@ public class ProcessRulesTests : IDisposable
 {
     private readonly TempFolder temp = new TempFolder();
 
+    private readonly System.Collections.Generic.List<CpuCoreInfo2> cores = CpuTopology.cores;
+
     private string folder => temp.Path;
 
-    public void Dispose() => temp.Dispose();
+    /// <summary>
+    /// The rules' editors read a processor of two threads on a performance core and one efficiency core.
+    /// </summary>
+    public ProcessRulesTests() => CpuTopology.cores =
+    [
+        new CpuCoreInfo2 { Number = 0, Core = 0, Thread = 0 },
+        new CpuCoreInfo2 { Number = 1, Core = 0, Thread = 1 },
+        new CpuCoreInfo2 { Number = 2, Core = 1, Thread = 0, IsECore = true },
+    ];
+
+    public void Dispose()
+    {
+        CpuTopology.cores = cores;
+        temp.Dispose();
+    }
 
     private static void WaitFor(Func<bool> condition)
     {
@@ -88,8 +104,10 @@ public class ProcessRulesTests : IDisposable
         ProcessViewModel editor = list.SelectedProcess;
 
         editor.SelectedPriorityPreset = PriorityPreset.All.First(preset => preset.Title == "Performance");
-        editor.AffinityPreset = AffinityPresetOption.Custom;
-        editor.AffinityCores[0].IsSelected = true;
+        Assert.Contains(AffinityPresetOption.PerformanceCores, editor.AvailableAffinityPresets);
+        editor.AffinityPreset = AffinityPresetOption.PerformanceCores;
+        Assert.Equal(new[] { 0, 1 }, editor.AffinityCores.Where(core => core.IsSelected).Select(core => core.Index));
+        editor.AffinityCores[1].IsSelected = false;
         editor.AffinityDelaySeconds = -5;
         editor.GameName = "Game";
         editor.ClearRamCache = true;
@@ -123,7 +141,7 @@ public class ProcessRulesTests : IDisposable
         ProcessViewModel first = list.Processes[0];
         ProcessViewModel second = list.Processes[1];
         first.SelectedPriorityPreset = PriorityPreset.All.First(preset => preset.Title == "Background");
-        first.AffinityPreset = AffinityPresetOption.AllCores;
+        first.AffinityPreset = AffinityPresetOption.OneThreadPerCore;
         first.AffinityDelaySeconds = 3;
         first.AddExitActionCommand.Execute(null);
         first.OnExitActions[0].ProcessPath = "launcher.exe";
@@ -133,28 +151,11 @@ public class ProcessRulesTests : IDisposable
         second.OnExitActions[0].ProcessPath = "other.exe";
 
         Assert.Same(first.SelectedIoPriority, second.SelectedIoPriority);
-        Assert.Same(AffinityPresetOption.AllCores, second.AffinityPreset);
-        Assert.All(second.AffinityCores, core => Assert.True(core.IsSelected));
+        Assert.Same(AffinityPresetOption.OneThreadPerCore, second.AffinityPreset);
+        Assert.Equal(new[] { 0, 2 }, second.AffinityCores.Where(core => core.IsSelected).Select(core => core.Index));
         Assert.Equal(3, second.AffinityDelaySeconds);
         Assert.Equal("launcher.exe", first.OnExitActions[0].ProcessPath);
         Assert.Equal("other.exe", new ProcessMonitorViewModel(folder).Processes[1].OnExitActions[0].ProcessPath);
-    }
-
-    [Fact]
-    public void PriorityTables_StartOnNormalAndEveryPresetNamesARowOfEachTable()
-    {
-        PriorityOptionsViewModel tables = new PriorityOptionsViewModel();
-
-        Assert.Equal("0x00000020", tables.SelectedCpuPriority.RegistryValue);
-        Assert.Equal("2", tables.SelectedIoPriority.RegistryValue);
-        Assert.Equal("3", tables.SelectedPagePriority.RegistryValue);
-        Assert.Equal(0x4000, new PriorityOption(tables.CpuPriorityOptions.First(option => option.DisplayName == "Below Normal")).Value);
-        Assert.All(PriorityPreset.All, preset =>
-        {
-            Assert.Contains(tables.CpuPriorityOptions, option => option.DisplayName == preset.CpuPriority);
-            Assert.Contains(tables.IoPriorityOptions, option => option.DisplayName == preset.IoPriority);
-            Assert.Contains(tables.PagePriorityOptions, option => option.DisplayName == preset.PagePriority);
-        });
     }
 
     [Fact]

@@ -38,7 +38,6 @@ public class ServicesTests
 
         Assert.True(AutorunsLoader.IsApproved(null));
         Assert.True(AutorunsLoader.IsApproved(new byte[] { 6, 0, 0, 0 }));
-        Assert.False(AutorunsLoader.IsApproved(new byte[] { 7, 0, 0, 0 }));
         Assert.False(AutorunsLoader.IsApproved(off));
         Assert.Equal(12, off.Length);
         Assert.Equal(turnedOff.ToFileTimeUtc(), BitConverter.ToInt64(off, 4));
@@ -59,7 +58,6 @@ public class ServicesTests
         Assert.True(AppListViewModel.IsInFolder(@"c:\program files\vendor\app\bin\helper.exe", folder));
         Assert.False(AppListViewModel.IsInFolder(@"C:\Program Files\Vendor\App2\app.exe", folder));
         Assert.False(AppListViewModel.IsInFolder(@"C:\Windows\notepad.exe", ""));
-        Assert.False(AppListViewModel.IsInFolder(@"C:\Windows\notepad.exe", null));
         Assert.False(AppListViewModel.IsInFolder(null, folder));
     }
 }

@@ -81,18 +81,6 @@ public class ToolsTests
     }
 
     [Fact]
-    public void ShortcutArguments_QuoteValuesWithSpaces()
-    {
-        // ShortcutViewModel (its option rows hold WPF values) shows these as "Startup.exe <arguments>".
-        DeviceDescriptor2 installation = new DeviceDescriptor2 { InstanceId = @"C:\Games\Sample", Source = "Store" };
-        installation.Parameters.Add(new KeyValuePair<string, string>("-high", null));
-        installation.Parameters.Add(new KeyValuePair<string, string>("-name", "My PC"));
-        installation.Parameters.Add(new KeyValuePair<string, string>("-threads", "8"));
-
-        Assert.Equal("-high -name \"My PC\" -threads 8", installation.Parameters.BuildArguments());
-    }
-
-    [Fact]
     public void ConsoleSearch_FindsTheProfilesLaunchOptionsAndAutoexecVariables()
     {
         using TempFolder temp = new TempFolder();

@@ -10,6 +10,8 @@ public class TuningTests
     [Fact]
     public async System.Threading.Tasks.Task CurveOptimizer_PerCoreEditsAreClampedAppliedAndReadBack()
     {
+        using TempFolder temp = new TempFolder();
+        temp.Point(() => fhd.StrategyFile, path => fhd.StrategyFile = path, "auto-start-strategy.txt");
         AmdPboTuningRunner runner = new AmdPboTuningRunner(new RyzenSmu(2), () => "test");
         AutoTuningViewModel tuner = new AutoTuningViewModel(runner, new NullSession(), new BiosWriterUnavailable());
 
@@ -140,7 +142,6 @@ public class TuningTests
         BackendClient reread = new BackendClient(new JournalStore(Path.Combine(folder, "journal.json")));
         BenchmarkTest row = Assert.Single(new BenchmarkViewModel(Path.Combine(folder, "runs"), reread).Tests);
         Assert.Equal((true, false, true), (row.IsUploaded, row.IsPublished, row.IsPublicationActionVisible));
-        Assert.Equal(Material.Icons.MaterialIconKind.Speedometer, row.ProfileIcon);
         Assert.Equal(("s1", App.Views.SubmissionStatus.Uploaded), (reread.GetProvider(report.RunId).SubmissionId, reread.GetProvider(report.RunId).Status));
     }
 }

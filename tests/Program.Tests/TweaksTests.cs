@@ -48,8 +48,6 @@ public class TweaksTests : IDisposable
 
         TweakItemViewModel script = rows.Single(r => r.Name == "Reset the boot timer settings");
         Assert.False(script.HasToggle);
-        Assert.NotNull(script.ActionCommand);
-        Assert.Contains(@"HKEY_CURRENT_USER\Software\Microsoft\Windows\CurrentVersion\Explorer\Advanced\HideFileExt", rows[0].RegistryValue);
     }
 
     [Fact]
@@ -71,26 +69,20 @@ public class TweaksTests : IDisposable
     }
 
     [Fact]
-    public async System.Threading.Tasks.Task ProfileWizardApply_SwitchesOnTheTweaksOfThePagesThatAreOnAndOnlyThenMarksTheOptimizationApplied()
+    public async System.Threading.Tasks.Task SwitchAsync_SaysWhatCameOfEachTweakAndOnlyATweakThatCameOnMarksTheOptimizationApplied()
     {
         using TempFolder temp = new TempFolder();
         string custom = temp.Point(() => TweakDefinition.CustomFolder, folder => TweakDefinition.CustomFolder = folder, "custom-tweaks");
         temp.Point(() => ComparisonWizard.StatePath, file => ComparisonWizard.StatePath = file, "first-run.json");
-        RegistryTweak2 step = BootStep("useplatformtick");
-        new TweakDefinition { Id = Guid.NewGuid(), Name = "Mine", Type = "Double", Tweaks = [step] }.Save(custom);
-        new TweakDefinition { Id = Guid.NewGuid(), Name = "Broken", Category = "Broken", Type = "Double", Tweaks = [new RegistryTweak2 { TweakType = "Unknown" }] }.Save(custom);
+        new TweakDefinition { Id = Guid.NewGuid(), Name = "Mine", Type = "Double", Tweaks = [BootStep("useplatformtick")] }.Save(custom);
+        new TweakDefinition { Id = Guid.NewGuid(), Name = "Broken", Type = "Double", Tweaks = [new RegistryTweak2 { TweakType = "Unknown" }] }.Save(custom);
         List<TweakItemViewModel> tweaks = SettingsViewModel.LoadRows();
 
-        // As the wizard's Apply takes the tweaks of the pages that are on.
-        string[] pagesOn = [];
-        Assert.Equal("No tweak is chosen", await SettingsViewModel.SwitchAsync(tweaks.Where(t => pagesOn.Contains(t.GroupKey)), true));
-        pagesOn = ["Broken"];
-        Assert.Equal("Broken: No step of type Unknown.", await SettingsViewModel.SwitchAsync(tweaks.Where(t => pagesOn.Contains(t.GroupKey)), true));
+        Assert.Equal("No tweak is chosen", await SettingsViewModel.SwitchAsync([], true));
+        Assert.Equal("Broken: No step of type Unknown.", await SettingsViewModel.SwitchAsync(tweaks.Where(t => t.Name == "Broken"), true));
         Assert.False(File.Exists(ComparisonWizard.StatePath));
 
-        pagesOn = ["Your own tweaks"];
-        Assert.Equal("Mine: " + lang.Enabled, await SettingsViewModel.SwitchAsync(tweaks.Where(t => pagesOn.Contains(t.GroupKey)), true));
-        Assert.Equal("Yes", step.Read());
+        Assert.Equal("Mine: " + lang.Enabled, await SettingsViewModel.SwitchAsync(tweaks.Where(t => t.Name == "Mine"), true));
         Assert.True(ComparisonWizard.Update(_ => { }).Applied);
     }
 

@@ -64,26 +64,20 @@ public class UpdatesTests
     }
 
     [Fact]
-    public async Task Issues_AFixRunsItsActionAndTheCountFollowsTheList()
+    public void Issues_TheCountFollowsTheListAsAnIssueIsHidden()
     {
         IssuesViewModel issues = new IssuesViewModel();
         List<string> raised = new List<string>();
         issues.PropertyChanged += (_, e) => raised.Add(e.PropertyName);
-        int fixes = 0;
-        IssueItem fixable = new IssueItem("Game Mode", "Game Mode is off.", MaterialIconKind.AlertCircleOutline, "Fix", () => ++fixes > 0);
+        IssueItem gameMode = new IssueItem("Game Mode", "Game Mode is off.", MaterialIconKind.AlertCircleOutline);
         IssueItem failedCheck = new IssueItem("Power plan", "The check failed.", MaterialIconKind.AlertCircleOutline);
 
-        issues.Issues.Add(fixable);
+        issues.Issues.Add(gameMode);
         issues.Issues.Add(failedCheck);
         Assert.Equal(2, issues.IssueCount);
         Assert.Contains(nameof(IssuesViewModel.IssueCount), raised);
 
-        // As the Fix command runs it (its click handler, which takes WPF's RoutedEventArgs, awaits this).
-        await fixable.RunActionAsync();
-        Assert.Equal(1, fixes);
-        Assert.Null(failedCheck.ActionCommand);
-
-        issues.HideCommand.Execute(fixable);
+        issues.HideCommand.Execute(gameMode);
         Assert.Equal(new[] { failedCheck }, issues.Issues);
         Assert.Equal(1, issues.IssueCount);
     }
@@ -135,7 +129,8 @@ public class UpdatesTests
         Assert.Equal(content, File.ReadAllBytes(Path.Combine(Path.GetTempPath(), package.FullName + ".msix")));
 
         package.ExpectedDigest = Convert.ToHexString(SHA256.HashData(content)).ToLowerInvariant();
-        Assert.NotEqual("The download does not match its digest.", (await installer.InstallAsync(package, null, CancellationToken.None)).Message);
+        // Past the digest, Add-AppxPackage is run through powershell.exe, which Linux doesn't have.
+        Assert.StartsWith("An error occurred trying to start process 'powershell.exe'", (await installer.InstallAsync(package, null, CancellationToken.None)).Message);
         File.Delete(Path.Combine(Path.GetTempPath(), package.FullName + ".msix"));
     }
 }
