@@ -26,7 +26,7 @@ public sealed partial class ActivityTimestamps
             {
                 start = 0UL;
             }
-            this.StartUnix = new ulong?(start);
+            this.StartUnix = value != null ? new ulong?(start) : null;
         }
     }
 
@@ -50,7 +50,7 @@ public sealed partial class ActivityTimestamps
             {
                 end = 0UL;
             }
-            this.EndUnix = new ulong?(end);
+            this.EndUnix = value != null ? new ulong?(end) : null;
         }
     }
 
