@@ -159,7 +159,8 @@ internal sealed partial class AddProcessViewModel : ObservableModel
 
 	public async Task RefreshAllAddProcessSectionsAsync(CancellationToken cancellationToken = default(CancellationToken))
 	{
-		await PopulateRunningAsync(reset: true);
+		await PopulateRunningAsync(reset: true, cancellationToken);
+		cancellationToken.ThrowIfCancellationRequested();
 		await PopulateGamesAsync();
 	}
 
