@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Reflection;
 
-internal static class AssemblyResolver
+internal sealed partial class AssemblyResolver
 {
 	private static readonly Assembly _assembly;
 
