@@ -32,20 +32,20 @@ internal sealed class ChatMessage
 
     public string Message
     {
-        get;
-        set;
+        get { return message; }
+        set { message = value; }
     }
 
     public string Reasoning
     {
-        get;
-        set;
+        get { return reasoning; }
+        set { reasoning = value; }
     }
 
     public string ImageData
     {
-        get;
-        set;
+        get { return imageData; }
+        set { imageData = value; }
     }
 
     /// <summary>
@@ -53,7 +53,7 @@ internal sealed class ChatMessage
     /// </summary>
     public List<TweakDefinition> Tweaks
     {
-        get;
-        set;
+        get { return tweaks; }
+        set { tweaks = value; }
     }
 }
