@@ -24,7 +24,7 @@ internal sealed class HardwareVerificationReport
 
     public string Failure { get; init; }
 
-    public int HardwareWrites => 1 + Cores.Count(
+    public int HardwareWrites => Cores.Count(
         static core => core.HardwareWriteCommitted);
 
     public int CoresAttempted => Cores.Count(static core => !string.Equals(
