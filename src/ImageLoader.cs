@@ -32,7 +32,7 @@ internal sealed partial class ImageLoader
     internal interface IShellLinkNative
     {
         void ReadPath([Out, MarshalAs(UnmanagedType.LPWStr)] StringBuilder pszFile, int cchMaxPath,
-            out IntPtr pfd, int fFlags);
+            IntPtr pfd, int fFlags);
         void GetIdList(out IntPtr ppidl);
         void SetIdList(IntPtr pidl);
         void ReadDescription([Out, MarshalAs(UnmanagedType.LPWStr)] StringBuilder pszName, int cchMaxName);
@@ -72,7 +72,7 @@ internal sealed partial class ImageLoader
         void SaveCompleted([In, MarshalAs(UnmanagedType.LPWStr)] string pszFileName);
 
         [PreserveSig]
-        void GetCurrentFile([In, MarshalAs(UnmanagedType.LPWStr)] string pszFileName);
+        void GetCurrentFile([MarshalAs(UnmanagedType.LPWStr)] out string pszFileName);
     }
 
     [ComImport]
@@ -101,7 +101,7 @@ internal sealed partial class ImageLoader
         void WritePath([MarshalAs(UnmanagedType.LPWStr)] string pszFile);
     }
 
-    [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Auto)]
+    [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Auto, Pack = 4)]
     private struct FileFindData
     {
         public uint Attributes;
