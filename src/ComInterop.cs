@@ -33,7 +33,7 @@ internal sealed partial class ComInterop
         void SetCurrentFile([In, MarshalAs(UnmanagedType.LPWStr)] string fileName);
 
         [PreserveSig]
-        void RemoveFile([In, MarshalAs(UnmanagedType.LPWStr)] string fileName);
+        void RemoveFile([MarshalAs(UnmanagedType.LPWStr)] out string fileName);
     }
 
     [ComImport]
@@ -78,7 +78,7 @@ internal sealed partial class ComInterop
         void SetDescriptor([MarshalAs(UnmanagedType.LPWStr)] string value);
     }
 
-    [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Auto)]
+    [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Auto, Pack = 4)]
     private struct FileRecord
     {
         public uint Attributes;
