@@ -16,17 +16,7 @@ public sealed partial class ActivityTimestamps
         set
         {
             this.start = value;
-            ulong start;
-            if (value != null)
-            {
-                DateTime valueOrDefault = value.GetValueOrDefault();
-                start = this.ToUnixMilliseconds(valueOrDefault);
-            }
-            else
-            {
-                start = 0UL;
-            }
-            this.StartUnix = value != null ? new ulong?(start) : null;
+            this.StartUnix = value != null ? this.ToUnixMilliseconds(value.Value) : null;
         }
     }
 
@@ -40,17 +30,7 @@ public sealed partial class ActivityTimestamps
         set
         {
             this.end = value;
-            ulong end;
-            if (value != null)
-            {
-                DateTime valueOrDefault = value.GetValueOrDefault();
-                end = this.ToUnixMilliseconds(valueOrDefault);
-            }
-            else
-            {
-                end = 0UL;
-            }
-            this.EndUnix = value != null ? new ulong?(end) : null;
+            this.EndUnix = value != null ? this.ToUnixMilliseconds(value.Value) : null;
         }
     }
 
