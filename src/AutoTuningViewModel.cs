@@ -57,9 +57,9 @@ internal sealed partial class AutoTuningViewModel : ObservableModel
     private StabilityTuningSession _stabilitySession;
     private TransitionResult _lastTransition;
     private ProfileState _profileState;
-    private hme _readbackPath;
+    private ReadbackPath _readbackPath;
     private CancellationTokenSource _refreshCancellation;
-    private dvc _advancedReadback;
+    private AdvancedReadback _advancedReadback;
     private bool _isBaselineReady;
     private Task _diagnosticTask;
     private bool _isPreviewOnly;
@@ -138,9 +138,9 @@ internal sealed partial class AutoTuningViewModel : ObservableModel
         this._savedSettings = new ObservableCollection<PathLabel>();
         this._autoLock = new object();
         this._autoStopwatch = new Stopwatch();
-        this._readbackPath = new hme();
+        this._readbackPath = new ReadbackPath();
         this._coRange = 15;
-        this._autoStartStrategy = Math.Max(0, Math.Min(2, fhd.LoadSelectedAutoStartStrategy()));
+        this._autoStartStrategy = Math.Max(0, Math.Min(2, AutoStartStrategyStore.LoadSelectedAutoStartStrategy()));
         this._coreStatusReader = runner != null ? runner.ReadCoreStatusAsync : null;
         foreach (CoreTuningViewModel core in this.Cores)
         {
@@ -176,7 +176,7 @@ internal sealed partial class AutoTuningViewModel : ObservableModel
             {
                 Refresh();
 
-                fhd.SaveSelectedAutoStartStrategy(this._autoStartStrategy);
+                AutoStartStrategyStore.SaveSelectedAutoStartStrategy(this._autoStartStrategy);
             }
         }
     }
@@ -191,10 +191,10 @@ internal sealed partial class AutoTuningViewModel : ObservableModel
     };
 
     public bool CanUseAcceleratedStart => !this.IsAutoRunning && !this.Controls.Any(x => !x.CanWrite) && this._canUseProfileFiles && this._session != null && this._session.Cores.All(core => EmpiricalStressCandidateResolver.StressCandidateVersionMatches(
-        core.Metadata.GetValueOrDefault(agc.CpuIdentity, string.Empty),
-        core.Metadata.GetValueOrDefault(agc.ProfileConstraintFingerprint, string.Empty))) && dmm.IsValid(this._session.Details);
+        core.Metadata.GetValueOrDefault(StressCandidateMetadataKeys.CpuIdentity, string.Empty),
+        core.Metadata.GetValueOrDefault(StressCandidateMetadataKeys.ProfileConstraintFingerprint, string.Empty))) && AmdWindowsValidation.IsValid(this._session.Details);
 
-    public bool CanUsePreviousValidatedStart => !this.IsAutoRunning && this._canUseProfileFiles && this._validatedParameters != null && !gxn.HasConstraintFingerprintMismatch(this._validatedParameters);
+    public bool CanUsePreviousValidatedStart => !this.IsAutoRunning && this._canUseProfileFiles && this._validatedParameters != null && !ConstraintFingerprintCheck.HasConstraintFingerprintMismatch(this._validatedParameters);
 
     public CleanupPlan CustomAutoSettings => this._runner != null ? this._runner.CustomAutoSettings : this._customAutoSettings;
 
@@ -242,7 +242,7 @@ internal sealed partial class AutoTuningViewModel : ObservableModel
         _ => "检测范围已经读取。"
     };
 
-    public bool CanEditCurveOptimizer => this._canUseProfileFiles && this._session != null && (this._session.Backend == hme.Backend.Pmf || this._session.Backend == hme.Backend.AcpiPerCpu && this._session.IsTemporary);
+    public bool CanEditCurveOptimizer => this._canUseProfileFiles && this._session != null && (this._session.Backend == ReadbackPath.Backend.Pmf || this._session.Backend == ReadbackPath.Backend.AcpiPerCpu && this._session.IsTemporary);
 
     public int SelectedCoMode
     {
@@ -530,17 +530,17 @@ internal sealed partial class AutoTuningViewModel : ObservableModel
         }
     }
 
-    public afz AutoPresentationState => this.SelectedAutoMode != 3 && this._isAutoSessionActive && !this.CanUseProfileFiles && this.IsAutoIdle ? afz.Unconfigured : this.CanUseProfileFiles && this._session != null && this.IsAutoIdle ? afz.AcceptedApplied : this.CanCancelAuto ? afz.Running : this.IsCustomAutoMode && this.AutoStartVisible ? afz.CustomSetup : this.AutoResumeVisible ? afz.PausedResumable : this.AutoStartVisible ? afz.ReadyToStart : afz.Idle;
+    public AutoPanelState AutoPresentationState => this.SelectedAutoMode != 3 && this._isAutoSessionActive && !this.CanUseProfileFiles && this.IsAutoIdle ? AutoPanelState.Unconfigured : this.CanUseProfileFiles && this._session != null && this.IsAutoIdle ? AutoPanelState.AcceptedApplied : this.CanCancelAuto ? AutoPanelState.Running : this.IsCustomAutoMode && this.AutoStartVisible ? AutoPanelState.CustomSetup : this.AutoResumeVisible ? AutoPanelState.PausedResumable : this.AutoStartVisible ? AutoPanelState.ReadyToStart : AutoPanelState.Idle;
 
-    public bool AutoSetupVisible => this.AutoPresentationState is afz.Unconfigured or afz.CustomSetup or afz.ReadyToStart;
+    public bool AutoSetupVisible => this.AutoPresentationState is AutoPanelState.Unconfigured or AutoPanelState.CustomSetup or AutoPanelState.ReadyToStart;
 
-    public bool AutoExecutionVisible => this.AutoPresentationState is afz.Running or afz.PausedResumable or afz.AcceptedApplied;
+    public bool AutoExecutionVisible => this.AutoPresentationState is AutoPanelState.Running or AutoPanelState.PausedResumable or AutoPanelState.AcceptedApplied;
 
     public bool AutoResumeVisible => this.IsCurrentCoKnown ? (!this.CanUseProfileFiles && this._isDiagnosticReady) : this._isAutoSessionActive && this._isRefreshing && this._autoCancellation != null;
 
     public bool AutoStartVisible => this.IsCurrentCoKnown ? (!this.CanUseProfileFiles && this._isPreviewOnly && this._isDiagnosticReady) : this._isAutoSessionActive && !this._isRefreshing;
 
-    public bool AutoCustomSetupVisible => this.AutoPresentationState == afz.CustomSetup;
+    public bool AutoCustomSetupVisible => this.AutoPresentationState == AutoPanelState.CustomSetup;
 
     public bool AutoCancelVisible => this.IsCurrentCoKnown ? this._isDiagnosticReady : this.CanCancelAuto;
 
@@ -673,7 +673,7 @@ internal sealed partial class AutoTuningViewModel : ObservableModel
 
     public string StartupEligibilityText => this._runner != null ? this._runner.StartupEligibilityText : this.IsStartupRegistered ? "将等待 Curve Optimizer 和 GPU 超频能力确认完成后再应用" : this._canToggleStartupApply() ? "开机应用已关闭" : "需打开配置文件且没有待处理动作";
 
-    public bool CanSaveToBios => this._runner != null ? this._runner.CanPersistAutomaticResult : this._biosWriter.CanRun && this._canApplyLoadedProfile && this._session != null && this._session.CanSaveCo && this._session.Backend == hme.Backend.Pmf && !this._session.IsPersistedA1Profile;
+    public bool CanSaveToBios => this._runner != null ? this._runner.CanPersistAutomaticResult : this._biosWriter.CanRun && this._canApplyLoadedProfile && this._session != null && this._session.CanSaveCo && this._session.Backend == ReadbackPath.Backend.Pmf && !this._session.IsPersistedA1Profile;
 
     public string BiosStatus => this.IsCurrentCoKnown ? (this._biosWriter.CanRun ? this._biosMessage ?? this._runner.ProfileStatus : this._runner.ProfileStatus + "；" + this._biosWriter.State) : !this._canApplyLoadedProfile ? this._biosWriter.CanRun ? this._biosMessage ?? this.ProfileStatus : this.ProfileStatus + "；" + this._biosWriter.State : (this.ProfileStatus + "；" + this._biosWriter.State);
 
@@ -684,7 +684,7 @@ internal sealed partial class AutoTuningViewModel : ObservableModel
         get => this._canPrepareBiosPreview;
     }
 
-    public string CoApplyStatusText => gxp.CreateBoardStatusText(this.Controls.Count(x => x.Value != x.BiosValue), this._calibration?.Backend ?? hpn.None);
+    public string CoApplyStatusText => BoardStatusTexts.CreateBoardStatusText(this.Controls.Count(x => x.Value != x.BiosValue), this._calibration?.Backend ?? BoardBackend.None);
 
     public string RecoveryStatus
     {
@@ -720,7 +720,7 @@ internal sealed partial class AutoTuningViewModel : ObservableModel
 
     public string AutoClockText => this.IsCurrentCoKnown ? "微调" : this._session == null ? "Auto" : this._session.Gfx.FormatOffset(this._session.CurrentClockOffset);
 
-    public bool HasPendingCoEdits => this.IsCurrentCoKnown ? false : !this._isApplyingCo && ((this._validatedParameters != null && this._validatedParameters.IsPreview()) || this.Cores.Any(x => IsPreviewCoValue(x.Value)) || (this._calibration != null && !IsVisibleCoBaselineKnown() && kef.HasKnownCoValues(this._calibration)));
+    public bool HasPendingCoEdits => this.IsCurrentCoKnown ? false : !this._isApplyingCo && ((this._validatedParameters != null && this._validatedParameters.IsPreview()) || this.Cores.Any(x => IsPreviewCoValue(x.Value)) || (this._calibration != null && !IsVisibleCoBaselineKnown() && CalibrationCoValues.HasKnownCoValues(this._calibration)));
 
     public ObservableCollection<PathLabel> SavedSettings
     {

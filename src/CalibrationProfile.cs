@@ -20,7 +20,7 @@ internal sealed class CalibrationProfile
     public string ProviderId { get; init; } = string.Empty;
     public HardwareInfo TargetBoard { get; init; } = HardwareInfo.Unknown;
     public ToolManifestEntry TargetTool { get; init; } = ToolManifestEntry.Auto;
-    public hpn Backend { get; init; } = hpn.None;
+    public BoardBackend Backend { get; init; } = BoardBackend.None;
 
     public IReadOnlyList<OptionDescriptor> Fields { get; init; } = Array.Empty<OptionDescriptor>();
     public IReadOnlyList<RegisterFieldDescriptor> PerCoreFields { get; init; } = Array.Empty<RegisterFieldDescriptor>();
@@ -364,8 +364,8 @@ public sealed class UriRankEntry
 
 internal sealed class LatencyReport2
 {
-    private hkh baseline;
-    private hkh loaded;
+    private LatencySample baseline;
+    private LatencySample loaded;
 
     private string status =
         "collector_did_not_run";
@@ -376,11 +376,11 @@ internal sealed class LatencyReport2
 
     [SerializedName("latency_baseline")]
     public
-    hkh Baseline
+    LatencySample Baseline
     {
         get
         {
-            return this.baseline ?? new hkh();
+            return this.baseline ?? new LatencySample();
         }
 
         set
@@ -391,11 +391,11 @@ internal sealed class LatencyReport2
 
     [SerializedName("latency_loaded")]
     public
-    hkh Loaded
+    LatencySample Loaded
     {
         get
         {
-            return this.loaded ?? new hkh();
+            return this.loaded ?? new LatencySample();
         }
 
         set

@@ -23,7 +23,7 @@ internal sealed partial class NewsViewModel : NotifyingModel
         set
         {
             error = value;
-            xu();
+            RaiseErrorChanged();
         }
     }
 
@@ -41,7 +41,7 @@ internal sealed partial class NewsViewModel : NotifyingModel
         this.cachePath = cachePath;
     }
 
-    private void xu() => OnPropertyChanged(nameof(Error));
+    private void RaiseErrorChanged() => OnPropertyChanged(nameof(Error));
 
     private async void LoadNews()
     {

@@ -13,7 +13,7 @@ internal sealed class ReportOutcome {
     public string SubmissionId { get; set; }
 
     [SerializedName( "validity" )]
-    public xx Validity { get; set; }
+    public SubmissionValidity Validity { get; set; }
 
     [SerializedName( "visibility" )]
     public App.Views.VisibilityState Visibility {
@@ -22,7 +22,7 @@ internal sealed class ReportOutcome {
     }
 
     [SerializedName( "verification" )]
-    public bfo Verification {
+    public SubmissionVerification Verification {
         get;
         set;
     }
@@ -34,7 +34,7 @@ internal sealed class ReportOutcome {
     }
 
     [SerializedName( "representative_state" )]
-    public eaf RepresentativeState {
+    public SubmissionRepresentativeState RepresentativeState {
         get;
         set;
     }

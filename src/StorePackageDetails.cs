@@ -15,7 +15,7 @@ public sealed class StorePackageDetails
 	private List<object> skuDisplayRank;
 	private object textResources;
 	private List<object> images;
-	private bui legalText;
+	private LegalTextInfo legalText;
 	private string language;
 	private List<string> markets;
 
@@ -111,7 +111,7 @@ public sealed class StorePackageDetails
 	}
 
 	[SerializedName("LegalText")]
-	public bui LegalText
+	public LegalTextInfo LegalText
 	{
 		get => legalText;
 		set => legalText = value;

@@ -65,7 +65,7 @@ internal sealed class StrategySearch
             private readonly bool _secondFlag;
             private readonly bool _thirdFlag;
             private readonly IProgress<CpuTopologyInfo> _progress;
-            private readonly dvc _reporter;
+            private readonly AdvancedReadback _reporter;
 
             public IProgress<CpuTopologyInfo>? Progress { get; init; }
         }
@@ -98,7 +98,7 @@ internal sealed class StrategySearch
             private StabilityTuningSession _session;
             private readonly System.Collections.Generic.List<SettingRecommendation> _recommendations;
             private readonly IProgress<CpuTopologyInfo> _progress;
-            private readonly dvc _reporter;
+            private readonly AdvancedReadback _reporter;
             private readonly DateTime _startedAt;
             private DateTime _lastUpdateAt;
             private int? _bestIndex;

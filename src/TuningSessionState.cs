@@ -51,7 +51,7 @@ internal sealed class TuningSessionState
     public CandidateWorkflowState State { get; init; }
     public IReadOnlyList<SettingRecommendation> Cores { get; init; }
     public IReadOnlyList<PboSettingRow> Controls { get; init; } = Array.Empty<PboSettingRow>();
-    public hme.Backend Backend { get; init; }
+    public ReadbackPath.Backend Backend { get; init; }
     public ClockOffsets Gfx { get; init; } = new ClockOffsets();
     public int CurrentClockOffset { get; init; }
 

@@ -11,7 +11,7 @@ public class TuningTests
     public async System.Threading.Tasks.Task CurveOptimizer_PerCoreEditsAreClampedAppliedAndReadBack()
     {
         using TempFolder temp = new TempFolder();
-        temp.Point(() => fhd.StrategyFile, path => fhd.StrategyFile = path, "auto-start-strategy.txt");
+        temp.Point(() => AutoStartStrategyStore.StrategyFile, path => AutoStartStrategyStore.StrategyFile = path, "auto-start-strategy.txt");
         AmdPboTuningRunner runner = new AmdPboTuningRunner(new RyzenSmu(2), () => "test");
         AutoTuningViewModel tuner = new AutoTuningViewModel(runner, new NullSession(), new BiosWriterUnavailable());
 
@@ -28,7 +28,7 @@ public class TuningTests
     public void CurveOptimizer_StartStrategyIsKeptAndClamped()
     {
         using TempFolder temp = new TempFolder();
-        File.WriteAllText(temp.Point(() => fhd.StrategyFile, path => fhd.StrategyFile = path, "auto-start-strategy.txt"), "7");
+        File.WriteAllText(temp.Point(() => AutoStartStrategyStore.StrategyFile, path => AutoStartStrategyStore.StrategyFile = path, "auto-start-strategy.txt"), "7");
         AutoTuningViewModel tuner = new AutoTuningViewModel(null, new NullSession(), new BiosWriterUnavailable());
         Assert.Equal(2, tuner.SelectedAutoStartStrategy);
 

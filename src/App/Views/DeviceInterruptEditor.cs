@@ -4,13 +4,13 @@ namespace App.Views
 {
     public class ProfilePickerWindow : global::System.Windows.Window
     {
-        private static readonly global::System.Windows.Media.Brush textBrush = hee.czi("#DDDDDD");
-        private static readonly global::System.Windows.Media.Brush mutedBrush = hee.czi("#8A8A8A");
-        private static readonly global::System.Windows.Media.Brush rowBrush = hee.czi("#2A2A2A");
-        private static readonly global::System.Windows.Media.Brush rowHoverBrush = hee.czi("#353535");
-        private static readonly global::System.Windows.Media.Brush selectedBrush = hee.czi("#1F3A2C");
-        private static readonly global::System.Windows.Media.Brush accentBrush = hee.czi("#66C08E");
-        private static readonly global::System.Windows.Media.Brush borderBrush = hee.czi("#3E3E3E");
+        private static readonly global::System.Windows.Media.Brush textBrush = CodeBrushes.CreateFrozen("#DDDDDD");
+        private static readonly global::System.Windows.Media.Brush mutedBrush = CodeBrushes.CreateFrozen("#8A8A8A");
+        private static readonly global::System.Windows.Media.Brush rowBrush = CodeBrushes.CreateFrozen("#2A2A2A");
+        private static readonly global::System.Windows.Media.Brush rowHoverBrush = CodeBrushes.CreateFrozen("#353535");
+        private static readonly global::System.Windows.Media.Brush selectedBrush = CodeBrushes.CreateFrozen("#1F3A2C");
+        private static readonly global::System.Windows.Media.Brush accentBrush = CodeBrushes.CreateFrozen("#66C08E");
+        private static readonly global::System.Windows.Media.Brush borderBrush = CodeBrushes.CreateFrozen("#3E3E3E");
 
         private readonly global::System.Collections.Generic.List<ProfilePickerWindow.BlockRow> rows;
 
@@ -452,7 +452,7 @@ namespace App.Views
                     {
                         option.IsEnabled = option.Mode == value;
                     }
-                    this.cvg("DesiredMode");
+                    this.NotifyChanged("DesiredMode");
                     this.RefreshModified();
                 }
             }
@@ -470,9 +470,9 @@ namespace App.Views
                 {
                     this.desiredAffinityMask = value;
                     this.SelectCores(value);
-                    this.cvg("DesiredAffinityMask");
+                    this.NotifyChanged("DesiredAffinityMask");
                     this.RefreshModified();
-                    this.cvg("AffinitySummary");
+                    this.NotifyChanged("AffinitySummary");
                 }
             }
         }
@@ -488,9 +488,9 @@ namespace App.Views
                 if (this.desiredPriority != value)
                 {
                     this.desiredPriority = value;
-                    this.cvg("DesiredPriority");
+                    this.NotifyChanged("DesiredPriority");
                     this.RefreshModified();
-                    this.cvg("PrioritySummary");
+                    this.NotifyChanged("PrioritySummary");
                 }
             }
         }
@@ -533,7 +533,7 @@ namespace App.Views
             }
         }
 
-        private void cvg(string propertyName)
+        private void NotifyChanged(string propertyName)
         {
             this.OnPropertyChanged(propertyName);
         }
@@ -543,8 +543,8 @@ namespace App.Views
             this.IsModified = this.desiredMode != this.currentMode
                 || !string.Equals(this.desiredAffinityMask, this.currentAffinityMask, global::System.StringComparison.OrdinalIgnoreCase)
                 || this.desiredPriority != this.currentPriority;
-            this.cvg("IsModified");
-            this.cvg("StatusText");
+            this.NotifyChanged("IsModified");
+            this.NotifyChanged("StatusText");
         }
 
         /// <summary>

@@ -1,7 +1,7 @@
 /// <summary>
 /// Keys of the per-core metadata that a stress candidate is recorded with.
 /// </summary>
-internal static class agc
+internal static class StressCandidateMetadataKeys
 {
     public const string CpuIdentity = "cpu_identity";
 

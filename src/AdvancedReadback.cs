@@ -1,4 +1,4 @@
-public class dvc
+public class AdvancedReadback
 {
     public int AdvancedA { get; init; }
 

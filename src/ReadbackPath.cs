@@ -1,4 +1,4 @@
-public class hme
+public class ReadbackPath
 {
     public bool CanReadState { get; init; }
 

@@ -1,4 +1,4 @@
-public enum afz
+public enum AutoPanelState
 {
     Idle,
     Unconfigured,

@@ -4,7 +4,7 @@ using System.IO;
 /// <summary>
 /// Keeps the auto-tuning start strategy the user chose between runs of the program.
 /// </summary>
-internal static class fhd
+internal static class AutoStartStrategyStore
 {
     internal static string StrategyFile = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Program", "auto-start-strategy.txt");
 
