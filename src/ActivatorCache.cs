@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics.CodeAnalysis;
 using System.Reflection;
 
 internal sealed class ActivatorCache : czo
@@ -6,7 +7,7 @@ internal sealed class ActivatorCache : czo
     private readonly Type underlyingType;
     private readonly bool isNullable;
     private readonly Type nonNullableType;
-    [ahs(wp.PublicConstructors)]
+    [DynamicallyAccessedMembers(DynamicallyAccessedMemberTypes.PublicConstructors)]
     private Type createdType;
     private ParamsCallback<object> defaultCreator;
     private Func<object> defaultFactory;

@@ -1,6 +1,0 @@
-[System.Flags]
-internal enum wp
-{
-    None = 0,
-    PublicConstructors = 1,
-}
