@@ -50,7 +50,7 @@ public sealed class SerializationSettings {
     /// </summary>
     private Func<IValueOperations> operationsFactory;
     private ILogSink logSink;
-    private gfe gfeValue;
+    private Newtonsoft.Json.Serialization.ISerializationBinder binder;
     private EventHandler<ValueChangedEventArgs> errorHandler;
 
     public IList<ContractBase> FpdItems {

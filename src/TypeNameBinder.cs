@@ -1,6 +1,6 @@
 [ObsoleteNotice("Newtonsoft.Json relies on reflection over types that may be removed when trimming.")]
 [AotWarning("Newtonsoft.Json relies on dynamically creating types that may not be available with Ahead of Time compilation.")]
-internal sealed partial class TypeNameBinder : System.Runtime.Serialization.SerializationBinder, gfe
+internal sealed partial class TypeNameBinder : System.Runtime.Serialization.SerializationBinder, Newtonsoft.Json.Serialization.ISerializationBinder
 {
     /// <summary>
     /// Single shared binder, assigned once during static initialization of the type.
