@@ -20,14 +20,14 @@ internal sealed class ChatMessage
 
     public bool IsUser
     {
-        get;
-        set;
+        get { return isUser; }
+        set { isUser = value; }
     }
 
     public bool IsSystemMessage
     {
-        get;
-        set;
+        get { return isSystemMessage; }
+        set { isSystemMessage = value; }
     }
 
     public string Message
