@@ -28,6 +28,15 @@ internal sealed class TempFolder : IDisposable
     public void Dispose()
     {
         putBack.ForEach(action => action());
-        Directory.Delete(Path, true);
+        try
+        {
+            Directory.Delete(Path, true);
+        }
+        catch (IOException)
+        {
+            // A row's state read that the test did not wait for (a bcdedit run) may still write here.
+            System.Threading.Thread.Sleep(500);
+            Directory.Delete(Path, true);
+        }
     }
 }
