@@ -448,7 +448,6 @@ namespace App.Views
                 {
                     this.powerPlanOnStart = value;
                     base.OnPropertyChanged("PowerPlanOnStart");
-                    this.SaveSettings();
                     if (this.powerPlanOnStart != null)
                     {
                         this.profile.PowerSchemeGuid = this.powerPlanOnStart.Id;
@@ -459,6 +458,7 @@ namespace App.Views
                         this.profile.PowerSchemeGuid = null;
                         this.profile.PowerSchemeName = null;
                     }
+                    this.SaveSettings();
                 }
             }
         }
@@ -475,7 +475,6 @@ namespace App.Views
                 {
                     this.powerPlanOnExit = value;
                     base.OnPropertyChanged("PowerPlanOnExit");
-                    this.SaveSettings();
                     if (this.powerPlanOnExit != null)
                     {
                         this.profile.PowerSchemeOnExitGuid = this.powerPlanOnExit.Id;
@@ -486,6 +485,7 @@ namespace App.Views
                         this.profile.PowerSchemeOnExitGuid = null;
                         this.profile.PowerSchemeOnExitName = null;
                     }
+                    this.SaveSettings();
                 }
             }
         }
