@@ -184,6 +184,7 @@ namespace App.Views
                 {
                     this.exePath = value;
                     this.target.Path = value;
+                    ProcessWatcher.SetLayers(this.target);
                     this.OnPropertyChanged();
                     this.owner.MarkModified();
                 }
